@@ -1,0 +1,120 @@
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Linq;
+using System.Windows.Forms;
+using System.Threading.Tasks;
+
+
+
+namespace Windows
+{
+    public partial class Notification : Form
+    {
+        public Notification(string line, bool value)
+        {
+            InitializeComponent();
+
+            Rectangle _Close = new Rectangle();
+
+            Font = Global.FontForm2;
+            BackColor = Global.FormColor;
+            ForeColor = Global.ForeColor;
+
+            Load += async (s, a) =>
+            {
+                label1.Text = Global.Name;
+
+                label2.AutoSize = true;
+                label2.Text = line;
+
+                if (value == true)
+                {
+                    MaximumSize = new Size(265, 75);
+                }
+                else
+                {
+                    AutoSize = true;
+                    MaximumSize = new Size(375, 600);
+
+                    label2.Padding = new Padding(8, 0, 8, 15);
+                    label2.MaximumSize = new Size(375, 600);
+                }
+
+                label1.Left = Width / 2 - label1.Width / 2;
+                label2.Left = Width / 2 - label2.Width / 2;
+
+                // Stack this notification above the previous one only when at least one other
+                // notification is open and the previous one's height plus 30 still fits; otherwise
+                // start again from the bottom of the virtual screen.
+                if (Global.Height - Global.FormHeight > Height + 30 && Application.OpenForms.OfType<Notification>().Count() > 1 || Global.Form4Open == true)
+                {
+                    // Moves the stacking baseline up by the previous form's height plus a 10 pixel
+                    // gap.
+                    Global.Height -= Global.FormHeight + 10;
+                }
+                else
+                {
+                    Global.Height = SystemInformation.VirtualScreen.Height;
+                }
+
+                Left = Global.Width - Width - 10;
+                // The 50 pixel offset keeps the form above the bottom edge; Opacity starts at 0,
+                // so it stays invisible until the fade.
+                Top = Global.Height - Height - 50;
+
+                // Records this form's height so the next notification can stack above it.
+                Global.FormHeight = Height;
+
+
+                await Task.Delay(1500);
+
+                // Six steps of 0.165 add up to 0.99, so the form ends just short of fully opaque.
+                for (int i = 0; i < 6; i++)
+                {
+                    Opacity += 0.165;
+
+                    await Task.Delay(15);
+                }
+
+                await Task.Delay(4000);
+
+                Close();
+            };
+            // The fade runs after FormClosed, so the form may already be gone before any step
+            // shows.
+            FormClosed += async (s, a) =>
+            {
+                for (int i = 0; i < 6; i++)
+                {
+                    Opacity -= 0.166;
+
+                    await Task.Delay(5);
+                }
+            };
+            Paint += (s, a) =>
+            {
+                Graphics g = a.Graphics;
+
+                Pen pen = new Pen(ForeColor, 2);
+
+                // Recomputed on every paint so the close hit area follows the width after
+                // auto-sizing.
+                _Close = new Rectangle(Width - 20, 0, 20, 20);
+
+                g.DrawLine(pen, Width - 15, 5, Width - 5, 15);
+                g.DrawLine(pen, Width - 5, 5, Width - 15, 15);
+            };
+            MouseUp += (s, a) =>
+            {
+                if (a.Button == MouseButtons.Left)
+                {
+                    if (_Close.Contains(a.Location))
+                    {
+                        Close();
+                    }
+                }
+            };
+        }
+    }
+}

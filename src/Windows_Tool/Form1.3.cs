@@ -1,0 +1,39 @@
+using System;
+using System.Windows.Forms;
+using Windows_Tool.Save;
+
+namespace Windows_Tool
+{
+    public partial class Form1 : FormShadow
+	{
+		/// <summary>
+		///  тиснення
+		/// </summary>
+		/// <param name="e"></param>
+		private void rp(MouseEventArgs e)
+		{
+			// Middle click clears the saved backup path; any other button opens the folder picker.
+			switch (e.Button)
+			{
+				//кнопка скидання
+				case MouseButtons.Middle:
+					// False lets a reset with no stored path pass without throwing.
+					RegValue.GetInstance.BasicKey.DeleteValue("PathBackup", false);
+					labelPath.Text = Lang.GetInstance.SelectPathSave;
+					break;
+				default:
+					var d = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translete("DialogSave"));
+					// An empty result keeps the previous path.
+					if (!String.IsNullOrEmpty(d))
+					{
+						RegValue.GetInstance.PathBackup = d;
+						labelPath.Text = d;
+					}
+					break;
+			}
+
+			// Rechecked after either branch.
+			buttonDeleteSaves.Visible = System.IO.Directory.Exists(Windows_Tool.Save.Saves.GetInstance.GetPath());
+		}
+	}
+}

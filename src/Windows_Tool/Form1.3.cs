@@ -10,7 +10,7 @@ namespace Windows_Tool
 		///  тиснення
 		/// </summary>
 		/// <param name="e"></param>
-		private void rp(MouseEventArgs e)
+		private void RightMouse(MouseEventArgs e)
 		{
 			// Middle click clears the saved backup path; any other button opens the folder picker.
 			switch (e.Button)

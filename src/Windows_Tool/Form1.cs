@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using System.Management.Automation;
 using System.Resources;
 using System.Security.Principal;
 using System.Windows.Forms;
@@ -70,12 +69,6 @@ namespace Windows_Tool
         private bool CheckOriginSettings;
 
         private System.ComponentModel.IContainer components;
-
-        /// <summary>
-        /// Created once and never replaced. It is the only route back to the window after Tray
-        /// hides it.
-        /// </summary>
-        private readonly NotifyIcon NotifyIcon;
 
         private System.Windows.Forms.Button buttonAllDelete;
 

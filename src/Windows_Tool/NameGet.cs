@@ -65,9 +65,11 @@ namespace Windows_Tool
                 // Returns an empty string without touching the disk while the download path is not
                 // ready.
                 if (!GlobalPaths.GetInstance.PathReady) return "";
-                // The pattern "DDU v*.*" also matches folders ending in "old". The last listed
-                // match wins, so it can be a retired copy.
+                // The pattern "DDU v*.*" also matches folders ending in "old". The last match in
+                // name order (NTFS lists by name; other file systems are sorted here) wins, so it
+                // can be a retired copy.
                 return Directory.GetDirectories(RegValue.GetInstance.PathDow, DDU + " v*.*")
+                    .OrderBy(x => x, StringComparer.OrdinalIgnoreCase)
                     .Reverse()
                     .FirstOrDefault();
             }
@@ -104,6 +106,7 @@ namespace Windows_Tool
                 // Same rule as GetPathFolderDDU. "VCRedist *.*" also matches "old" folders, and
                 // the last listed match is returned.
                 return Directory.GetDirectories(RegValue.GetInstance.PathDow, VCRedist + " *.*")
+                    .OrderBy(x => x, StringComparer.OrdinalIgnoreCase)
                     .Reverse()
                     .FirstOrDefault();
             }

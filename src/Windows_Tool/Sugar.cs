@@ -40,6 +40,11 @@ namespace Windows_Tool
 				
 				form.Opacity += 0.2D;
 			}
+
+			// Windows repaints the form and its children, raising Invalidated, when full opacity
+			// ends the layered style; the texts and colours are set there. Said here for hosts
+			// that do not.
+			form.Invalidate(true);
 		}
 
 		public static void DoubleBufferedPanels(this Form form) => WithChildControls(form);

@@ -74,15 +74,21 @@ namespace Windows_Tool
 		}
 		#endregion
 
+		// Takes the whole-number part inside the brackets of a dism progress line, e.g.
+		// "[=====  10.0%  ]" gives "10"; any other line gives "".
+		internal static string Percent(string message) => Regex.Match(message, @"\[\D*(.*?)\..*%.*\]").Groups[1].Value;
+
+		// The feature name may hold only word characters, '-' and '.', so it cannot add extra dism
+		// arguments.
+		internal static bool FeatureName(string line) => !string.IsNullOrEmpty(line) && Regex.IsMatch(line, @"^[\w\-\.]+$");
+
 		public async void InstallingComponents(Toggle toggle, ProgressBar progressBar, string line)
 		{
 			// Set before the first await, so a second click on the UI thread is ignored while a
 			// run is in progress.
 			if (Installing) return;
 
-			// The feature name may hold only word characters, '-' and '.', so it cannot add extra
-			// dism arguments.
-			if (string.IsNullOrEmpty(line) || !Regex.IsMatch(line, @"^[\w\-\.]+$")) return;
+			if (!FeatureName(line)) return;
 
 			Installing = true;
 
@@ -147,9 +153,7 @@ namespace Windows_Tool
 
 							if (string.IsNullOrWhiteSpace(message)) return;
 
-							// Takes the whole-number part inside the brackets, e.g. "[=====  10.0%
-							// ]" gives "10".
-							string percent = Regex.Match(message, @"\[\D*(.*?)\..*%.*\]").Groups[1].Value;
+							string percent = Percent(message);
 
 							if (!string.IsNullOrWhiteSpace(percent)) progressBar.Value = Convert.ToInt32(percent);
 						}

@@ -100,7 +100,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-109",
-                    Kind = ((GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Same shape as CLSID_PC, with the text "-123". Both elements read the same
@@ -112,7 +112,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-123",
-                    Kind = ((GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Two named elements, "empty" and "full". Both are always ExpandString with no
@@ -142,7 +142,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-25",
-                    Kind = ((GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Both values are int literals with DWord kind. A DWord is 32 bits, so any replacement
@@ -238,7 +238,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "ShowCortanaButton",
-                    Value = ((!GetInstance.New10) ? 1 : 0),
+                    Value = ((!Windows.GetInstance.New10) ? 1 : 0),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -358,7 +358,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "SearchboxTaskbarMode",
-                    Value = ((GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -381,7 +381,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "TipbandDesiredVisibility",
-                    Value = ((GetInstance.Now != Enum._11) ? 0 : 2),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 2),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -672,7 +672,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "SystemUsesLightTheme",
-                    Value = ((GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -703,19 +703,19 @@ namespace Windows_Tool.Save
                     // written. Both alternatives are 32 two-digit pairs, and an edit must keep
                     // every pair two hex digits wide with hyphens between them.
                     Name = "AccentColorMenu",
-                    Value = ((GetInstance.Now != Enum._11) ? (-2656256) : (-2852864)),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? (-2656256) : (-2852864)),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "AccentPalette",
-                    Value = ((GetInstance.Now != Enum._11) ? "A6-D8-FF-00-76-B9-ED-00-42-9C-E3-00-00-78-D7-00-00-5A-9E-00-00-42-75-00-00-26-42-00-F7-63-0C-00" : "99-EB-FF-00-4C-C2-FF-00-00-91-F8-00-00-78-D4-00-00-67-C0-00-00-3E-92-00-00-1A-68-00-F7-63-0C-00"),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? "A6-D8-FF-00-76-B9-ED-00-42-9C-E3-00-00-78-D7-00-00-5A-9E-00-00-42-75-00-00-26-42-00-F7-63-0C-00" : "99-EB-FF-00-4C-C2-FF-00-00-91-F8-00-00-78-D4-00-00-67-C0-00-00-3E-92-00-00-1A-68-00-F7-63-0C-00"),
                     Kind = RegistryValueKind.Binary
                 },
                 new NameValueKind
                 {
                     Name = "StartColorMenu",
-                    Value = ((GetInstance.Now != Enum._11) ? (-6399488) : (-4167936)),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? (-6399488) : (-4167936)),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -1138,7 +1138,7 @@ namespace Windows_Tool.Save
                     // and Start_SortOverride are 10. StartMenuColor and TaskbarAlpha are 2, while
                     // StartMenuAlpha and TaskbarColor are 3.
                     Name = "OrbBitmap",
-                    Value = ((GetInstance.Now != Enum._11) ? "Windows 10" : ""),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? "Windows 10" : ""),
                     Kind = RegistryValueKind.String
                 },
                 new NameValueKind
@@ -1216,25 +1216,25 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "ModernIconsColorized",
-                    Value = ((GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "Start_ShowRecentDocs",
-                    Value = ((GetInstance.Now != Enum._11) ? 0 : 2),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "WelcomeShown",
-                    Value = ((GetInstance.Now != Enum._11) ? 2 : 3),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 2 : 3),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "Start_ShowNetConn",
-                    Value = ((GetInstance.Now != Enum._11) ? 1 : 0),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 0),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -1438,7 +1438,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "TaskbarLargerIcons",
-                    Value = ((GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -1861,7 +1861,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "MultiTaskingAltTabFilter",
-                    Value = ((GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -2337,7 +2337,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "EnableInkingWithTouch",
-                    Value = ((GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -2670,7 +2670,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "ContextVerbosityLevelV2",
-                    Value = ((GetInstance.Now != Enum._11) ? 2 : 3),
+                    Value = ((Windows.GetInstance.Now != Enum._11) ? 2 : 3),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind

@@ -8,8 +8,6 @@ namespace Windows_Tool.Save
 {
     public partial class RegValues
     {
-        /* private */
-        private static object SyncObject = new object();
         /// <summary>
         /// Computed once at type initialisation, so a later change in the detected OS is not
         /// reflected.

@@ -4,8 +4,6 @@
  * gives the same reference to every later caller on any thread. As a result, all code that reaches
  * the arrays through it reads and changes one common set of state.
  */
-using Windows_Tool.IO;
-using Windows_Tool.Registry;
 
 namespace Windows_Tool.Save
 {

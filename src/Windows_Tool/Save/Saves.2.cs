@@ -574,15 +574,21 @@ namespace Windows_Tool.Save
                             // Ownership is moved to Administrators for each folder so its files
                             // can be read. The previous owner is captured first, and later written
                             // back.
-                            using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+                            // A host without file owners (PlatformNotSupportedException) copies
+                            // the folder as it is.
+                            try
                             {
-                                IdentityReference sid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
-                                DirectoryInfo directoryInfo2 = new DirectoryInfo(path + "\\" + directoryInfo.Name);
-                                DirectorySecurity accessControl = directoryInfo2.GetAccessControl();
-                                oldOwner = accessControl.GetOwner(typeof(SecurityIdentifier));
-                                accessControl.SetOwner(sid);
-                                directoryInfo2.SetAccessControl(accessControl);
+                                using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
+                                {
+                                    IdentityReference sid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
+                                    DirectoryInfo directoryInfo2 = new DirectoryInfo(path + "\\" + directoryInfo.Name);
+                                    DirectorySecurity accessControl = directoryInfo2.GetAccessControl();
+                                    oldOwner = accessControl.GetOwner(typeof(SecurityIdentifier));
+                                    accessControl.SetOwner(sid);
+                                    directoryInfo2.SetAccessControl(accessControl);
+                                }
                             }
+                            catch (PlatformNotSupportedException) { }
                             await SystemFile.GetInstance.CopyAllFiles(path + "\\" + directoryInfo.Name, PathSave + "\\Avatar\\" + directoryInfo.Name, overwrite: true);
                         }
                         await Task.Run(delegate {
@@ -605,13 +611,17 @@ namespace Windows_Tool.Save
                             // Restoring an owner other than the caller needs the restore
                             // privilege, which is why this loop enables Restore rather than
                             // TakeOwnership.
-                            using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.Restore))
+                            try
                             {
-                                DirectoryInfo directoryInfo4 = new DirectoryInfo(path + "\\" + directoryInfo3.Name);
-                                DirectorySecurity accessControl2 = directoryInfo4.GetAccessControl();
-                                accessControl2.SetOwner(oldOwner);
-                                directoryInfo4.SetAccessControl(accessControl2);
+                                using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.Restore))
+                                {
+                                    DirectoryInfo directoryInfo4 = new DirectoryInfo(path + "\\" + directoryInfo3.Name);
+                                    DirectorySecurity accessControl2 = directoryInfo4.GetAccessControl();
+                                    accessControl2.SetOwner(oldOwner);
+                                    directoryInfo4.SetAccessControl(accessControl2);
+                                }
                             }
+                            catch (PlatformNotSupportedException) { }
                         }
                         return true;
                     }

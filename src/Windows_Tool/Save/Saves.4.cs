@@ -15,7 +15,7 @@ namespace Windows_Tool.Save
         /// bars or folder groups. Any exception is shown in an error window and the method returns
         /// false.
         /// </summary>
-        public async Task<bool> SaveExplorer()
+        public async Task<bool> ExplorerExport()
         {
             bool result;
             try
@@ -1273,9 +1273,10 @@ namespace Windows_Tool.Save
                                     })
                                 }
                             });
-                            // All other subkeys of Groups are saved as raw Reg entries. A subkey
-                            // that fails to open still gives a Reg with no path and no values.
-                            List<Reg> gv = key?.GetSubKeyNames().Where((string w) => w != "Drives" && w != "System folders" && w != "User folders").Select(delegate (string v)
+                            // All other subkeys of Groups (key names match without case, as in the
+                            // registry) are saved as raw Reg entries. A subkey that fails to open
+                            // still gives a Reg with no path and no values.
+                            List<Reg> gv = key?.GetSubKeyNames().Where((string w) => !new[] { "Drives", "System folders", "User folders" }.Contains(w, StringComparer.OrdinalIgnoreCase)).Select(delegate (string v)
                             {
                                 Reg reg = new Reg();
                                 string text = RegPath.GetInstance.QTTabBar + "\\Groups\\";
@@ -1283,7 +1284,7 @@ namespace Windows_Tool.Save
                                 bool flag12 = registryKey5 != null;
                                 if (flag12)
                                 {
-                                    reg.KeyPath = text + v;
+                                    reg.Key = text + v;
                                     reg.Values = (from w in registryKey5.GetValueNames()
                                                   select new NameValueKind
                                                   {
@@ -1385,10 +1386,9 @@ namespace Windows_Tool.Save
             }
             catch (Exception ex)
             {
-                // On any failure, a partial backup is undone by deleting the recent-folders file
-                // at the Roaming path this method copies from. That is the source path, not
-                // PathSave.
-                File.Delete(SysFolder.GetInstance.Roaming + "\\Microsoft\\Windows\\Recent\\AutomaticDestinations\\f01b4d95cf55d32a.automaticDestinations-ms");
+                // On any failure, a partial backup is undone by deleting the copied recent-folders
+                // file.
+                File.Delete(this.PathSave + "\\" + FileExplorerAutomaticDestinations);
                 ErrorWindow.Show(this.SaveException(Lang.GetInstance.NameExplorer) + ex.ToString());
                 result = false;
             }

@@ -9,7 +9,6 @@ using System.Net.Http;
 using System.Web;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Windows_Tool.Services;
 
 namespace Windows_Tool.Save
 {
@@ -17,16 +16,16 @@ namespace Windows_Tool.Save
     {
         /// <summary>
         /// Applies the saved Explorer settings and returns true when the file copy or a registry
-        /// import reports an error. It returns false after an exception, because the exception is
+        /// import succeeds. It returns false after an exception, because the exception is
         /// shown in a window instead.
         /// </summary>
-        public async Task<bool> Explorer()
+        public async Task<bool> ExplorerImport()
         {
-            bool error = false;
+            bool copied = false;
 
             try
             {
-                error = await SystemFile.GetInstance.CopyFile($@"{PathSave}\f01b4d95cf55d32a.automaticDestinations-ms", $@"{SysFolder.GetInstance.Roaming}\Microsoft\Windows\Recent\AutomaticDestinations");
+                copied = await SystemFile.GetInstance.CopyFile($@"{PathSave}\f01b4d95cf55d32a.automaticDestinations-ms", $@"{SysFolder.GetInstance.Roaming}\Microsoft\Windows\Recent\AutomaticDestinations");
 
                 Groups groups = Save.Explorer.Groups;
                 Commands commands = Save.Explorer.Commands;
@@ -131,7 +130,7 @@ namespace Windows_Tool.Save
 
                             // This path returns early, so the view-mode step and the final import
                             // below do not run for it.
-                            return importBool || error;
+                            return importBool || copied;
                         }
 
                         if (Save.Explorer.ShellAllFile)
@@ -420,10 +419,10 @@ namespace Windows_Tool.Save
                     // written above for the same names.
                     importBool = RegEdit.GetInstance.Import(Save.Explorer.ListRegs);
 
-                    return importBool || error;
+                    return importBool || copied;
                 }
 
-                return error;
+                return copied;
             }
             catch (Exception ex)
             {

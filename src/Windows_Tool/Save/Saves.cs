@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using System.Web.Script.Serialization;
 using System.Windows.Forms;
 using Windows_Tool.Lib;
-using Windows_Tool.Parsing;
 
 namespace Windows_Tool.Save
 {
@@ -37,7 +36,11 @@ namespace Windows_Tool.Save
             }
         }
 
+        private static readonly object SyncObject = new object();
+
         private Save Save;
+
+        public string PathSave { get; private set; }
 
         /// <summary>
         /// The backup file always sits inside PathSave, so PathSave must be set by CheckDisk or
@@ -146,6 +149,26 @@ namespace Windows_Tool.Save
         private const string Public = "Public";
         private const string UserPC = "User";
         private const string SlideShow_ini = "slideshow.ini";
+        /// <summary>
+        /// BackgroundType 0 is a picture wallpaper, 1 a solid colour, 2 a slideshow and 3 the
+        /// spotlight.
+        /// </summary>
+        private const int BackTypeDef = 0;
+        private const string Themes = "Microsoft\\Windows\\Themes";
+        private string UserProfileDesktop => SysFolder.GetInstance.Desktop;
+        private string PathPublic => Path.Combine(SysFolder.GetInstance.Users, Public);
+        private string PublicDesktop => PathPublic + "\\" + Desktop;
+        private string PathQuickLaunch => SysFolder.GetInstance.Roaming + "\\Microsoft\\Internet Explorer\\" + QuickLaunch;
+        private string PathLinks => SysFolder.GetInstance.UserProfile + "\\" + Links;
+        private const string LockScreenSlideshow = "Microsoft\\Windows\\LockScreenSlideshow";
+        /// <summary>
+        /// The lock-screen images of the account, one folder per image ("LockScreen_A" ...).
+        /// </summary>
+        private string ReadOnly => Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Microsoft\\Windows\\SystemData\\" + RegPath.Users + "\\ReadOnly";
+        /// <summary>
+        /// One folder per account (named by its SID) holding the account pictures.
+        /// </summary>
+        private string PathAvatar => PathPublic + "\\AccountPictures";
 
         [DllImport("shell32.dll")]
         private static extern int SHQueryRecycleBin(string pszRootPath, ref SHQUERYRBINFO pSHQueryRBInfo);
@@ -470,7 +493,7 @@ namespace Windows_Tool.Save
                 // A partial Desktop folder is removed so a failed export leaves no half-written
                 // copy behind.
                 SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + Desktop);
-                Lib.ErrorWindow.Show(SaveException(Lang.GetInstance.NameDesktop) + exp.ToString());
+                ErrorWindow.Show(SaveException(Lang.GetInstance.NameDesktop) + exp.ToString());
                 return false;
             }
         }

@@ -46,16 +46,21 @@ namespace System.Management
 
         public ManagementBaseObject GetMethodParameters(string method) => new ManagementBaseObject();
 
-        public object InvokeMethod(string method, ManagementBaseObject inParams, object options)
+        public ManagementBaseObject InvokeMethod(string method, ManagementBaseObject inParams, InvokeMethodOptions options)
         {
             if (method.Equals("changestartmode", StringComparison.OrdinalIgnoreCase))
                 using (var key = Registry.LocalMachine.CreateSubKey(Services + Service))
                     key.SetValue("Start", Array.IndexOf(StartModes, ((string)inParams["startmode"]).ToLowerInvariant()));
-            return 0;
+            return new ManagementBaseObject();
         }
 
+        /// <summary>
+        /// startservice: a service that may start (not disabled) counts as running.
+        /// </summary>
         public object InvokeMethod(string method, object[] args) => 0;
     }
+
+    public class InvokeMethodOptions { }
 
     public class ManagementObjectCollection : IEnumerable
     {

@@ -28,7 +28,17 @@ namespace Windows_Tool
         private Form1 Form;
         private readonly ToolTip ToolTip = new ToolTip();
 
-        public void Initialize(Form1 form) => Form = form;
+        public void Initialize(Form1 form)
+        {
+            Form = form;
+            ToolTip.OwnerDraw = true;
+            ToolTip.Draw += (s, e) =>
+            {
+                e.Graphics.Clear(Colors.GetInstance.Back);
+                e.DrawBorder();
+                TextRenderer.DrawText(e.Graphics, e.ToolTipText, e.Font, e.Bounds, Colors.GetInstance.Fore, TextFormatFlags.VerticalCenter | TextFormatFlags.HorizontalCenter);
+            };
+        }
 
         public void Show(Control target, string text, string version, string newVersion)
         {

@@ -1134,7 +1134,7 @@ namespace Windows_Tool
                 labelStart.Text = Lang.GetInstance.NameStart;
                 labelExplorer.Text = Lang.GetInstance.NameExplorer;
                 labelSystem.Text = Lang.GetInstance.NameSystem;
-                labelPath.Text = labelPath.Text.Contains(":") ? labelPath.Text : Lang.GetInstance.SelectPathSave;
+                labelPath.Text = Path.IsPathRooted(labelPath.Text) ? labelPath.Text : Lang.GetInstance.SelectPathSave;
                 var width = toggleDesktop.Width + labelDesktop.Height;
                 var width2 = toggleDesktop.Width * 4 + width * 3 + labelPersonalization.Width + labelNetLimiter.Width + labelUbisoftSettings.Width + labelBattleNet.Width;
                 labelAllSave.Location = new Point((panelSave.Width - labelAllSave.Width) / 2, labelAllSave.Height);

@@ -27,9 +27,12 @@ namespace Windows_Tool.Tests
         Process server;
         static readonly string[] Settings = { "PathDownload", "AutoStart", "CheckUpdate" };
         readonly object[] saved;
+        public readonly bool Mapped;
 
         public DownloadFixture()
         {
+            try { Mapped = System.Net.Dns.GetHostAddresses("github.com").All(System.Net.IPAddress.IsLoopback); } catch { }
+            if (!Mapped) return;
             Directory.CreateDirectory(Dir);
             using (var key = Registry.CurrentUser.CreateSubKey(Save.RegPath.GetInstance.MyPath))
             {
@@ -45,6 +48,19 @@ namespace Windows_Tool.Tests
             thread.Start();
             for (int i = 0; i < 600 && !(Form != null && Form.IsHandleCreated && Ui(() => Form.Visible)); i++, Thread.Sleep(100))
                 Form = Application.OpenForms["Form1"] as Form1;
+            // These keep the Form1 open when first used, which may be an earlier test's, now closed.
+            const BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance;
+            typeof(Notification).GetField("Form1", flags).SetValue(null, Form);
+            typeof(ErrorWindow).GetField("Form1", flags).SetValue(null, Form);
+            typeof(HTTP).GetField("Form1", flags).SetValue(HTTP.GetInstance, Form);
+            // Mono posts every await's continuation through one control made on the process's first
+            // UI thread, which may also be an earlier test's.
+            Ui(() =>
+            {
+                var control = new Control();
+                control.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", flags)?.SetValue(null, control);
+            });
         }
 
         public void Server(bool newer)
@@ -103,6 +119,7 @@ namespace Windows_Tool.Tests
 
         public void Dispose()
         {
+            if (!Mapped) return;
             Stop();
             Ui(() => Form.Close());
             Directory.Delete(Dir, true);
@@ -119,7 +136,11 @@ namespace Windows_Tool.Tests
     public class DownloadTests
     {
         readonly DownloadFixture F;
-        public DownloadTests(DownloadFixture fixture) { F = fixture; }
+        public DownloadTests(DownloadFixture fixture)
+        {
+            F = fixture;
+            Assert.True(F.Mapped, "the sites must point at the stand-in server: run the tests under stubs/with-server");
+        }
         static NameGet N => NameGet.GetInstance;
 
         /// <summary>Button suffix → the path that shows the program is there, the path Run starts.</summary>

@@ -119,7 +119,11 @@ namespace Windows_Tool.Tests
     public class UpdateCheckTests
     {
         readonly DownloadFixture F;
-        public UpdateCheckTests(DownloadFixture fixture) { F = fixture; }
+        public UpdateCheckTests(DownloadFixture fixture)
+        {
+            F = fixture;
+            Assert.True(F.Mapped, "the release page must come from the stand-in server: run the tests under stubs/with-server");
+        }
 
         string Answer(DialogResult answer)
         {

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Windows_Tool.Save;
@@ -34,16 +35,29 @@ namespace Windows_Tool.Tests
             (Registry.CurrentUser, @"Software\Blizzard Entertainment"), (Registry.LocalMachine, @"SOFTWARE\WOW6432Node\Ubisoft"), (Registry.LocalMachine, @"SOFTWARE\WOW6432Node\Origin Games")
         };
 
+        static ProgramSaveTests() => Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/bin")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+
+        readonly string language, pathBackup;
+
         public ProgramSaveTests()
         {
             RegValue.GetInstance.BasicKey = Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.MyPath);
+            (language, pathBackup) = (RegValue.GetInstance.Language, RegValue.GetInstance.PathBackup);
             RegValue.GetInstance.Language = "ENG";
-            Dispose();
+            Clean();
             RegValue.GetInstance.PathBackup = Backup;
             Assert.True(Saves.CheckDisk());
         }
 
         public void Dispose()
+        {
+            Clean();
+            RegValue.GetInstance.Language = language;
+            if (pathBackup == null) RegValue.GetInstance.BasicKey.DeleteValue("PathBackup", false);
+            else RegValue.GetInstance.PathBackup = pathBackup;
+        }
+
+        static void Clean()
         {
             Paths.ToList().ForEach(x => { if (Directory.Exists(x)) Directory.Delete(x, true); else File.Delete(x); });
             Keys.ToList().ForEach(x => x.Item1.DeleteSubKeyTree(x.Item2, false));
@@ -63,15 +77,20 @@ namespace Windows_Tool.Tests
         }
 
         /// <summary>
-        /// Runs call while answering every window it opens; gives the windows' texts.
+        /// Runs call while closing every window it opens; gives the windows' texts. A dialog makes
+        /// WinForms' context the thread's, which this thread would never pump for the awaits after
+        /// it, so the thread's own context is put back.
         /// </summary>
         static List<string> Answer(Action call)
         {
             var seen = new List<string>();
-            using (var timer = new Timer { Interval = 200 })
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var context = SynchronizationContext.Current;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 200 })
             {
-                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().ToList().ForEach(f =>
+                timer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Except(before).ToList().ForEach(f =>
                 {
+                    SynchronizationContext.SetSynchronizationContext(context);
                     seen.Add(string.Join("|", new[] { f.Text }.Concat(f.Controls.OfType<Label>().Select(x => x.Text))));
                     f.Close();
                 });
@@ -191,14 +210,24 @@ namespace Windows_Tool.Tests
         }
 
         [Fact]
-        public void SteamRootWithoutSteamExeIsNotTakenAndTheUserIsAsked()
+        public async Task SteamRootWithoutSteamExeIsNotTakenAndTheUserIsAsked()
         {
             Lay(Steam + "/config/config.vdf");
             Reg(Registry.CurrentUser, @"Software\Valve\Steam", "SteamPath", Steam);
             Task<bool> export = null;
             Assert.Contains(Answer(() => export = Saves.SteamSettingsExport()), x => x.Contains("Specify the root folder"));
-            Assert.False(export.Result);
+            Assert.False(await export);
             Assert.False(Directory.Exists(Saved + "/Steam Settings"));
+        }
+
+        /// <summary>
+        /// A stand-in process of the given name.
+        /// </summary>
+        static Process Run(string name)
+        {
+            string exe = Path.Combine(Backup, name);
+            File.Copy("/bin/sleep", exe);
+            return Process.Start(exe, "60");
         }
 
         [Fact]
@@ -207,9 +236,7 @@ namespace Windows_Tool.Tests
             var (files, _, export, import) = Item("Discord");
             await Export(export);
             File.Delete(files[0]);
-            string exe = Path.Combine(Backup, "Discord");
-            File.Copy("/bin/sleep", exe);
-            using (Process discord = Process.Start(exe, "60"))
+            using (Process discord = Run("Discord"))
             {
                 Task<bool> result = null;
                 Assert.Equal(new[] { "Windows Tool" }, Answer(() => result = import()));
@@ -225,11 +252,18 @@ namespace Windows_Tool.Tests
             await Export(Item("SoundPad").Item3);
             var (files, _, _, _) = Item("Discord");
             Item("Steam");
-            var results = new List<bool>();
-            Assert.Empty(Answer(() => new Func<Task<bool>>[] { Saves.DiscordImport, Saves.SteamSettingsImport, Saves.SandboxieImport, Saves.OriginGamesImport, Saves.NetLimiterImport }
-                .ToList().ForEach(x => results.Add(x().Result))));
-            Assert.False(Saves.UbisoftGamesImport());
-            Assert.DoesNotContain(true, results);
+            using (Process discord = Run("Discord"))
+            using (Process steam = Run("Steam"))
+            {
+                Task<bool>[] results = null;
+                Assert.Empty(Answer(() => results = new Func<Task<bool>>[] { Saves.DiscordImport, Saves.SteamSettingsImport, Saves.SandboxieImport, Saves.OriginGamesImport, Saves.NetLimiterImport }
+                    .Select(x => x()).ToArray()));
+                Assert.False(Saves.UbisoftGamesImport());
+                Assert.DoesNotContain(true, await Task.WhenAll(results));
+                Assert.False(discord.HasExited || steam.HasExited);
+                discord.Kill();
+                steam.Kill();
+            }
             Assert.All(files, x => Assert.True(File.Exists(x)));
         }
     }

@@ -85,7 +85,7 @@ namespace Windows_Tool.Save
         {
             List<string> running = names.Where(name => Process.GetProcessesByName(name).Length > 0).ToList();
             if (running.Count == 0) return;
-            MessageBox.Show(Lang.GetInstance.Translete("SelectProgram") + ":" + Environment.NewLine + string.Join(Environment.NewLine, running), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(Lang.GetInstance.Translete("SelectProgram") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, running), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             running.ForEach(name => Methods.GetInstance.KillProcess(name));
         }
 

@@ -22,7 +22,7 @@ NEWER = "--newer" in sys.argv
 # The nine programs Updates checks: (current, newer) versions.
 V = {k: v[NEWER] for k, v in {
     "SDIO": ("1.12.17.757", "1.12.18.758"), "NVCleanstall": ("1.16.0", "1.17.0"),
-    "DDU": ("18.0.7.0", "18.0.8.0"), "VCRedist": ("March 5th, 2024", "April 12th, 2024"),
+    "DDU": ("18.0.9.0", "18.0.10.0"), "VCRedist": ("March 5th, 2024", "April 12th, 2024"),
     "7Zip": ("23.01", "24.08"), "KLite": ("18.0.5", "18.1.0"), "Java": ("8.0.4010.10", "8.0.4110.9"),
     "UXTheme": ("4.4.2", "4.4.3"), "Sandboxie": ("1.12.9", "1.13.0")}.items()}
 Z7 = V["7Zip"].replace(".", "")

@@ -423,7 +423,7 @@ namespace Windows_Tool
                                     });
                                     if (Directory.Exists(NameGet.GetInstance.GetPathFolderDDUold)) // Выполняется при наличии старой DDU программы
                                     {
-                                        File.Copy(NameGet.GetInstance.GetPathFolderDDUold + "\\settings\\Settings.xml", NameGet.GetInstance.GetPathFolderDDU + "\\settings\\Settings.xml", true);  // Перезаписываем настройки
+                                        File.Copy(NameGet.GetInstance.GetPathFolderDDUold + "\\settings\\Settings.xml", Path.ChangeExtension(pathDDU, null) + "\\settings\\Settings.xml", true);  // Перезаписываем настройки
                                     }
                                     Updates.GetInstance.DeleteDirectoryOld(NameGet.GetInstance.GetPathFolderDDUold); // Удаление старой сборки
                                     if (!Updates.GetInstance.UpdateDDU && toggleAutoStart.Checked)

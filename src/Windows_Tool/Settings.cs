@@ -69,7 +69,7 @@ namespace Windows_Tool
                 labelDark.Text = Lang.GetInstance.Translete("DarkTheme");
                 labelChecksUpdate.Text = Lang.GetInstance.Translete("CheckVersionStartup");                
                 labelPath.Text = Lang.GetInstance.Translete("Path") + ":";
-                labelPathSelect.Text = labelPathSelect.Text.Contains(":") ? labelPathSelect.Text : Lang.GetInstance.SelectPathDow;
+                labelPathSelect.Text = System.IO.Path.IsPathRooted(labelPathSelect.Text) ? labelPathSelect.Text : Lang.GetInstance.SelectPathDow;
                 labelLang.Text = Lang.GetInstance.Translete("Language");
                 buttonUpdate.Text = Lang.GetInstance.Translete("CheckForUpdates");
 

@@ -14,7 +14,11 @@ int DwmExtendFrameIntoClientArea(void *hwnd, void *margins) { return 0; }
 /* Save tab (Saves, IconsLocation, SymbolicLink): there is no Windows shell here, so there is no
  * desktop list view (no window is found, every message answers 0, no icon is listed) and no
  * wallpaper or colour to repaint; the recycle bin is empty. CreateSymbolicLink makes the link with
- * symlink(2), the Windows path written with '/'. */
+ * symlink(2), the Windows path written with '/'. CreateFile opens the path itself (O_PATH, a link
+ * is followed) and GetFinalPathNameByHandle gives back the path that handle ended at. */
+#define _GNU_SOURCE
+#include <fcntl.h>
+#include <stdio.h>
 #include <string.h>
 #include <unistd.h>
 void *GetShellWindow(void) { return 0; }
@@ -50,4 +54,26 @@ int CreateSymbolicLink(const unsigned short *link, const unsigned short *target,
   utf8(link, l, sizeof l);
   utf8(target, t, sizeof t);
   return symlink(t, l) == 0;
+}
+void *CreateFile(const unsigned short *name, unsigned access, unsigned share, void *security, unsigned creation, unsigned flags, void *template)
+{
+  char n[4096];
+  utf8(name, n, sizeof n);
+  return (void *)(long)open(n, O_PATH);
+}
+int GetFinalPathNameByHandle(void *handle, unsigned short *path, int length, int flags)
+{
+  char fd[32], p[4096];
+  snprintf(fd, sizeof fd, "/proc/self/fd/%d", (int)(long)handle);
+  long size = readlink(fd, p, sizeof p - 1), n = 0;
+  if (size < 0) return 0;
+  for (long i = 0; i < size && n < length - 1; n++) {
+    unsigned char c = p[i];
+    int more = c >= 0xE0 ? 2 : c >= 0xC0 ? 1 : 0;
+    unsigned u = more == 2 ? c & 0x0F : more ? c & 0x1F : c;
+    for (i++; more-- > 0 && i < size; i++) u = u << 6 | (p[i] & 0x3F);
+    path[n] = u;
+  }
+  path[n] = 0;
+  return n;
 }

@@ -274,7 +274,7 @@ namespace Windows_Tool.Tests
                 Assert.True(Updates.GetInstance.Update_7Zip);
                 Assert.Equal("24.08", Updates.GetInstance.Version_7Zip);
                 Assert.True(Updates.GetInstance.UpdateDDU);
-                Assert.Equal("18.0.8.0", Updates.GetInstance.VersionDDU);
+                Assert.Equal("18.0.10.0", Updates.GetInstance.VersionDDU);
                 Assert.False(Updates.GetInstance.UpdateSandboxie);
                 Assert.True(F.Notified(Lang.GetInstance.UpdateText(NameGet.Zip7)));
             }
@@ -288,18 +288,20 @@ namespace Windows_Tool.Tests
         [Fact]
         public void RightClickFetchesTheNewerVersionAndDropsTheOld()
         {
+            // 18.0.10.0 comes before the old 18.0.9.0 by name.
             Download("DDU");
+            File.WriteAllText(N.GetPathFolderDDU + "/settings/Settings.xml", "<Settings Mine=\"1\" />");
             Updates.GetInstance.UpdateDDU = true;
-            Updates.GetInstance.VersionDDU = "18.0.8.0";
+            Updates.GetInstance.VersionDDU = "18.0.10.0";
             F.Server(true);
             try
             {
                 F.Answer(DialogResult.Yes);
                 F.ClickLabel(F.Get<Label>("labelDDU"), MouseButtons.Right);
                 Assert.True(F.WaitFor(() => !Updates.GetInstance.UpdateDDU && Directory.GetDirectories(F.Dir).Length == 1));
-                Assert.EndsWith("DDU v18.0.8.0", N.GetPathFolderDDU);
-                Assert.Equal("18.0.8.0", VersionGet.GetInstance.DDU);
-                Assert.True(File.Exists(N.GetPathFolderDDU + "/settings/Settings.xml"));
+                Assert.EndsWith("DDU v18.0.10.0", N.GetPathFolderDDU);
+                Assert.Equal("18.0.10.0", VersionGet.GetInstance.DDU);
+                Assert.Equal("<Settings Mine=\"1\" />", File.ReadAllText(N.GetPathFolderDDU + "/settings/Settings.xml"));
             }
             finally
             {

@@ -63,10 +63,13 @@ namespace Windows_Tool.Tests
             Keys.ToList().ForEach(x => x.Item1.DeleteSubKeyTree(x.Item2, false));
         }
 
+        /// <summary>
+        /// Each file holds its own path, so a file restored into another place shows.
+        /// </summary>
         static string Lay(string path)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(path));
-            File.WriteAllText(path, "saved");
+            File.WriteAllText(path, path);
             return path;
         }
 
@@ -173,8 +176,20 @@ namespace Windows_Tool.Tests
             files.ToList().ForEach(File.Delete);
             regs.ToList().ForEach(x => { using (var k = x.Item1.OpenSubKey(x.Item2, true)) k.DeleteValue(x.Item3); });
             Assert.True(await import());
-            Assert.All(files, x => Assert.Equal("saved", File.ReadAllText(x)));
+            Assert.All(files, x => Assert.Equal(x, File.ReadAllText(x)));
             Assert.All(regs, x => Assert.Equal(x.Item4, x.Item1.OpenSubKey(x.Item2).GetValue(x.Item3)));
+        }
+
+        [Fact]
+        public async Task ABackupWithoutItsFileLeavesNoEarlierValuesBehind()
+        {
+            var (_, regs, export, import) = Item("SoundPad");
+            await Export(export);
+            File.Delete(Saves.PathFile);
+            Reg(Registry.CurrentUser, @"Software\Leppsoft\SoundPad", "Volume", 10);
+            await Saves.ReadFile();
+            Assert.True(await import());
+            Assert.Equal(10, Registry.CurrentUser.OpenSubKey(regs[0].Item2).GetValue("Volume"));
         }
 
         [Fact]

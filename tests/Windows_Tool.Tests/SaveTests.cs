@@ -50,12 +50,17 @@ namespace Windows_Tool.Tests
         {
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory);
             string note = Write(Path.Combine(desktop, "note.txt"), "desk");
+            string link = Path.Combine(desktop, "Folder link"), folder = Path.GetFullPath(Path.Combine(Root, "..", "linked"));
+            Write(Path.Combine(folder, "inside.txt"), "linked");
+            if (!Directory.Exists(link)) System.Diagnostics.Process.Start("ln", "-s \"" + folder + "\" \"" + link + "\"").WaitForExit();
             string wallpaper = Write(Path.Combine(Root, "..", "wall.jpg"));
             Set(@"Control Panel\Desktop", "WallPaper", wallpaper);
             await RoundTrip(async s => await s.CheckDesktopExport() && await s.DesktopExport(),
-                () => { File.Delete(note); Set(@"Control Panel\Desktop", "WallPaper", ""); Set(Advanced, "Hidden", 1); },
+                () => { File.Delete(note); Directory.Delete(link); Set(@"Control Panel\Desktop", "WallPaper", ""); Set(Advanced, "Hidden", 1); },
                 async s => { Assert.True(s.CheckDesktopImport()); bool result = await s.DesktopImport(); await s.DesktopImport2(); return result; });
             Assert.Equal("desk", File.ReadAllText(note));
+            Assert.True(File.GetAttributes(link).HasFlag(FileAttributes.ReparsePoint));
+            Assert.Equal("linked", File.ReadAllText(Path.Combine(link, "inside.txt")));
             Assert.Equal(wallpaper, Get(@"Control Panel\Desktop", "WallPaper"));
             Assert.Equal(2, Get(Advanced, "Hidden"));
         }
@@ -82,12 +87,13 @@ namespace Windows_Tool.Tests
         [Fact]
         public async Task AvatarRoundTrip()
         {
-            string account = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)), "Public", "AccountPictures", RegPath.Users);
-            if (Directory.Exists(account)) Directory.Delete(account, true);
+            string pictures = Path.Combine(Path.GetDirectoryName(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile)), "Public", "AccountPictures");
+            string account = Path.Combine(pictures, Save.RegPath.GetInstance.CurrentUser);
+            if (Directory.Exists(pictures)) Directory.Delete(pictures, true);
             Write(Path.Combine(account, "{A1}-Image192.jpg"), "big");
             Write(Path.Combine(account, "{A1}-Image32.jpg"), "small");
             await RoundTrip(s => s.AvatarExport(), () => File.WriteAllText(Path.Combine(account, "{A1}-Image192.jpg"), "other"), s => s.AvatarImport());
-            string picture = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\AccountPicture\Users\" + RegPath.Users, "Image192", null);
+            string picture = (string)Registry.GetValue(@"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\AccountPicture\Users\" + Save.RegPath.GetInstance.CurrentUser, "Image192", null);
             Assert.Matches(@"\{[0-9A-F-]{36}\}-Image192\.jpg$", picture);
             Assert.Equal("big", File.ReadAllText(picture));
             Assert.Equal(2, Directory.GetFiles(account).Length);

@@ -79,7 +79,8 @@ namespace Windows_Tool.Save
             Directory.Exists(dir) ? Directory.GetFiles(dir, pattern, option) : new string[0];
 
         /// <summary>
-        /// The running ones are named in one SelectProgram message and closed after OK.
+        /// The running ones are named in one SelectProgram message, closed after OK and waited
+        /// for, so a later item does not find them still ending.
         /// </summary>
         private void CloseProgram(params string[] names)
         {
@@ -87,6 +88,7 @@ namespace Windows_Tool.Save
             if (running.Count == 0) return;
             MessageBox.Show(Lang.GetInstance.Translete("SelectProgram") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, running), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             running.ForEach(name => Methods.GetInstance.KillProcess(name));
+            running.SelectMany(name => Process.GetProcessesByName(name)).ToList().ForEach(process => process.WaitForExit());
         }
 
         /// <summary>

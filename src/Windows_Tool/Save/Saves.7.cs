@@ -237,7 +237,7 @@ namespace Windows_Tool.Save
             {
                 string directory = Directory.Exists(PathSave + "\\" + Avatar) ? Directory.GetDirectories(PathSave + "\\" + Avatar).FirstOrDefault() : null;
                 if (directory == null) return false;
-                string path = PathAvatar + "\\" + RegPath.Users;
+                string path = PathAvatar + "\\" + RegPath.GetInstance.CurrentUser;
                 string id = "{" + Guid.NewGuid().ToString().ToUpper() + "}-";
                 using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.Restore))
                 {
@@ -245,7 +245,7 @@ namespace Windows_Tool.Save
                     Directory.CreateDirectory(path);
                     await Task.Run(() => Directory.GetFiles(directory).ToList().ForEach(file => File.Copy(file, path + "\\" + id + Path.GetFileName(file))));
                 }
-                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegPath.CurrentVersion + "\\AccountPicture\\Users\\" + RegPath.Users))
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(RegPath.CurrentVersion + "\\AccountPicture\\Users\\" + RegPath.GetInstance.CurrentUser))
                     Directory.GetFiles(directory).ToList().ForEach(file => key.SetValue(Path.GetFileNameWithoutExtension(file), path + "\\" + id + Path.GetFileName(file)));
                 return true;
             }

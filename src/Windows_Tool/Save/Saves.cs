@@ -133,9 +133,9 @@ namespace Windows_Tool.Save
 
         public async Task ReadFile()
         {
-            // With no backup file, Save stays unchanged, possibly null, so callers reading
-            // Save.Desktop must allow for that.
-            if (File.Exists(PathFile) == false) return;
+            // With no backup file, Save is null, so no earlier backup's values stay behind and
+            // callers reading Save.Desktop must allow for that.
+            if (File.Exists(PathFile) == false) { Save = null; return; }
             using (StreamReader sr = new StreamReader(PathFile))
                 Save = new JavaScriptSerializer().Deserialize<Save>(Сompression.GetInstance.Decompress(await sr.ReadToEndAsync()));
         }

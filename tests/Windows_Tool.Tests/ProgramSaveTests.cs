@@ -184,12 +184,13 @@ namespace Windows_Tool.Tests
         public async Task ABackupWithoutItsFileLeavesNoEarlierValuesBehind()
         {
             var (_, regs, export, import) = Item("SoundPad");
+            var (root, key, name, _) = regs[0];
             await Export(export);
             File.Delete(Saves.PathFile);
-            Reg(Registry.CurrentUser, @"Software\Leppsoft\SoundPad", "Volume", 10);
+            Reg(root, key, name, 10);
             await Saves.ReadFile();
             Assert.True(await import());
-            Assert.Equal(10, Registry.CurrentUser.OpenSubKey(regs[0].Item2).GetValue("Volume"));
+            Assert.Equal(10, root.OpenSubKey(key).GetValue(name));
         }
 
         [Fact]

@@ -104,6 +104,7 @@ namespace Windows
 
                 g.DrawLine(pen, Width - 15, 5, Width - 5, 15);
                 g.DrawLine(pen, Width - 5, 5, Width - 15, 15);
+                pen.Dispose();
             };
             MouseUp += (s, a) =>
             {

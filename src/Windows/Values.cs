@@ -34,7 +34,7 @@ namespace Windows
         {
             string reg = "";
             if (key != null && key.GetValue(name, value).ToString() != value) 
-                reg = $"{Environment.NewLine}\"{name}\"=dword:{key.GetValue(name)}";
+                reg = $"{Environment.NewLine}\"{name}\"=dword:{Dword(key.GetValue(name))}";
 
             return reg;
         }

@@ -19,7 +19,7 @@ namespace Windows
         #region оповещение виндовса
         /// <summary>
         /// With value true, the toggle is written to all four keys. Otherwise the toggle is read
-        /// back. A key that cannot be opened counts as unchecked.
+        /// back. A key that cannot be opened, or has no value, counts as unchecked.
         /// </summary>
         public static void Firewall(TogelsMy my, bool value) => ListFirewall.ForEach(s => ListFirewall1.ForEach(x => {
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"SYSTEM\\{s}\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\{x}", true))
@@ -31,7 +31,7 @@ namespace Windows
                     if(key == null) return;
                     key.SetValue("DisableNotifications", my.Checked ? 1 : 0);
                 }
-                else my.Checked = key?.GetValue("DisableNotifications").ToString() == "1";
+                else my.Checked = key?.GetValue("DisableNotifications")?.ToString() == "1";
             }
         }));
         #endregion
@@ -117,7 +117,8 @@ namespace Windows
                         RedirectStandardOutput = true
                     });
 
-                    dism.BeginOutputReadLine();
+                    // The output lines are handed to the form's thread, which owns the label.
+                    dism.SynchronizingObject = form;
 
                     dism.OutputDataReceived += (s, a) => 
                     {
@@ -131,6 +132,8 @@ namespace Windows
                                 lab.Text += $" {proc}%";
                         }
                     };
+
+                    dism.BeginOutputReadLine();
 
                     form.FormClosing += (s, a) =>
                     {
@@ -185,6 +188,9 @@ namespace Windows
                                 form.Opacity -= 0.1;
                             }
                         }
+                        // A failed dism (3010 only asks for a restart) left the feature as it was,
+                        // so the toggle goes back.
+                        if (dism.ExitCode != 0 && dism.ExitCode != 3010) togels.Checked = !togels.Checked;
                         lab.Text = Lang.text69;
                         lab.Location = new Point(form.Width / 2 - lab.Width / 2, 60);
                         await Task.Delay(4000);

@@ -138,7 +138,7 @@ namespace Windows_Tool
                     WorkingDirectory = Path.GetDirectoryName(path)
                 });
 
-                if (StartSelected)
+                if (StartSelected && process != null)
                     while (!process.HasExited)
                         await Task.Delay(100);
             }

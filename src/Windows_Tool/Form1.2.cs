@@ -405,7 +405,7 @@ namespace Windows_Tool
                         {
                             Notification.Show(Lang.GetInstance.StartDow);
                             string UrlDDU = await Get.GetInstance.RegexMatch(Links.GetInstance.DDU, NameGet.GetInstance.patternDDU);
-                            if (UrlDDU == null)
+                            if (string.IsNullOrEmpty(UrlDDU))
                             {
                                 Notification.Show(Lang.GetInstance.Error("DDU"));
                             }
@@ -1155,7 +1155,7 @@ namespace Windows_Tool
                 toggleEpicGames.Location = new Point(labelNetLimiter.Location.X + labelNetLimiter.Width + width, toggleDesktop.Location.Y);
                 labelEpicGames.Location = new Point(toggleEpicGames.Location.X + toggleEpicGames.Width, toggleEpicGames.Location.Y - 2);
                 LocationTogLab(toggleEpicGames, labelEpicGames, ref toggleEpicSettings, ref labelEpicSettings);
-                LocationTogLab(toggleEpicSettings, labelEpicGames, ref toggleUbisoftGames, ref labelUbisoftGames);
+                LocationTogLab(toggleEpicSettings, labelEpicSettings, ref toggleUbisoftGames, ref labelUbisoftGames);
                 LocationTogLab(toggleUbisoftGames, labelUbisoftGames, ref toggleUbisoftSettings, ref labelUbisoftSettings);
                 toggleSteam.Location = new Point(labelUbisoftSettings.Location.X + labelUbisoftSettings.Width + width, toggleDesktop.Location.Y);
                 labelSteamSave.Location = new Point(toggleSteam.Location.X + toggleSteam.Width, toggleSteam.Location.Y - 2);
@@ -1210,7 +1210,7 @@ namespace Windows_Tool
             labelEpicGames.MouseEnter += (s, e) => { toggleEpicGames.MouseEnterLeave(true); Description.GetInstance.Show(labelEpicGames, Lang.GetInstance.DescriptionGames, "", ""); };
             labelEpicGames.MouseLeave += (s, e) => { toggleEpicGames.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelEpicSettings.Click += (s, e) => { toggleEpicSettings.ClickMouse(); };
-            labelEpicSettings.MouseEnter += (s, e) => { toggleEpicSettings.MouseEnterLeave(true); Description.GetInstance.Show(labelEpicGames, Lang.GetInstance.DescriptionSettings, "", ""); };
+            labelEpicSettings.MouseEnter += (s, e) => { toggleEpicSettings.MouseEnterLeave(true); Description.GetInstance.Show(labelEpicSettings, Lang.GetInstance.DescriptionSettings, "", ""); };
             labelEpicSettings.MouseLeave += (s, e) => { toggleEpicSettings.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelUbisoftGames.Click += (s, e) => { toggleUbisoftGames.ClickMouse(); };
             labelUbisoftGames.MouseEnter += (s, e) => { toggleUbisoftGames.MouseEnterLeave(true); Description.GetInstance.Show(labelUbisoftGames, Lang.GetInstance.DescriptionGames, "", ""); };

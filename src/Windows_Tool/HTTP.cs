@@ -43,21 +43,28 @@ namespace Windows_Tool
             // Content-Length it always reports 0.
             IProgress<long> progress = Expectation == true ? null : new Progress<long>(x => Form1.SetProgressBar(contentLength.HasValue ? Convert.ToInt32(100F * x / contentLength.Value) : 0));
             Expectation = true;
-            using (FileStream fs = new FileStream(path, FileMode.Create))
-            using (Stream read = await response.Content.ReadAsStreamAsync())
-                while (true)
-                {
-                    int bytesRead = await read.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false);
-                    if (bytesRead == 0)
-                        break;
-                    await fs.WriteAsync(buffer, 0, bytesRead).ConfigureAwait(false);
-                    totalBytesRead += bytesRead;
-                    progress?.Report(totalBytesRead);
-                }
-            Notification.Show(Lang.GetInstance.Downloaded(Path.GetFileNameWithoutExtension(path)));
-            // Resets the bar to 0 once the file is complete.
-            progress?.Report(0);
-            Expectation = false;
+            try
+            {
+                using (FileStream fs = new FileStream(path, FileMode.Create))
+                using (Stream read = await response.Content.ReadAsStreamAsync())
+                    while (true)
+                    {
+                        int bytesRead = await read.ReadAsync(buffer, 0, buffer.Length).ConfigureAwait(false);
+                        if (bytesRead == 0)
+                            break;
+                        await fs.WriteAsync(buffer, 0, bytesRead).ConfigureAwait(false);
+                        totalBytesRead += bytesRead;
+                        progress?.Report(totalBytesRead);
+                    }
+                Notification.Show(Lang.GetInstance.Downloaded(Path.GetFileNameWithoutExtension(path)));
+            }
+            finally
+            {
+                // Resets the bar to 0 once the file is complete or has failed, and frees it for the
+                // next download.
+                progress?.Report(0);
+                Expectation = false;
+            }
         }
     }
 }

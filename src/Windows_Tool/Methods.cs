@@ -45,6 +45,7 @@ namespace Windows_Tool
 
             Shell.Start();
             Shell.WaitForExit();
+            Shell.Dispose();
         }
 
         // 現在のプロセスを強制終了します。

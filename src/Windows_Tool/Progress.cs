@@ -30,8 +30,8 @@ namespace Windows_Tool
                             {
                                 // When no length is given, the size is read from the
                                 // Content-Length header of a separate request.
-                                await wc.OpenReadTaskAsync(link);
-                                progressBar.Maximum = Convert.ToInt32(wc.ResponseHeaders["Content-Length"]) / L;
+                                (await wc.OpenReadTaskAsync(link)).Dispose();
+                                progressBar.Maximum = Convert.ToInt32(Convert.ToInt64(wc.ResponseHeaders["Content-Length"]) / L);
                             }
                             catch (Exception x)
                             {
@@ -42,7 +42,7 @@ namespace Windows_Tool
                     }
                     else
                     {
-                        progressBar.Maximum = Convert.ToInt32(length) / L;
+                        progressBar.Maximum = Convert.ToInt32(length / L);
                     }
                     // Polls the growing file until reading its length or setting the value throws,
                     // then resets the bar.
@@ -50,7 +50,7 @@ namespace Windows_Tool
                     {
                         try
                         {
-                            progressBar.Value = Convert.ToInt32(fileStream.Length) / L;
+                            progressBar.Value = Convert.ToInt32(fileStream.Length / L);
                             await Task.Delay(1);
                         }
                         catch

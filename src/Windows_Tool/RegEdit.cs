@@ -163,6 +163,19 @@ namespace Windows_Tool
             return Convert.ToInt64(Convert.ToString(str), 16);
         }
 
+        /// <summary>
+        /// The strings as UTF-16 bytes, each ended by a null and the list by one more, as
+        /// "hex(7):61,00,00,00,00,00" for {"a"}.
+        /// </summary>
+        string MultiExport(object obj)
+        {
+            return "hex(7):" + BitConverter.ToString(System.Text.Encoding.Unicode.GetBytes(string.Concat(((string[])obj).Select(x => x + "\0")) + "\0")).Replace("-", ",");
+        }
+        string[] MultiImport(object obj)
+        {
+            return System.Text.Encoding.Unicode.GetString(BinaryImport(obj)).Split(new[] { '\0' }, StringSplitOptions.RemoveEmptyEntries);
+        }
+
         public RegistryKey GetRegistryKey(string key)
         {
             // Matches the hive's full name, for example "HKEY_CURRENT_USER"; other hives give
@@ -232,9 +245,9 @@ namespace Windows_Tool
                                     if (str != "")
                                     {
                                         // Strings count as unchanged when the quoted export
-                                        // contains the default; an empty default leaves the
+                                        // equals the default's; an empty default leaves the
                                         // earlier Equals result in place.
-                                        write = !obj.ToString().Contains(str);
+                                        write = obj.ToString() != StringExport(str);
                                     }
                                 }
                             }
@@ -252,7 +265,7 @@ namespace Windows_Tool
                                 obj = ExpandExport(obj);
                                 if (item.DefaultValue != null)
                                 {
-                                    write = !obj.ToString().Contains(item.DefaultValue.ToString());
+                                    write = obj.ToString() != ExpandExport(item.DefaultValue);
                                 }
                             }
                             else if (item.Type == RegistryValueKind.QWord)
@@ -329,6 +342,14 @@ namespace Windows_Tool
                                 else if (valueKind == RegistryValueKind.ExpandString)
                                 {
                                     line += ExpandExport(value);
+                                }
+                                else if (valueKind == RegistryValueKind.QWord)
+                                {
+                                    line += QwordExport(value);
+                                }
+                                else if (valueKind == RegistryValueKind.MultiString)
+                                {
+                                    line += MultiExport(value);
                                 }
                             });
                             line += Environment.NewLine;
@@ -426,7 +447,7 @@ namespace Windows_Tool
                         else if (line.Contains("\""))
                         {
                             string LineName = new Regex(@"""(.*?)""=").Match(line).Groups[1].Value;
-                            string type = new Regex("=([a-z0-9\\(\\)]+)").Match(line).Groups[1].Value;
+                            string type = new Regex("=([a-z0-9\\(\\)]*)").Match(line).Groups[1].Value;
                             // Group 2 is the text after the optional "type:" prefix; for a plain
                             // string it is the quoted text.
                             object value = new Regex(@"=([a-z0-9\(\)]+\:)?(.*)").Match(line).Groups[2].Value;
@@ -455,6 +476,11 @@ namespace Windows_Tool
                             {
                                 kind = RegistryValueKind.QWord;
                                 value = QwordImport(value);
+                            }
+                            else if (type == "hex(7)")
+                            {
+                                kind = RegistryValueKind.MultiString;
+                                value = MultiImport(value);
                             }
 
                             // Unknown type prefixes are skipped.

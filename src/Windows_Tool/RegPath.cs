@@ -32,8 +32,8 @@ namespace Windows_Tool
         {
             get
             {
-                // Takes the fourth subkey under HKEY_USERS; throws when there are fewer than four.
-                return _Users ?? (_Users = Registry.Users.GetSubKeyNames()[3]);
+                // The current user's SID, which names the user's own subkey under HKEY_USERS.
+                return _Users ?? (_Users = Save.RegPath.Users);
             }
         }
         private static string _AccountId;

@@ -25,6 +25,7 @@ namespace Windows_Tool
         /// </summary>
         private void InitializeComponent()
         {
+            components = new System.ComponentModel.Container();
             panelBody = new System.Windows.Forms.Panel();
             panelFiles = new System.Windows.Forms.Panel();
             buttonDelete = new System.Windows.Forms.Button();

@@ -48,7 +48,7 @@ namespace Windows_Tool
                 Sugar.OpenForm(this);
             };
 
-            ToolTip toolTip = new ToolTip { UseFading = false, AutomaticDelay = 250, AutoPopDelay = 8000 };
+            ToolTip toolTip = new ToolTip(components) { UseFading = false, AutomaticDelay = 250, AutoPopDelay = 8000 };
             Size checkBoxSize = new Size(Convert.ToInt32(14F * MyScale.Current), Convert.ToInt32(14F * MyScale.Current));
             int top = Convert.ToInt32(26F * MyScale.Current);
             // Rows start 7 px down and step by 26 px times the scale, giving y = 7, 33, 59 at
@@ -113,15 +113,14 @@ namespace Windows_Tool
                     string directory = Path.GetDirectoryName(dir);
                     // Only each file's immediate parent is tried, and a parent shared by several
                     // files is checked again each time. The non-recursive Delete throws if empty
-                    // subfolders remain, and that error is swallowed.
-                    if (Directory.Exists(directory) && Directory.GetFiles(directory, "*.*", SearchOption.AllDirectories).Length == 0)
+                    // subfolders remain, and the listing throws on a subfolder that cannot be read;
+                    // both errors are swallowed and the folder stays.
+                    try
                     {
-                        try
-                        {
+                        if (Directory.Exists(directory) && Directory.GetFiles(directory, "*.*", SearchOption.AllDirectories).Length == 0)
                             Directory.Delete(directory);
-                        }
-                        catch { }
                     }
+                    catch { }
                 });
                 Close();
             };

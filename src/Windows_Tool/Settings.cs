@@ -294,7 +294,8 @@ namespace Windows_Tool
         {
             void OnPaintEventHandler(object s, PaintEventArgs e)
             {
-                e.Graphics.FillRectangle(new SolidBrush(Colors.GetInstance.BackLang), e.ClipRectangle);
+                using (SolidBrush brush = new SolidBrush(Colors.GetInstance.BackLang))
+                    e.Graphics.FillRectangle(brush, e.ClipRectangle);
             }
 
             panelLang.Paint -= OnPaintEventHandler;

@@ -97,6 +97,8 @@ namespace Windows_Tool
 				linear.InterpolationColors = blend;
 
 				e.Graphics.FillRectangle(linear, form.ClientRectangle);
+
+				linear.Dispose();
 			}
 		}
 

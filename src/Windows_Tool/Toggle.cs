@@ -124,6 +124,7 @@ namespace Windows_Tool
             // Width/10 trims both dimensions.
             RoundSize = Height - Height / 4;
             Rectangle = new Rectangle(1, 1, Width - Width / 10, Height - Width / 10);
+            GraphPath?.Dispose();
             GraphPath = new GraphicsPath();
             GraphPath.AddArc(Rectangle.X, Rectangle.Y, RoundSize, RoundSize, 180, 90);
             GraphPath.AddArc(Rectangle.X + Rectangle.Width - RoundSize, Rectangle.Y, RoundSize, RoundSize, 270, 90);

@@ -75,7 +75,7 @@ namespace Windows_Tool
 				string filename = FileVersion(NameGet.GetInstance.GetPathDirectXOffline);
 				
 				// Keeps only the first 15 characters of the file version.
-				return !string.IsNullOrEmpty(filename) ? filename.Remove(15) : filename;
+				return !string.IsNullOrEmpty(filename) && filename.Length > 15 ? filename.Remove(15) : filename;
 			}
 		}
 

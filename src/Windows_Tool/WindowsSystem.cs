@@ -143,7 +143,8 @@ namespace Windows_Tool
 						RedirectStandardOutput = true
 					});
 
-					dism.BeginOutputReadLine();
+					// The output lines are handed to the UI thread, which owns the progress bar.
+					dism.SynchronizingObject = progressBar;
 
 					dism.OutputDataReceived += new DataReceivedEventHandler((s, e) =>
 					{
@@ -160,10 +161,13 @@ namespace Windows_Tool
 						catch (Exception ex) { ErrorWindow.Show(ex.ToString()); }
 					});
 
+					dism.BeginOutputReadLine();
+
 					while (!dism.HasExited) await Task.Delay(100);
 
-					// Flipped once dism has exited, to show the new state.
-					toggle.Checked = !toggle.Checked;
+					// Flipped once dism has exited with success (3010: done, a restart is still
+					// needed), to show the new state.
+					if (dism.ExitCode == 0 || dism.ExitCode == 3010) toggle.Checked = !toggle.Checked;
 				}
 				else Notification.Show(Lang.GetInstance.Translete("FailedStartService"));
 

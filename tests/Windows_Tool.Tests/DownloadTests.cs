@@ -262,6 +262,24 @@ namespace Windows_Tool.Tests
         }
 
         [Fact]
+        public void AFailedDownloadLeavesTheProgressBarToTheNextOne()
+        {
+            // A folder where the file goes: writing the download fails.
+            Directory.CreateDirectory(N.GetPathSteam);
+            try
+            {
+                F.Click(B("buttonSteam"));
+                Assert.True(F.WaitFor(() => F.Ui(() => Application.OpenForms.OfType<ErrorWindow>().Any()) && B("buttonSteam").Enabled));
+                Assert.False((bool)typeof(HTTP).GetField("Expectation", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(HTTP.GetInstance));
+            }
+            finally
+            {
+                F.Ui(() => Application.OpenForms.OfType<ErrorWindow>().ToList().ForEach(x => x.Close()));
+                Directory.Delete(N.GetPathSteam);
+            }
+        }
+
+        [Fact]
         public void StartupCheckFlagsProgramsWithANewerVersion()
         {
             Download("7Zip");

@@ -55,6 +55,16 @@ namespace Windows_Tool.Tests
             if (!Directory.Exists(link)) System.Diagnostics.Process.Start("ln", "-s \"" + folder + "\" \"" + link + "\"").WaitForExit();
             string wallpaper = Write(Path.Combine(Root, "..", "wall.jpg"));
             Set(@"Control Panel\Desktop", "WallPaper", wallpaper);
+            // The same monitors as at the export raise no question; one would be answered Cancel.
+            _ = Task.Run(() =>
+            {
+                for (int i = 0; i < 100; i++, System.Threading.Thread.Sleep(100))
+                    if (System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().FirstOrDefault(x => x.Modal) is System.Windows.Forms.Form box)
+                    {
+                        box.Invoke((Action)(() => box.DialogResult = System.Windows.Forms.DialogResult.Cancel));
+                        return;
+                    }
+            });
             await RoundTrip(async s => await s.CheckDesktopExport() && await s.DesktopExport(),
                 () => { File.Delete(note); Directory.Delete(link); Set(@"Control Panel\Desktop", "WallPaper", ""); Set(Advanced, "Hidden", 1); },
                 async s => { Assert.True(s.CheckDesktopImport()); bool result = await s.DesktopImport(); await s.DesktopImport2(); return result; });
@@ -79,9 +89,19 @@ namespace Windows_Tool.Tests
         public async Task PersonalizationRoundTrip()
         {
             const string personalize = @"Software\Microsoft\Windows\CurrentVersion\Themes\Personalize";
+            // The lock screen key of the user's own account, beside another account's.
+            string lockScreen(string sid) => @"HKEY_LOCAL_MACHINE\Software\Microsoft\Windows\CurrentVersion\SystemProtectedUserData\" + sid + @"\AnyoneRead\LockScreen";
+            Registry.Users.CreateSubKey("S-1-5-21-1000-1000-1000-1002").Close();
+            Registry.SetValue(lockScreen("S-1-5-21-1000-1000-1000-1002"), "HideLogonBackgroundImage", 0);
+            Registry.SetValue(lockScreen(Save.RegPath.GetInstance.CurrentUser), "HideLogonBackgroundImage", 1);
             Set(personalize, "EnableTransparency", 0);
-            await RoundTrip(s => s.PersonalizationExport(), () => Set(personalize, "EnableTransparency", 1), s => s.PersonalizationImport());
+            await RoundTrip(s => s.PersonalizationExport(),
+                () => { Set(personalize, "EnableTransparency", 1); Registry.SetValue(lockScreen(Save.RegPath.GetInstance.CurrentUser), "HideLogonBackgroundImage", 0); },
+                s => s.PersonalizationImport());
             Assert.Equal(0, Get(personalize, "EnableTransparency"));
+            Assert.Equal(1, Registry.GetValue(lockScreen(Save.RegPath.GetInstance.CurrentUser), "HideLogonBackgroundImage", null));
+            Assert.Equal(0, Registry.GetValue(lockScreen("S-1-5-21-1000-1000-1000-1002"), "HideLogonBackgroundImage", null));
+            Registry.Users.DeleteSubKeyTree("S-1-5-21-1000-1000-1000-1002");
         }
 
         [Fact]
@@ -113,6 +133,31 @@ namespace Windows_Tool.Tests
             Assert.Equal(0, Get(Advanced, "Start_TrackDocs"));
             Assert.Equal(new[] { extra }, Saves.GetInstance.StartNewFiles().Select(Path.GetFullPath));
             File.Delete(extra);
+        }
+
+        [Fact]
+        public void SelectFilesDeletesBesideAFolderItCannotRead()
+        {
+            string folder = Path.Combine(Root, "..", "select"), file = Write(Path.Combine(folder, "Extra.lnk")), locked = Path.Combine(folder, "locked");
+            Directory.CreateDirectory(locked);
+            System.Diagnostics.Process.Start("chmod", "000 \"" + locked + "\"").WaitForExit();
+            // Delete is clicked in a process without root's right to read any folder, as a user's.
+            string script = Write(Path.Combine(Root, "..", "delete.cs"),
+                "var values = typeof(Windows_Tool.SelectFiles).Assembly.GetType(\"Windows_Tool.RegValue\");\n" +
+                "values.GetField(\"BasicKey\").SetValue(values.GetProperty(\"GetInstance\").GetValue(null), Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@\"Software\\Windows Tool\"));\n" +
+                $"var button = new Windows_Tool.SelectFiles(new System.Collections.Generic.List<string> {{ @\"{file}\" }}).Controls.Find(\"buttonDelete\", true)[0];\n" +
+                "typeof(System.Windows.Forms.Control).GetMethod(\"OnClick\", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(button, new object[] { System.EventArgs.Empty });\n");
+            var start = new System.Diagnostics.ProcessStartInfo("setpriv", $"--bounding-set=-dac_override,-dac_read_search csharp \"-r:{typeof(SelectFiles).Assembly.Location}\" -r:System.Windows.Forms \"{script}\"")
+            { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
+            using (var child = System.Diagnostics.Process.Start(start))
+            {
+                string output = child.StandardOutput.ReadToEnd() + child.StandardError.ReadToEnd();
+                Assert.True(child.WaitForExit(60000));
+                Assert.DoesNotContain("Exception", output);
+            }
+            Assert.False(File.Exists(file));
+            Assert.True(Directory.Exists(locked));
+            Directory.Delete(folder, true);
         }
 
         [Fact]
@@ -152,6 +197,8 @@ namespace Windows_Tool.Tests
                     bar.CreateSubKey("0003").SetValue("CommandID", 999);
                 }
                 Registry.CurrentUser.CreateSubKey(qt + @"\Groups\User folders").SetValue("1", documents);
+                // The bar sizes' key without the add-on's Volatile key.
+                Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Internet Explorer\Explorer Bars").Close();
                 Saves saves = Open();
                 Assert.True(await saves.ExplorerExport());
                 Commands commands = saves.Explorer_.Commands;
@@ -167,6 +214,35 @@ namespace Windows_Tool.Tests
             {
                 Registry.LocalMachine.DeleteSubKeyTree(uninstall, false);
                 Registry.CurrentUser.DeleteSubKeyTree(qt, false);
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Microsoft\Internet Explorer\Explorer Bars", false);
+            }
+        }
+
+        [Fact]
+        public async Task QTTabBarBottomTabBarIsWrittenBack()
+        {
+            const string uninstall = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\{13016E80-C7E5-4610-B149-FA8381CEE008}";
+            const string shellBrowser = @"Software\Microsoft\Internet Explorer\Toolbar\ShellBrowser";
+            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/bin")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Registry.LocalMachine.CreateSubKey(uninstall).SetValue("DisplayVersion", "1.4.0.0");
+            try
+            {
+                // On the seeded Windows 10, byte 18 from 8 to 11 is the bottom tab bar of the add-on before 1.5.
+                byte[] layout = new byte[340];
+                layout[18] = 8;
+                Registry.CurrentUser.CreateSubKey(shellBrowser).SetValue("ITBar7Layout", layout);
+                Registry.CurrentUser.CreateSubKey(@"Software\Quizo\QTTabBar\Commands").Close();
+                Registry.CurrentUser.CreateSubKey(@"Software\Quizo\QTTabBar\Groups").Close();
+                Registry.CurrentUser.CreateSubKey(@"Software\Quizo\QTTabBar").SetValue("Config", new byte[80]);
+                await RoundTrip(s => s.ExplorerExport(), () => Registry.CurrentUser.CreateSubKey(shellBrowser).SetValue("ITBar7Layout", new byte[340]), s => s.ExplorerImport());
+                Assert.Equal(new byte[] { 0x0E, 0x47, 0xBF, 0xD2, 0x1C, 0xED, 0x7F, 0x48, 0xA3, 0x33, 0x2B, 0xD8, 0x83, 0x5E, 0xB6, 0xCE },
+                    ((byte[])Registry.GetValue(@"HKEY_CURRENT_USER\" + shellBrowser, "ITBar7Layout", null)).Skip(324));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(uninstall, false);
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Quizo\QTTabBar", false);
+                Registry.CurrentUser.DeleteSubKeyTree(shellBrowser, false);
             }
         }
 

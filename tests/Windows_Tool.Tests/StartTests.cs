@@ -64,11 +64,17 @@ namespace Windows_Tool.Tests
         [InlineData("Windows 10 Pro", "22631", 11)]
         public void CheckTellsWindowsVersionsApart(string product, string build, int expected)
         {
+            // The seeded version is put back for the groups that run after this one.
+            object[] seeded = new[] { "ProductName", "CurrentBuild", "UBR" }.Select(x => Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Microsoft\Windows NT\CurrentVersion", x, null)).ToArray();
             SetVersion(product, build, 1);
-            var windows = (Windows)Activator.CreateInstance(typeof(Windows), true);
-            windows.Check();
-            Assert.Equal(expected, (int)windows.Now);
-            Assert.False(windows.New10);
+            try
+            {
+                var windows = (Windows)Activator.CreateInstance(typeof(Windows), true);
+                windows.Check();
+                Assert.Equal(expected, (int)windows.Now);
+                Assert.False(windows.New10);
+            }
+            finally { SetVersion((string)seeded[0], (string)seeded[1], (int)seeded[2]); }
         }
 
         [Fact]

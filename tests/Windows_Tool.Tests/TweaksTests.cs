@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -156,6 +157,51 @@ namespace Windows_Tool.Tests
             {
                 F.Server(false);
                 F.Ui(() => Application.OpenForms["Settings"].Close());
+            }
+        }
+    }
+
+    [Collection("Download")]
+    public class ComponentsTests
+    {
+        readonly DownloadFixture F;
+        public ComponentsTests(DownloadFixture fixture)
+        {
+            F = fixture;
+            Assert.True(F.Mapped, "the internet check must reach the stand-in sites: run the tests under stubs/with-server");
+            // The stand-in dism on PATH.
+            RuntimeHelpers.RunClassConstructor(typeof(TweaksTests).TypeHandle);
+        }
+
+        [Fact]
+        public void NetFx3ToggleFollowsDismAndStaysWhenDismFails()
+        {
+            var toggle = F.Get<Toggle>("toggleNet35");
+            var progress = F.Form.progressComponents;
+            bool Installed() { using (var key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5")) return key != null; }
+            void Run(Action start, bool expected)
+            {
+                F.Ui(start);
+                Assert.True(F.WaitFor(() => !WindowsSystem.GetInstance.Installing));
+                Assert.Equal(expected, F.Ui(() => toggle.Checked));
+            }
+            bool before = F.Ui(() => toggle.Checked);
+            // As on Windows under a debugger: a control may only be changed on its own thread.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            F.ClickLabel(F.Get<Label>("labelTweaks"), MouseButtons.Left);
+            try
+            {
+                Run(() => toggle.ClickMouse(), !before);
+                Assert.Equal(!before, Installed());
+                Run(() => WindowsSystem.GetInstance.InstallingComponents(toggle, progress, "NoSuchFeature"), !before);
+                Run(() => toggle.ClickMouse(), before);
+                Assert.Equal(before, Installed());
+                Assert.False(F.Ui(() => Application.OpenForms.OfType<ErrorWindow>().Any()));
+            }
+            finally
+            {
+                Control.CheckForIllegalCrossThreadCalls = false;
+                F.ClickLabel(F.Get<Label>("labelDownload"), MouseButtons.Left);
             }
         }
     }

@@ -116,7 +116,10 @@ namespace Windows_Tool.Save
             var iconLocations = new List<IconLocation>();
             string text;
             var refPoint = new Point[1];
-            var pintPtr = Marshal.UnsafeAddrOfPinnedArrayElement(refPoint, 0);
+            // Pinned, so the address handed to ReadProcessMemory stays the array's for the whole
+            // loop.
+            var pin = GCHandle.Alloc(refPoint, GCHandleType.Pinned);
+            var pintPtr = pin.AddrOfPinnedObject();
             var localBuffer = Marshal.AllocHGlobal(BufferSize);
 
             // 0x1004 is LVM_GETITEMCOUNT. An empty desktop gives zero and the loop does not run.
@@ -150,6 +153,7 @@ namespace Windows_Tool.Save
             }
 
             Marshal.FreeHGlobal(localBuffer);
+            pin.Free();
             // MEM_RELEASE (0x8000) requires a size of zero, which frees the whole allocation.
             VirtualFreeEx(hProc, remoteBuffer, 0, 0x8000);
             CloseHandle(hProc);
@@ -193,9 +197,8 @@ namespace Windows_Tool.Save
 
             await Refresh();
 
-            // The second pass sends the saved entries by the indexes recorded when they were
-            // exported.
-            sendPosition(iconLocations);
+            // The second pass sends the name-matched positions again, by the current indexes.
+            sendPosition(newIconLocations);
         }
 
         private struct LvItem

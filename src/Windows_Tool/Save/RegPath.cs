@@ -55,10 +55,12 @@ namespace Windows_Tool.Save
 
         private static string _Users;
         /// <summary>
-        /// Takes the fourth subkey name under HKEY_USERS and caches it after the first read. This
-        /// throws if fewer than four subkeys exist.
+        /// The current user's SID, which names the user's own subkey under HKEY_USERS, cached after
+        /// the first read. It comes from WMI: backslashes and quotes are escaped for the WQL string
+        /// literal, and First() throws when no account matches, which would make the singleton
+        /// fail to construct.
         /// </summary>
-        public static string Users => _Users ?? (_Users = Registry.Users.GetSubKeyNames()[3]);
+        public static string Users => _Users ?? (_Users = (string)new ManagementObjectSearcher("select * from Win32_UserAccount where name = '" + Environment.UserName.Replace("\\", "\\\\").Replace("'", "\\'") + "'").Get().Cast<ManagementObject>().First()["sid"]);
 
         private static string _AccountId;
         public static string AccountId
@@ -66,9 +68,9 @@ namespace Windows_Tool.Save
             get
             {
                 // Picks the last cache subkey named like "$de$<id>$$..." and extracts the text
-                // between "$de$" and the next "$". Last() throws when the key exists but has no
-                // such subkey. When the DefaultAccount key is missing, the result is empty.
-                return _AccountId ?? (_AccountId = Regex.Match(Registry.CurrentUser.OpenSubKey(DefaultAccount)?.GetSubKeyNames()?.GroupBy(g => g).Where(g => g.Key.StartsWith("$de") && g.Key.Contains("$$")).Last().Key ?? "", @"\$de\$(.*?)\$").Groups[1].Value);
+                // between "$de$" and the next "$". When the DefaultAccount key is missing or has
+                // no such subkey, the result is empty.
+                return _AccountId ?? (_AccountId = Regex.Match(Registry.CurrentUser.OpenSubKey(DefaultAccount)?.GetSubKeyNames()?.GroupBy(g => g).Where(g => g.Key.StartsWith("$de") && g.Key.Contains("$$")).LastOrDefault()?.Key ?? "", @"\$de\$(.*?)\$").Groups[1].Value);
             }
         }
 
@@ -127,10 +129,8 @@ namespace Windows_Tool.Save
         public string People = $@"{Advanced}\People";
         public string ShoulderTap = $@"{Advanced}\People\ShoulderTap";
         /// <summary>
-        /// Queries WMI for the current user's SID. Backslashes and quotes are escaped for the WQL
-        /// string literal. First() throws when no account matches, which would make the singleton
-        /// fail to construct.
+        /// The current user's SID, as Users gives it.
         /// </summary>
-        public string CurrentUser = (string)new ManagementObjectSearcher("select * from Win32_UserAccount where name = '" + Environment.UserName.Replace("\\", "\\\\").Replace("'", "\\'") + "'").Get().Cast<ManagementObject>().First()["sid"];
+        public string CurrentUser = Users;
     }
 }

@@ -43,9 +43,9 @@ namespace Windows_Tool.Save
                     // these entries restores without an error.
                     Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Classes\\CLSID\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
                     Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Desktop\\NameSpace\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
-                    // Spotlight is switched off so it does not replace the restored wallpaper. The
-                    // key returned by CreateSubKey is never disposed here.
-                    Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\DesktopSpotlight\\Settings").SetValue("EnabledState", 0);
+                    // Spotlight is switched off so it does not replace the restored wallpaper.
+                    using (RegistryKey spotlight = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\DesktopSpotlight\\Settings"))
+                        spotlight.SetValue("EnabledState", 0);
                 }
                 // The colour is set in two places. The registry value keeps it across sign-ins,
                 // and SetSysColors applies it to the running session.
@@ -567,13 +567,13 @@ namespace Windows_Tool.Save
                     if (array.Length >= 1 && array.Select((DirectoryInfo x) => x.GetFiles().Length > 1).All((bool x) => x))
                     {
                         SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Avatar");
-                        IdentityReference oldOwner = null;
+                        Dictionary<string, IdentityReference> oldOwner = new Dictionary<string, IdentityReference>();
                         DirectoryInfo[] array2 = array;
                         foreach (DirectoryInfo directoryInfo in array2)
                         {
                             // Ownership is moved to Administrators for each folder so its files
-                            // can be read. The previous owner is captured first, and later written
-                            // back.
+                            // can be read. Each folder's previous owner is captured first, and later
+                            // written back to it.
                             // A host without file owners (PlatformNotSupportedException) copies
                             // the folder as it is.
                             try
@@ -583,7 +583,7 @@ namespace Windows_Tool.Save
                                     IdentityReference sid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
                                     DirectoryInfo directoryInfo2 = new DirectoryInfo(path + "\\" + directoryInfo.Name);
                                     DirectorySecurity accessControl = directoryInfo2.GetAccessControl();
-                                    oldOwner = accessControl.GetOwner(typeof(SecurityIdentifier));
+                                    oldOwner[directoryInfo.Name] = accessControl.GetOwner(typeof(SecurityIdentifier));
                                     accessControl.SetOwner(sid);
                                     directoryInfo2.SetAccessControl(accessControl);
                                 }
@@ -617,7 +617,7 @@ namespace Windows_Tool.Save
                                 {
                                     DirectoryInfo directoryInfo4 = new DirectoryInfo(path + "\\" + directoryInfo3.Name);
                                     DirectorySecurity accessControl2 = directoryInfo4.GetAccessControl();
-                                    accessControl2.SetOwner(oldOwner);
+                                    accessControl2.SetOwner(oldOwner[directoryInfo3.Name]);
                                     directoryInfo4.SetAccessControl(accessControl2);
                                 }
                             }

@@ -109,10 +109,10 @@ namespace Windows_Tool.Save
                     // are taken while no CabinetWClass window is open.
                     this.WindowClose("CabinetWClass");
                     // There is no null check here. If the ShellBrowser key or its ITBar7Layout
-                    // value is missing, this line throws into the catch block, which deletes the
-                    // recent-folders file and returns false. The same happens if the array has 68
-                    // bytes or fewer, because index 68 is read further down.
-                    byte[] array = (byte[])Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Toolbar\\ShellBrowser").GetValue("ITBar7Layout");
+                    // value is missing, reading byte 18 below throws into the catch block, which
+                    // deletes the recent-folders copy and returns false. The same happens if the
+                    // array has 68 bytes or fewer, because index 68 is read further down.
+                    byte[] array = (byte[])Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\Toolbar\\ShellBrowser", "ITBar7Layout", null);
                     // Byte 18 of the layout drives the branch below. Its low two bits also act as
                     // the two command-bar flags for the newer extension.
                     @byte = array[18];
@@ -139,7 +139,7 @@ namespace Windows_Tool.Save
                         // This also has no null check. A missing Config value throws into the
                         // catch block. Indices 20, 65 and 66 are read below, so the array must be
                         // longer than 66 bytes.
-                        byte[] array2 = (byte[])Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar).GetValue("Config");
+                        byte[] array2 = (byte[])Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.QTTabBar, "Config", null);
                         // Bit 0 of byte 18 marks the first horizontal command bar and bit 1 the
                         // second. For example, a byte 18 value of 3 sets both.
                         flag5 = ((@byte & 1) != 0);
@@ -214,9 +214,8 @@ namespace Windows_Tool.Save
                                 {
                                     RegEdit.GetInstance.AddOneReg(registryKey2.OpenSubKey("{D2BF470E-ED1C-487F-A888-2BD8835EB6CE}"), "BarSize", ref list);
                                 }
-                                // The Volatile key is not checked for null. AddReg always uses
-                                // registryKey3.Name, so a missing Volatile key throws whenever the
-                                // Explorer Bars key exists.
+                                // A missing Volatile key gives no width ratios, so no entry is added
+                                // for it.
                                 using (RegistryKey registryKey3 = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Volatile"))
                                 {
                                     // list2 collects the width-ratio values, which are then
@@ -234,7 +233,7 @@ namespace Windows_Tool.Save
                                     }
                                     // This entry is added even when neither extra view is active,
                                     // in which case list2 is empty.
-                                    RegEdit.GetInstance.AddReg(registryKey3.Name, list2, ref list);
+                                    RegEdit.GetInstance.AddReg(registryKey3?.Name, list2, ref list);
                                 }
                             }
                         }
@@ -1332,7 +1331,7 @@ namespace Windows_Tool.Save
                         // or Mode value falls back to 6, the same value mode starts with.
                         if (flag10 | flag11)
                         {
-                            object value2 = Registry.CurrentUser.OpenSubKey("Software\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\Shell\\" + this.PathBags)?.GetValue("Mode");
+                            object value2 = Registry.GetValue("HKEY_CURRENT_USER\\Software\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\Shell\\" + this.PathBags, "Mode", null);
                             if (value2 == null)
                             {
                                 value2 = 6;

@@ -135,14 +135,14 @@ namespace Windows_Tool.Save
 
                         if (Save.Explorer.ShellAllFile)
                         {
-                            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(@"Software\Classes\AllFilesystemObjects\shellex\ContextMenuHandlers\QTTabBar", true);
-                            registryKey.SetValue("", "{e3953b73-e529-48f2-a934-3593db7ffb55}");
+                            using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(@"Software\Classes\AllFilesystemObjects\shellex\ContextMenuHandlers\QTTabBar", true))
+                                registryKey.SetValue("", "{e3953b73-e529-48f2-a934-3593db7ffb55}");
                         }
 
                         if (Save.Explorer.ShellBackground)
                         {
-                            RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(@"Software\Classes\Directory\Background\shellex\ContextMenuHandlers\QTTabBar", true);
-                            registryKey.SetValue("", "{e3953b73-e529-48f2-a934-3593db7ffb55}");
+                            using (RegistryKey registryKey = Registry.CurrentUser.CreateSubKey(@"Software\Classes\Directory\Background\shellex\ContextMenuHandlers\QTTabBar", true))
+                                registryKey.SetValue("", "{e3953b73-e529-48f2-a934-3593db7ffb55}");
                         }
 
                         if (Save.Explorer.TabBar)
@@ -156,9 +156,7 @@ namespace Windows_Tool.Save
                         {
                             itBar7[324] = 0x0E; itBar7[325] = 0x47; itBar7[326] = 0xBF; itBar7[327] = 0xD2;
                             itBar7[328] = 0x1C; itBar7[329] = 0xED; itBar7[330] = 0x7F; itBar7[331] = 0x48;
-                            // Index 333 is not written in this block, so it keeps its stored
-                            // value.
-                            itBar7[332] = 0xA3; itBar7[334] = 0x2B; itBar7[335] = 0xD8;
+                            itBar7[332] = 0xA3; itBar7[333] = 0x33; itBar7[334] = 0x2B; itBar7[335] = 0xD8;
                             itBar7[336] = 0x83; itBar7[337] = 0x5E; itBar7[338] = 0xB6; itBar7[339] = 0xCE;
                         }
 
@@ -397,8 +395,8 @@ namespace Windows_Tool.Save
                         {
                             // NodeSlot points at the bag that PathBags names, so the two must
                             // refer to the same slot.
-                            RegistryKey registryKey = Registry.Users.CreateSubKey($@"{path}\BagMRU");
-                            registryKey.SetValue("NodeSlot", Bags);
+                            using (RegistryKey registryKey = Registry.Users.CreateSubKey($@"{path}\BagMRU"))
+                                registryKey.SetValue("NodeSlot", Bags);
 
                             using (RegistryKey key = Registry.Users.CreateSubKey($@"{path}\{PathBags}"))
                             {

@@ -110,7 +110,11 @@ namespace Windows_Tool.Save
         /// </summary>
         public Task StartDeleteFiles()
         {
-            List<string> files = StartNewFiles();
+            List<string> files;
+            // A Start folder holding a subfolder that cannot be read gives no list: the error is
+            // shown and nothing is offered.
+            try { files = StartNewFiles(); }
+            catch (Exception ex) { ErrorWindow.Show(SaveException(Lang.GetInstance.NameStart) + ex.ToString()); return Task.CompletedTask; }
             if (files.Count > 0 && MessageBox.Show(Lang.GetInstance.Translete("NotSelectFiles"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 new SelectFiles(files).ShowDialog();
             return Task.CompletedTask;

@@ -357,7 +357,7 @@ namespace Windows_Tool.Save
                     // The Colors value is a space-separated "R G B" string, for example "0 99
                     // 177"; "0 0 0" is used when the key or value is absent. Fewer than three
                     // numbers would throw below and reach the catch.
-                    byte[] Background_ = ((string)Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Colors)?.GetValue("Background") ?? "0 0 0")
+                    byte[] Background_ = ((string)Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.Colors, "Background", null) ?? "0 0 0")
                         .Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(x => Convert.ToByte(x)).ToArray();
 
                     backColor.Null = false;
@@ -523,9 +523,8 @@ namespace Windows_Tool.Save
             string monitor = "";
             int i = 0;
 
-            // Every current screen is compared against every saved size, so i counts pairs, not
-            // monitors. With two screens of equal size and one saved size, the pairs give i = 0
-            // and 1, and only mismatching pairs with i below the screen count are listed.
+            // Each current screen i is compared against the saved size j at its own position, so
+            // i counts monitors, and a screen beyond the saved ones is not compared.
             screens.Select(screen =>
             new MonitorSize
             {
@@ -533,9 +532,10 @@ namespace Windows_Tool.Save
                 H = screen.Bounds.Height,
             }).ToList().ForEach(x =>
             {
+                int j = 0;
                 Save.Desktop.MonitorSizes.ForEach(y =>
                 {
-                    if (x.W != y.W || x.H != y.H)
+                    if (j++ == i && (x.W != y.W || x.H != y.H))
                     {
                         if (i < screens.Length)
                         {
@@ -545,9 +545,9 @@ namespace Windows_Tool.Save
                             errorSize = true;
                         }
                     }
-
-                    i++;
                 });
+
+                i++;
             });
 
             // A count warning appears only when fewer screens are attached now than were saved;

@@ -169,7 +169,7 @@ namespace Windows_Tool
         /// </summary>
         string MultiExport(object obj)
         {
-            return "hex(7):" + BitConverter.ToString(System.Text.Encoding.Unicode.GetBytes(string.Concat(((string[])obj).Select(x => x + "\0")) + "\0")).Replace("-", ",");
+            return BinaryExport(System.Text.Encoding.Unicode.GetBytes(string.Concat(((string[])obj).Select(x => x + "\0")) + "\0")).line.Replace("hex:", "hex(7):");
         }
         string[] MultiImport(object obj)
         {

@@ -223,7 +223,8 @@ namespace Windows_Tool.Tests
         {
             const string uninstall = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\{13016E80-C7E5-4610-B149-FA8381CEE008}";
             const string shellBrowser = @"Software\Microsoft\Internet Explorer\Toolbar\ShellBrowser";
-            Environment.SetEnvironmentVariable("PATH", Path.GetFullPath(Path.Combine(AppContext.BaseDirectory, "../../../../../stubs/bin")) + ":" + Environment.GetEnvironmentVariable("PATH"));
+            // The stand-in explorer and taskkill on PATH.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(ProgramSaveTests).TypeHandle);
             Registry.LocalMachine.CreateSubKey(uninstall).SetValue("DisplayVersion", "1.4.0.0");
             try
             {

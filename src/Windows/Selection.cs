@@ -14,10 +14,10 @@ namespace Windows
         /// Returns the direct subfolders of path, minus system folders, and minus Startup folders
         /// that hold nothing but desktop.ini.
         /// </summary>
-        public static List<DirectoryInfo> Direcrories(string path)
+        public static List<DirectoryInfo> Directories(string path)
         {
-            List<DirectoryInfo> getdir = new System.IO.DirectoryInfo(path).GetDirectories().ToList();
-            List<string> dirignor = new List<string>() { 
+            List<DirectoryInfo> directories = new System.IO.DirectoryInfo(path).GetDirectories().ToList();
+            List<string> ignored = new List<string>() { 
                 "Accessibility",
                 "Administrative Tools",
                 "Accessories",
@@ -32,21 +32,21 @@ namespace Windows
                 // Both spellings are checked. A Startup folder is dropped when it is missing or
                 // when desktop.ini is its only file.
                 if (!Directory.Exists(path + "\\" + x) || Directory.GetFiles(path + "\\" + x).Where(file => !file.EndsWith("desktop.ini")).Count() == 0)
-                    dirignor.Add(x); 
+                    ignored.Add(x); 
             });
 
             // Contains is a case-sensitive substring match, so any folder whose name includes an
             // ignored word is removed too.
-            dirignor.ForEach(x => getdir.RemoveAll(dir => dir.Name.Contains(x)));
+            ignored.ForEach(x => directories.RemoveAll(dir => dir.Name.Contains(x)));
 
-            return getdir;
+            return directories;
         }
         #endregion
 
         #region прямые файлы
         public static List<FileInfo> Files(string path)
         {
-            List<FileInfo> getfiles = new System.IO.DirectoryInfo(path).GetFiles().ToList();
+            List<FileInfo> files = new System.IO.DirectoryInfo(path).GetFiles().ToList();
             List<string> items = new List<string> {
                 "desktop.ini",
                 "OneDrive.lnk",
@@ -76,9 +76,9 @@ namespace Windows
                 });
 
             // Substring match: every file whose name contains a listed entry is excluded.
-            items.ForEach(x => getfiles.RemoveAll(file => file.Name.Contains(x)));
+            items.ForEach(x => files.RemoveAll(file => file.Name.Contains(x)));
 
-            return getfiles;
+            return files;
         }
         #endregion
     }

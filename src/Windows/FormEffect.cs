@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Windows
 {
-    public class MEfect : System.ComponentModel.Component
+    public class FormEffect : System.ComponentModel.Component
     {
         public int HeaderHeight { get; set; } = 20;
 
@@ -34,7 +34,7 @@ namespace Windows
         void Form_HandleCreated(object sender, EventArgs e)
         {
             // Mouse events are hooked for every style, so even forms without a bar can be dragged.
-            Formx();
+            AttachFormEvents();
             if (FormStyle != FStyle.MaxForm) return;
             // Grows the form and moves existing controls down so the bar does not cover them.
             Form.Height += HeaderHeight;
@@ -46,7 +46,7 @@ namespace Windows
 
         }
 
-        private void Formx()
+        private void AttachFormEvents()
         {
             Form.Paint += new PaintEventHandler(Form_Paint);
             Form.MouseUp += new MouseEventHandler(Form_MouseUp);

@@ -7,7 +7,7 @@ namespace Windows
 {
     public class FormEffect : System.ComponentModel.Component
     {
-        public int HeaderHeight { get; set; } = 20;
+        public int HeaderHeight { get; set; } = Global.Header;
 
         private FStyle formStyle;
 

@@ -29,7 +29,7 @@ namespace Windows
 
         public static byte System = 0;
 
-        public static bool Form4Open = false;
+        public static bool ComponentsFormOpen = false;
 
         public static Microsoft.Win32.RegistryKey BasicKey = null;
 
@@ -38,8 +38,8 @@ namespace Windows
         public static string SiteHistory = "https://lanvetix.example/Site/history";
 
         public static Font FontForm = new Font("Tahoma", 11);
-        public static Font FontForm2 = new Font("Tahoma", 11);
-        public static Font FontForm4 = new Font("Tahoma", 14);
+        public static Font FontNotification = new Font("Tahoma", 11);
+        public static Font FontComponentsForm = new Font("Tahoma", 14);
         public static Font FontButton = new Font("Tahoma", 10);
         public static Font FontButton2 = new Font("Tahoma", 10);
 

@@ -17,7 +17,7 @@ namespace Windows
 
             Rectangle _Close = new Rectangle();
 
-            Font = Global.FontForm2;
+            Font = Global.FontNotification;
             BackColor = Global.FormColor;
             ForeColor = Global.ForeColor;
 
@@ -47,7 +47,7 @@ namespace Windows
                 // Stack this notification above the previous one only when at least one other
                 // notification is open and the previous one's height plus 30 still fits; otherwise
                 // start again from the bottom of the virtual screen.
-                if (Global.Height - Global.FormHeight > Height + 30 && Application.OpenForms.OfType<Notification>().Count() > 1 || Global.Form4Open == true)
+                if (Global.Height - Global.FormHeight > Height + 30 && Application.OpenForms.OfType<Notification>().Count() > 1 || Global.ComponentsFormOpen == true)
                 {
                     // Moves the stacking baseline up by the previous form's height plus a 10 pixel
                     // gap.

@@ -95,7 +95,7 @@ namespace Windows
 
                     Label labHeader = new Label()
                     {
-                        Font = Global.FontForm4,
+                        Font = Global.FontComponentsForm,
                         AutoSize = true,
                         ForeColor = Color.White,
                         Text = Global.Name
@@ -103,7 +103,7 @@ namespace Windows
 
                     Label lab = new Label()
                     {
-                        Font = Global.FontForm4,
+                        Font = Global.FontComponentsForm,
                         AutoSize = true,
                         ForeColor = Color.White,
                     };
@@ -138,7 +138,7 @@ namespace Windows
                     form.FormClosing += (s, a) =>
                     {
                         // Clearing the flag lets the next popup be placed from the bottom again.
-                        Global.Form4Open = false;
+                        Global.ComponentsFormOpen = false;
                         dism?.Dispose();
                         lab?.Dispose();
                         form?.Dispose();
@@ -154,7 +154,7 @@ namespace Windows
                         // the screen bottom.
                         if (Global.Height - Global.FormHeight > form.Height)
                         {
-                            if (Application.OpenForms.OfType<Notification>().Count() > 1 || Global.Form4Open) Global.Height -= Global.FormHeight + 10;
+                            if (Application.OpenForms.OfType<Notification>().Count() > 1 || Global.ComponentsFormOpen) Global.Height -= Global.FormHeight + 10;
                             else Global.Height = SystemInformation.VirtualScreen.Height;
                         }
                         else Global.Height = SystemInformation.VirtualScreen.Height;
@@ -163,7 +163,7 @@ namespace Windows
                         form.Top = Global.Height - form.Height - 50;
 
                         Global.FormHeight = form.Height;
-                        Global.Form4Open = true;
+                        Global.ComponentsFormOpen = true;
 
                         labHeader.Location = new Point(form.Width / 2 - labHeader.Width / 2, 15);
                         lab.Text = text;

@@ -10,11 +10,11 @@ namespace Windows
         /// Null stays null. Otherwise bytes become lowercase hex joined by commas, for example
         /// {0x0A, 0xFF} gives "0a,ff". A non-byte[] value makes the cast throw.
         /// </summary>
-        public static object ConverterBit(object ob)
+        public static object Binary(object obj)
         {
             string value = null;
-            if (ob != null)
-                value = BitConverter.ToString((byte[])ob).Replace("-", ",").ToLower();
+            if (obj != null)
+                value = BitConverter.ToString((byte[])obj).Replace("-", ",").ToLower();
             return value;
         }
         #endregion
@@ -32,11 +32,11 @@ namespace Windows
         /// </summary>
         public static string DwordGet(RegistryKey key, string name, string value)
         {
-            string reg = "";
+            string line = "";
             if (key != null && key.GetValue(name, value).ToString() != value) 
-                reg = $"{Environment.NewLine}\"{name}\"=dword:{Dword(key.GetValue(name))}";
+                line = $"{Environment.NewLine}\"{name}\"=dword:{Dword(key.GetValue(name))}";
 
-            return reg;
+            return line;
         }
 
         public static string PatternPrograms(string line) => line + Environment.NewLine + Environment.NewLine + Lang.text21 + Environment.NewLine + Environment.NewLine + Lang.text36;

@@ -14,7 +14,7 @@ namespace Windows
         /// Nothing is created when path is empty. Any exception shows a message and leaves the copy
         /// half done.
         /// </summary>
-        public static void CopyDirectory(string path, string newpath, bool CopyFiles)
+        public static void CopyDirectory(string path, string newpath, bool copyFiles)
         {
             try
             {
@@ -24,22 +24,22 @@ namespace Windows
                     {
                         Directory.CreateDirectory(newpath);
 
-                        if (CopyFiles)
-                            foreach (FileInfo mas in new DirectoryInfo(path).GetFiles())
-                                if (mas.Attributes != (FileAttributes.Hidden | FileAttributes.System | FileAttributes.Archive))
-                                    mas.CopyTo(newpath + "\\" + mas.Name, true);
+                        if (copyFiles)
+                            foreach (FileInfo file in new DirectoryInfo(path).GetFiles())
+                                if (file.Attributes != (FileAttributes.Hidden | FileAttributes.System | FileAttributes.Archive))
+                                    file.CopyTo(newpath + "\\" + file.Name, true);
                         // переходим в следующую папку
-                        foreach (DirectoryInfo mas in new DirectoryInfo(path).GetDirectories())
+                        foreach (DirectoryInfo dir in new DirectoryInfo(path).GetDirectories())
                         {
                             // A subfolder with no files of its own is skipped, even when deeper
                             // folders have files. BackupSettings is never copied.
-                            if (mas.GetFiles().Length > 0 && mas.Name != "BackupSettings")
+                            if (dir.GetFiles().Length > 0 && dir.Name != "BackupSettings")
                             {
-                                Directory.CreateDirectory(newpath + "\\" + mas.Name);
+                                Directory.CreateDirectory(newpath + "\\" + dir.Name);
 
-                                foreach (FileInfo values in mas.GetFiles())
-                                    if (values.Attributes != (FileAttributes.Hidden | FileAttributes.System | FileAttributes.Archive))
-                                        values.CopyTo(newpath + "\\" + mas.Name + "\\" + values.Name, true);
+                                foreach (FileInfo file in dir.GetFiles())
+                                    if (file.Attributes != (FileAttributes.Hidden | FileAttributes.System | FileAttributes.Archive))
+                                        file.CopyTo(newpath + "\\" + dir.Name + "\\" + file.Name, true);
                             }
                         }
                     }
@@ -61,17 +61,17 @@ namespace Windows
             {
                 if (Directory.Exists(path) && list.Count > 0)
                 {
-                    foreach (DirectoryInfo mas in list)
-                        if (Directory.GetFiles(path + "\\" + mas.Name, "*", SearchOption.AllDirectories).Length > 0)
+                    foreach (DirectoryInfo dir in list)
+                        if (Directory.GetFiles(path + "\\" + dir.Name, "*", SearchOption.AllDirectories).Length > 0)
                         {
-                            Directory.CreateDirectory(newpath + "\\" + mas.Name);
+                            Directory.CreateDirectory(newpath + "\\" + dir.Name);
 
                             // These top-level files are copied without the attribute filter. The
                             // call below overwrites them with the same content.
-                            foreach (FileInfo values in new DirectoryInfo(path + "\\" + mas.Name).GetFiles())
-                                values.CopyTo(newpath + "\\" + mas.Name + "\\" + values.Name, true);
+                            foreach (FileInfo file in new DirectoryInfo(path + "\\" + dir.Name).GetFiles())
+                                file.CopyTo(newpath + "\\" + dir.Name + "\\" + file.Name, true);
 
-                            CopyDirectory($"{path}\\{mas}", $"{newpath}\\{mas}", true);
+                            CopyDirectory($"{path}\\{dir}", $"{newpath}\\{dir}", true);
                         }
                 }
             }
@@ -92,8 +92,8 @@ namespace Windows
                 {
                     Directory.CreateDirectory(newpath);
 
-                    foreach (string value in Directory.GetFiles(path))
-                        File.Copy(value, newpath + "\\" + Path.GetFileName(value), true);
+                    foreach (string file in Directory.GetFiles(path))
+                        File.Copy(file, newpath + "\\" + Path.GetFileName(file), true);
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message); }
@@ -147,10 +147,10 @@ namespace Windows
 
         #region скопитовать файлы по их типу
         /// <summary>
-        /// pater is an extension without the dot. A non-empty dllpater replaces the extension, for
-        /// example pater "txt" and dllpater "bak" turn a.txt into a.bak.
+        /// extension is given without the dot. A non-empty newExtension replaces it, for example
+        /// extension "txt" and newExtension "bak" turn a.txt into a.bak.
         /// </summary>
-        public static void Copy(string path, string newpath, string pater, string dllpater = "")
+        public static void Copy(string path, string newpath, string extension, string newExtension = "")
         {
             try
             {
@@ -160,9 +160,9 @@ namespace Windows
                 {
                     Directory.CreateDirectory(newpath);
 
-                    foreach (var file in Directory.GetFiles(path, "*." + pater))
+                    foreach (var file in Directory.GetFiles(path, "*." + extension))
                     {
-                        File.Copy(file, newpath + "\\" + (dllpater == "" ? Path.GetFileName(file) : Path.GetFileNameWithoutExtension(file) + ".") + dllpater, true);
+                        File.Copy(file, newpath + "\\" + (newExtension == "" ? Path.GetFileName(file) : Path.GetFileNameWithoutExtension(file) + ".") + newExtension, true);
                     }
                 }
             }

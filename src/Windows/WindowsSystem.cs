@@ -14,24 +14,24 @@ namespace Windows
 
     class WindowsSystem
     {
-        private static List<string> ListFirewall = new List<string> { "ControlSet001", "CurrentControlSet" };
-        private static List<string> ListFirewall1 = new List<string> { "PublicProfile", "StandardProfile" };
+        private static List<string> ControlSets = new List<string> { "ControlSet001", "CurrentControlSet" };
+        private static List<string> FirewallProfiles = new List<string> { "PublicProfile", "StandardProfile" };
         #region оповещение виндовса
         /// <summary>
-        /// With value true, the toggle is written to all four keys. Otherwise the toggle is read
+        /// With write true, the toggle is written to all four keys. Otherwise the toggle is read
         /// back. A key that cannot be opened, or has no value, counts as unchecked.
         /// </summary>
-        public static void Firewall(TogelsMy my, bool value) => ListFirewall.ForEach(s => ListFirewall1.ForEach(x => {
-            using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"SYSTEM\\{s}\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\{x}", true))
+        public static void Firewall(TogelsMy toggle, bool write) => ControlSets.ForEach(controlSet => FirewallProfiles.ForEach(profile => {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey($"SYSTEM\\{controlSet}\\Services\\SharedAccess\\Parameters\\FirewallPolicy\\{profile}", true))
             {
-                if (value) 
+                if (write) 
                 {
                     // This return only skips the current key. The other profiles and control sets
                     // are still processed.
                     if(key == null) return;
-                    key.SetValue("DisableNotifications", my.Checked ? 1 : 0);
+                    key.SetValue("DisableNotifications", toggle.Checked ? 1 : 0);
                 }
-                else my.Checked = key?.GetValue("DisableNotifications")?.ToString() == "1";
+                else toggle.Checked = key?.GetValue("DisableNotifications")?.ToString() == "1";
             }
         }));
         #endregion
@@ -41,7 +41,7 @@ namespace Windows
         /// async void: the caller cannot await this or catch its errors. A stopped wuauserv is
         /// switched to automatic start for good, not just for this run.
         /// </summary>
-        public static async void InstallingComponents(string line, TogelsMy togels)
+        public static async void InstallingComponents(string feature, TogelsMy toggle)
         {
             using (ManagementObject obj = new ManagementObject("win32_service.name='wuauserv'"))
             {
@@ -58,27 +58,27 @@ namespace Windows
             // Gives the service a second to start. If it is still not running, the toggle is
             // reverted at the end.
             await Task.Delay(1000);
-            using (ServiceController ser = new ServiceController("wuauserv"))
+            using (ServiceController service = new ServiceController("wuauserv"))
             {
-                if (ser.Status == ServiceControllerStatus.Running)
+                if (service.Status == ServiceControllerStatus.Running)
                 {
                     string text = "", arg = "";
-                    if (togels.Checked)
+                    if (toggle.Checked)
                     {
                         if (!Internet.Status)
                         {
                             // Reverting keeps the toggle in line with the feature state, which was
                             // left unchanged.
-                            togels.Checked = !togels.Checked;
+                            toggle.Checked = !toggle.Checked;
                             Notifications.FormShow(null, Lang.text61, true);
                             return;
                         }
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath()); //временная папка для компонентов dism
                         text = Lang.Translete("text51");
                         // /all also enables the parent features this one depends on.
-                        arg = "/enable-feature /featurename:" + line + " /all";
+                        arg = "/enable-feature /featurename:" + feature + " /all";
                     }
-                    else { text = Lang.Translete("text52"); arg = "/disable-feature /featurename:" + line; }
+                    else { text = Lang.Translete("text52"); arg = "/disable-feature /featurename:" + feature; }
 
                     Form form = new Form()
                     {
@@ -127,9 +127,9 @@ namespace Windows
                         {
                             // For "[=====45.2%=====]", \D* skips the bars and group 1 captures
                             // "45.2", up to the first %.
-                            string proc = Regex.Match(a.Data, @"\[\D*(.*?)%.*\]").Groups[1].Value;
-                            if (proc != "")
-                                lab.Text += $" {proc}%";
+                            string percent = Regex.Match(a.Data, @"\[\D*(.*?)%.*\]").Groups[1].Value;
+                            if (percent != "")
+                                lab.Text += $" {percent}%";
                         }
                     };
 
@@ -190,7 +190,7 @@ namespace Windows
                         }
                         // A failed dism (3010 only asks for a restart) left the feature as it was,
                         // so the toggle goes back.
-                        if (dism.ExitCode != 0 && dism.ExitCode != 3010) togels.Checked = !togels.Checked;
+                        if (dism.ExitCode != 0 && dism.ExitCode != 3010) toggle.Checked = !toggle.Checked;
                         lab.Text = Lang.text69;
                         lab.Location = new Point(form.Width / 2 - lab.Width / 2, 60);
                         await Task.Delay(4000);
@@ -202,7 +202,7 @@ namespace Windows
                 }
                 else 
                 {
-                    togels.Checked = !togels.Checked;
+                    toggle.Checked = !toggle.Checked;
                     Notifications.FormShow(null, Lang.text63, true);
                 }
             }

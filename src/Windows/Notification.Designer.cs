@@ -8,8 +8,8 @@ namespace Windows
     partial class Notification
     {
         private System.ComponentModel.IContainer components = null;
-        private Label label1;
-        private Label label2;
+        private Label labelHead;
+        private Label labelText;
 
         protected override void Dispose(bool disposing)
         {
@@ -22,30 +22,30 @@ namespace Windows
         }
         private void InitializeComponent()
         {
-            label1 = new Label();
-            label2 = new Label();
+            labelHead = new Label();
+            labelText = new Label();
             SuspendLayout();
             // 
-            // label1
+            // labelHead
             // 
-            label1.Location = new Point(77, 10);
-            label1.Name = "label1";
-            label1.Size = new Size(110, 20);
-            label1.TabIndex = 0;
+            labelHead.Location = new Point(77, 10);
+            labelHead.Name = "labelHead";
+            labelHead.Size = new Size(110, 20);
+            labelHead.TabIndex = 0;
             // 
-            // label2
+            // labelText
             // 
-            label2.Location = new Point(12, 38);
-            label2.Name = "label2";
-            label2.Size = new Size(100, 23);
-            label2.TabIndex = 1;
+            labelText.Location = new Point(12, 38);
+            labelText.Name = "labelText";
+            labelText.Size = new Size(100, 23);
+            labelText.TabIndex = 1;
             // 
             // Notification
             // 
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
             ClientSize = new Size(265, 75);
-            Controls.Add(label2);
-            Controls.Add(label1);
+            Controls.Add(labelText);
+            Controls.Add(labelHead);
             DoubleBuffered = true;
             Font = new Font("Tahoma", 12F, FontStyle.Regular, GraphicsUnit.Point, 204);
             ForeColor = Color.WhiteSmoke;

@@ -11,11 +11,11 @@ namespace Windows
 {
     public partial class Notification : Form
     {
-        public Notification(string line, bool value)
+        public Notification(string line, bool fixedSize)
         {
             InitializeComponent();
 
-            Rectangle _Close = new Rectangle();
+            Rectangle closeArea = new Rectangle();
 
             Font = Global.FontNotification;
             BackColor = Global.FormColor;
@@ -23,12 +23,12 @@ namespace Windows
 
             Load += async (s, a) =>
             {
-                label1.Text = Global.Name;
+                labelHead.Text = Global.Name;
 
-                label2.AutoSize = true;
-                label2.Text = line;
+                labelText.AutoSize = true;
+                labelText.Text = line;
 
-                if (value == true)
+                if (fixedSize == true)
                 {
                     MaximumSize = new Size(265, 75);
                 }
@@ -37,12 +37,12 @@ namespace Windows
                     AutoSize = true;
                     MaximumSize = new Size(375, 600);
 
-                    label2.Padding = new Padding(8, 0, 8, 15);
-                    label2.MaximumSize = new Size(375, 600);
+                    labelText.Padding = new Padding(8, 0, 8, 15);
+                    labelText.MaximumSize = new Size(375, 600);
                 }
 
-                label1.Left = Width / 2 - label1.Width / 2;
-                label2.Left = Width / 2 - label2.Width / 2;
+                labelHead.Left = Width / 2 - labelHead.Width / 2;
+                labelText.Left = Width / 2 - labelText.Width / 2;
 
                 // Stack this notification above the previous one only when at least one other
                 // notification is open and the previous one's height plus 30 still fits; otherwise
@@ -100,7 +100,7 @@ namespace Windows
 
                 // Recomputed on every paint so the close hit area follows the width after
                 // auto-sizing.
-                _Close = new Rectangle(Width - 20, 0, 20, 20);
+                closeArea = new Rectangle(Width - 20, 0, 20, 20);
 
                 g.DrawLine(pen, Width - 15, 5, Width - 5, 15);
                 g.DrawLine(pen, Width - 5, 5, Width - 15, 15);
@@ -110,7 +110,7 @@ namespace Windows
             {
                 if (a.Button == MouseButtons.Left)
                 {
-                    if (_Close.Contains(a.Location))
+                    if (closeArea.Contains(a.Location))
                     {
                         Close();
                     }

@@ -165,7 +165,7 @@ namespace Windows_Tool.Save
         public List<Reg> ListRegs { get; set; }
     }
 
-    // The program sections: the registry values saved beside their files (Saves.6.cs).
+    // The program sections: the registry values saved beside their files (Saves.Programs.cs).
 
     public class SoundPad
     {

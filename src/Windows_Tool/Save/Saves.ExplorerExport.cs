@@ -20,26 +20,26 @@ namespace Windows_Tool.Save
             bool result;
             try
             {
-                bool flag = false;
+                bool recentCopied = false;
                 bool itbar7Layout = false;
-                bool flag3 = false;
-                bool flag4 = false;
-                bool flag5 = false;
-                bool flag6 = false;
-                bool flag7 = false;
+                bool tabBar = false;
+                bool tabBarBottom = false;
+                bool commandBar = false;
+                bool commandBar2 = false;
+                bool commandBarV = false;
                 bool shellAllFile = false;
                 bool shellBackground = false;
                 byte mode = 6;
-                byte @byte = 0;
-                byte byte2 = 0;
-                byte byte3 = 0;
-                byte byte4 = 0;
-                byte byte5 = 0;
+                byte byte18 = 0;
+                byte byte36 = 0;
+                byte byte48 = 0;
+                byte byte60 = 0;
+                byte byte68 = 0;
                 Command group = default(Command);
                 Command tabs = default(Command);
                 Command files = default(Command);
                 Command application = default(Command);
-                Command new_ = default(Command);
+                Command newWindow = default(Command);
                 Command duplicate = default(Command);
                 Command tab = default(Command);
                 Command window = default(Command);
@@ -81,19 +81,19 @@ namespace Windows_Tool.Save
                     Null = true
                 };
                 List<Reg> list = new List<Reg>();
-                using (RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Sizer))
+                using (RegistryKey sizer = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Sizer))
                 {
                     // A missing registry key or value counts the same as a value whose binary
                     // export contains "01", and both lead to the copy below.
-                    object value = registryKey?.GetValue("PageSpaceControlSizer");
+                    object value = sizer?.GetValue("PageSpaceControlSizer");
                     // The check looks for "01" anywhere in the exported text, so it can match
                     // across the boundary between two byte pairs as well as match a whole byte.
                     if (value == null || RegEdit.GetInstance.BinaryExport(value).ToString().Contains("01"))
                     {
-                        // flag records only whether this copy succeeded. Every early return below
+                        // recentCopied records only whether this copy succeeded. Every early return below
                         // passes it on as the result, so the recent-folders backup counts even
                         // when none of the tab-extension settings are saved.
-                        flag = await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Roaming + "\\Microsoft\\Windows\\Recent\\AutomaticDestinations\\f01b4d95cf55d32a.automaticDestinations-ms", this.PathSave);
+                        recentCopied = await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Roaming + "\\Microsoft\\Windows\\Recent\\AutomaticDestinations\\f01b4d95cf55d32a.automaticDestinations-ms", this.PathSave);
                     }
                 }
                 if (this.InstalQTTabBar)
@@ -102,7 +102,7 @@ namespace Windows_Tool.Save
                     // only the copy result is returned. Explorer_ is not assigned on this path.
                     if (Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar) == null)
                     {
-                        result = flag;
+                        result = recentCopied;
                         return result;
                     }
                     // Explorer windows are closed before anything is read. The settings read next
@@ -111,23 +111,23 @@ namespace Windows_Tool.Save
                     // There is no null check here. If the ShellBrowser key or its ITBar7Layout
                     // value is missing, reading byte 18 below throws into the catch block, which
                     // deletes the recent-folders copy and returns false. The same happens if the
-                    // array has 68 bytes or fewer, because index 68 is read further down.
-                    byte[] array = (byte[])Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\Toolbar\\ShellBrowser", "ITBar7Layout", null);
+                    // layout has 68 bytes or fewer, because index 68 is read further down.
+                    byte[] layout = (byte[])Registry.GetValue("HKEY_CURRENT_USER\\Software\\Microsoft\\Internet Explorer\\Toolbar\\ShellBrowser", "ITBar7Layout", null);
                     // Byte 18 of the layout drives the branch below. Its low two bits also act as
                     // the two command-bar flags for the newer extension.
-                    @byte = array[18];
+                    byte18 = layout[18];
                     if (this.OldQTTabBar)
                     {
                         // For the older extension, a zero byte 18 stops the save with only the
                         // copy result, and Explorer_ is not assigned.
-                        if (@byte == 0)
+                        if (byte18 == 0)
                         {
-                            result = flag;
+                            result = recentCopied;
                             return result;
                         }
                         // Only the value 1 sets itbar7Layout. Any other non-zero value still
                         // exports the keys but leaves the flag false.
-                        itbar7Layout = (@byte == 1);
+                        itbar7Layout = (byte18 == 1);
                         RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.QTTabBar, RegValues.GetInstance.QTTabBar, ref list);
                         RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.QTTabBar + "\\Plugins", RegValues.GetInstance.Plugins, ref list);
                         RegEdit.GetInstance.ExportKeyAll(Registry.CurrentUser, RegPath.GetInstance.QTTabBar + "\\Plugins\\Paths", ref list);
@@ -137,17 +137,17 @@ namespace Windows_Tool.Save
                     else
                     {
                         // This also has no null check. A missing Config value throws into the
-                        // catch block. Indices 20, 65 and 66 are read below, so the array must be
+                        // catch block. Indices 20, 65 and 66 are read below, so config must be
                         // longer than 66 bytes.
-                        byte[] array2 = (byte[])Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.QTTabBar, "Config", null);
+                        byte[] config = (byte[])Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.QTTabBar, "Config", null);
                         // Bit 0 of byte 18 marks the first horizontal command bar and bit 1 the
                         // second. For example, a byte 18 value of 3 sets both.
-                        flag5 = ((@byte & 1) != 0);
-                        flag6 = ((@byte & 2) != 0);
+                        commandBar = ((byte18 & 1) != 0);
+                        commandBar2 = ((byte18 & 2) != 0);
                         // The vertical bar counts as present when byte 20 is in the first set, or
                         // when it is in the second set and byte 66 is 193 or 201. The values in
                         // the second set are those of the first set minus 8.
-                        bool flag9 = new int[]
+                        commandBarV = new int[]
                         {
                             40,
                             41,
@@ -157,7 +157,7 @@ namespace Windows_Tool.Save
                             169,
                             232,
                             233
-                        }.Contains((int)array2[20]) || ((new int[]
+                        }.Contains(config[20]) || ((new int[]
                         {
                             32,
                             33,
@@ -167,30 +167,29 @@ namespace Windows_Tool.Save
                             161,
                             224,
                             225
-                        }.Contains((int)array2[20]) && new int[]
+                        }.Contains(config[20]) && new int[]
                         {
                             193,
                             201
-                        }.Contains((int)array2[66])));
-                        flag7 = flag9;
+                        }.Contains(config[66])));
                         // The bottom extra view is detected only when byte 65 equals exactly 36.
-                        bool flag10 = array2[65] == 36;
+                        bool extraViewBottom = config[65] == 36;
                         // The left extra view is detected when byte 66 is one of these four
                         // values. Two of them, 193 and 201, also take part in the vertical-bar
                         // test above.
-                        bool flag11 = new int[]
+                        bool extraViewLeft = new int[]
                         {
                             161,
                             169,
                             193,
                             201
-                        }.Contains((int)array2[66]);
+                        }.Contains(config[66]);
                         // If no bar and no extra view is active and byte 18 is zero, only the copy
                         // result is returned. None of the newer-extension keys are exported on
                         // this path.
-                        if (@byte == 0 && !flag5 && !flag6 && !flag7 && !flag10 && !flag11)
+                        if (byte18 == 0 && !commandBar && !commandBar2 && !commandBarV && !extraViewBottom && !extraViewLeft)
                         {
-                            result = flag;
+                            result = recentCopied;
                             return result;
                         }
                         RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Desktop, RegValues.GetInstance.QTTabBarControlPanelDesktop, ref list);
@@ -204,48 +203,48 @@ namespace Windows_Tool.Save
                         RegEdit.GetInstance.ExportKeyAll(Registry.CurrentUser, RegPath.GetInstance.QTTabBar + "\\AppLauncher", ref list);
                         RegEdit.GetInstance.ExportKeyAll(Registry.CurrentUser, RegPath.GetInstance.QTTabBar + "\\FolderView\\Colors", ref list);
                         RegEdit.GetInstance.ExportKeyAll(Registry.CurrentUser, RegPath.GetInstance.QTTabBar + "\\NoCapturing", ref list);
-                        using (RegistryKey registryKey2 = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Explorer Bars"))
+                        using (RegistryKey explorerBars = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Internet Explorer\\Explorer Bars"))
                         {
-                            if (registryKey2 != null)
+                            if (explorerBars != null)
                             {
                                 // Each bar size is only saved for a part of the layout that the
                                 // flags above found to be active.
-                                if (flag7)
+                                if (commandBarV)
                                 {
-                                    RegEdit.GetInstance.AddOneReg(registryKey2.OpenSubKey("{D2BF470E-ED1C-487F-A888-2BD8835EB6CE}"), "BarSize", ref list);
+                                    RegEdit.GetInstance.AddOneReg(explorerBars.OpenSubKey("{D2BF470E-ED1C-487F-A888-2BD8835EB6CE}"), "BarSize", ref list);
                                 }
                                 // A missing Volatile key gives no width ratios, so no entry is added
                                 // for it.
-                                using (RegistryKey registryKey3 = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Volatile"))
+                                using (RegistryKey volatileKey = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Volatile"))
                                 {
-                                    // list2 collects the width-ratio values, which are then
+                                    // widthRatios collects the width-ratio values, which are then
                                     // written as one Reg entry under the Volatile key.
-                                    List<NameValueKind> list2 = new List<NameValueKind>();
-                                    if (flag10)
+                                    List<NameValueKind> widthRatios = new List<NameValueKind>();
+                                    if (extraViewBottom)
                                     {
-                                        RegEdit.GetInstance.AddValue(registryKey3, "ExtraViewWidthRatio2nd", RegistryValueKind.String, ref list2);
-                                        RegEdit.GetInstance.AddOneReg(registryKey2.OpenSubKey("{07E520A6-15F9-4D0F-A577-74945ABDC1DE}"), "BarSize", ref list);
+                                        RegEdit.GetInstance.AddValue(volatileKey, "ExtraViewWidthRatio2nd", RegistryValueKind.String, ref widthRatios);
+                                        RegEdit.GetInstance.AddOneReg(explorerBars.OpenSubKey("{07E520A6-15F9-4D0F-A577-74945ABDC1DE}"), "BarSize", ref list);
                                     }
-                                    if (flag11)
+                                    if (extraViewLeft)
                                     {
-                                        RegEdit.GetInstance.AddValue(registryKey3, "ExtraViewWidthRatio3rd", RegistryValueKind.String, ref list2);
-                                        RegEdit.GetInstance.AddOneReg(registryKey2.OpenSubKey("{417642BF-B6AF-4790-994C-A39A1C840DFD}"), "BarSize", ref list);
+                                        RegEdit.GetInstance.AddValue(volatileKey, "ExtraViewWidthRatio3rd", RegistryValueKind.String, ref widthRatios);
+                                        RegEdit.GetInstance.AddOneReg(explorerBars.OpenSubKey("{417642BF-B6AF-4790-994C-A39A1C840DFD}"), "BarSize", ref list);
                                     }
                                     // This entry is added even when neither extra view is active,
-                                    // in which case list2 is empty.
-                                    RegEdit.GetInstance.AddReg(registryKey3?.Name, list2, ref list);
+                                    // in which case widthRatios is empty.
+                                    RegEdit.GetInstance.AddReg(volatileKey?.Name, widthRatios, ref list);
                                 }
                             }
                         }
                         // The Commands key and its Horizontal1st, Horizontal2nd and Vertical
                         // subkeys are opened without null checks, so a missing key throws here.
-                        using (RegistryKey registryKey4 = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Commands"))
+                        using (RegistryKey commandsKey = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Commands"))
                         {
                             // Each dictionary maps an entry id in the bar to setters for its
                             // command. A setter replaces the captured local struct, so the values
                             // are only final once GetCommand returns. The returned list is stored
                             // as the separators, and a null list marks a bar that was not read.
-                            List<string> typeVal = flag5 ? this.GetCommand(registryKey4.OpenSubKey("Horizontal1st"), "CommandID", new Dictionary<string, CommandDic>
+                            List<string> separators = commandBar ? this.GetCommand(commandsKey.OpenSubKey("Horizontal1st"), "CommandID", new Dictionary<string, CommandDic>
                             {
                                 {
                                     "3",
@@ -374,25 +373,25 @@ namespace Windows_Tool.Save
                                         DefaultPath = "0006",
                                         SetPath = new Action<string>(delegate (string _path)
                                         {
-                                            new_ = this.ActionCommand(_path, new_, 14);
+                                            newWindow = this.ActionCommand(_path, newWindow, 14);
                                         }),
                                         DefaultText = "New window",
                                         SetText = new Action<string>(delegate (string _text)
                                         {
-                                            new_ = this.ActionText(_text, new_, false);
+                                            newWindow = this.ActionText(_text, newWindow, false);
                                         }),
                                         DefaultIcon = null,
                                         SetIcon = new Action<string>(delegate (string _icon)
                                         {
-                                            new_ = this.ActionIcon(_icon, new_);
+                                            newWindow = this.ActionIcon(_icon, newWindow);
                                         }),
                                         SetShow = new Action<bool>(delegate (bool _show)
                                         {
-                                            new_ = this.ActionShow(_show, new_);
+                                            newWindow = this.ActionShow(_show, newWindow);
                                         }),
                                         SetKeyboard = new Action<int>(delegate (int _keyboard)
                                         {
-                                            new_ = this.ActionKeyboard(_keyboard, new_);
+                                            newWindow = this.ActionKeyboard(_keyboard, newWindow);
                                         })
                                     }
                                 },
@@ -794,7 +793,7 @@ namespace Windows_Tool.Save
                             // The second horizontal bar and the vertical bar match their entries
                             // by "Path" rather than "CommandID". The empty-string key is used for
                             // the drives entry, which has no default text.
-                            List<string> list3 = flag6 ? this.GetCommand(registryKey4.OpenSubKey("Horizontal2nd"), "Path", new Dictionary<string, CommandDic>
+                            List<string> separators2 = commandBar2 ? this.GetCommand(commandsKey.OpenSubKey("Horizontal2nd"), "Path", new Dictionary<string, CommandDic>
                             {
                                 {
                                     "::{031E4825-7B94-4DC3-B131-E946B44C8DD5}",
@@ -967,7 +966,7 @@ namespace Windows_Tool.Save
                                     }
                                 }
                             }, ref list) : null;
-                            List<string> typeValV = flag7 ? this.GetCommand(registryKey4.OpenSubKey("Vertical"), "Path", new Dictionary<string, CommandDic>
+                            List<string> separatorsV = commandBarV ? this.GetCommand(commandsKey.OpenSubKey("Vertical"), "Path", new Dictionary<string, CommandDic>
                             {
                                 {
                                     "::{031E4825-7B94-4DC3-B131-E946B44C8DD5}",
@@ -1141,20 +1140,20 @@ namespace Windows_Tool.Save
                                 }
                             }, ref list) : null;
                             // The Pool subkey is exported whole and is not parsed into commands.
-                            RegEdit.GetInstance.ExportKeyAll(registryKey4, "Pool", ref list);
+                            RegEdit.GetInstance.ExportKeyAll(commandsKey, "Pool", ref list);
                             // Null is true only when none of the three bars was read. The NullBar
                             // flags record each bar on its own.
                             commands = new Commands
                             {
-                                Null = (typeVal == null && list3 == null && typeValV == null),
-                                NullBar = (typeVal == null),
-                                NullBar2 = (list3 == null),
-                                NullBarV = (typeValV == null),
+                                Null = (separators == null && separators2 == null && separatorsV == null),
+                                NullBar = (separators == null),
+                                NullBar2 = (separators2 == null),
+                                NullBarV = (separatorsV == null),
                                 Groups = group,
                                 Tabs = tabs,
                                 Files = files,
                                 Application = application,
-                                New = new_,
+                                New = newWindow,
                                 Duplicate = duplicate,
                                 Tab = tab,
                                 Window = window,
@@ -1168,29 +1167,29 @@ namespace Windows_Tool.Save
                                 Rename = rename,
                                 ToggleBottom = toggleBottom,
                                 ToggleLeft = toggleLeft,
-                                Separators = typeVal,
+                                Separators = separators,
                                 Library2 = library2,
                                 PC2 = PC2,
                                 Panel2 = panel2,
                                 Cmd2 = cmd2,
                                 Drives2 = drives2,
-                                Separators2 = list3,
+                                Separators2 = separators2,
                                 LibraryV = libraryV,
                                 PCv = PCv,
                                 PanelV = panelV,
                                 CmdV = cmdV,
                                 DrivesV = drivesV,
-                                SeparatorsV = typeValV
+                                SeparatorsV = separatorsV
                             };
                         }
-                        // This block runs even when the Groups key is missing. In that case gn and
-                        // gv become null through the ?. operator, while Null is still set to
+                        // This block runs even when the Groups key is missing. In that case groupValues and
+                        // subKeys become null through the ?. operator, while Null is still set to
                         // false.
                         using (RegistryKey key = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar + "\\Groups"))
                         {
                             // StringNoQuotes is built with ToString on the value, so a value that
                             // is null throws here.
-                            List<NameValueKind> gn = key?.GetValueNames().Select((string v) => new NameValueKind
+                            List<NameValueKind> groupValues = key?.GetValueNames().Select((string v) => new NameValueKind
                             {
                                 Name = v,
                                 Value = key.GetValue(v),
@@ -1203,7 +1202,7 @@ namespace Windows_Tool.Save
                             // the matching callback, and any index that is not found stays an
                             // empty string.
                             List<NameValueKind> drives = this.GetGroups(key, "Drives", null);
-                            List<NameValueKind> group2 = this.GetGroups(key, "System folders", new Dictionary<string, Action<string>>
+                            List<NameValueKind> systemFolders = this.GetGroups(key, "System folders", new Dictionary<string, Action<string>>
                             {
                                 {
                                     "::{26EE0668-A00A-44D7-9371-BEB064C98683}",
@@ -1220,7 +1219,7 @@ namespace Windows_Tool.Save
                                     })
                                 }
                             });
-                            List<NameValueKind> group3 = this.GetGroups(key, "User folders", new Dictionary<string, Action<string>>
+                            List<NameValueKind> userFolders = this.GetGroups(key, "User folders", new Dictionary<string, Action<string>>
                             {
                                 {
                                     "::{031E4825-7B94-4DC3-B131-E946B44C8DD5}",
@@ -1275,25 +1274,24 @@ namespace Windows_Tool.Save
                             // All other subkeys of Groups (key names match without case, as in the
                             // registry) are saved as raw Reg entries. A subkey that fails to open
                             // still gives a Reg with no path and no values.
-                            List<Reg> gv = key?.GetSubKeyNames().Where((string w) => !new[] { "Drives", "System folders", "User folders" }.Contains(w, StringComparer.OrdinalIgnoreCase)).Select(delegate (string v)
+                            List<Reg> subKeys = key?.GetSubKeyNames().Where((string w) => !new[] { "Drives", "System folders", "User folders" }.Contains(w, StringComparer.OrdinalIgnoreCase)).Select(delegate (string v)
                             {
                                 Reg reg = new Reg();
-                                string text = RegPath.GetInstance.QTTabBar + "\\Groups\\";
-                                RegistryKey registryKey5 = Registry.CurrentUser.OpenSubKey(text + v);
-                                bool flag12 = registryKey5 != null;
-                                if (flag12)
+                                string groupsPath = RegPath.GetInstance.QTTabBar + "\\Groups\\";
+                                RegistryKey subKey = Registry.CurrentUser.OpenSubKey(groupsPath + v);
+                                if (subKey != null)
                                 {
-                                    reg.Key = text + v;
-                                    reg.Values = (from w in registryKey5.GetValueNames()
+                                    reg.Key = groupsPath + v;
+                                    reg.Values = (from w in subKey.GetValueNames()
                                                   select new NameValueKind
                                                   {
                                                       Name = w,
-                                                      Value = registryKey5.GetValue(w),
-                                                      Kind = registryKey5.GetValueKind(w),
-                                                      Binary = RegEdit.GetInstance.BinaryExport(registryKey5.GetValue(w))
+                                                      Value = subKey.GetValue(w),
+                                                      Kind = subKey.GetValueKind(w),
+                                                      Binary = RegEdit.GetInstance.BinaryExport(subKey.GetValue(w))
                                                   }).ToList<NameValueKind>();
                                 }
-                                registryKey5?.Dispose();
+                                subKey?.Dispose();
                                 return reg;
                             }).ToList<Reg>();
                             groups = new Groups
@@ -1308,11 +1306,11 @@ namespace Windows_Tool.Save
                                 IndexVideos = indexVideos,
                                 IndexDesktop = indexDesktop,
                                 IndexDownloads = indexDownloads,
-                                Group = gn,
+                                Group = groupValues,
                                 Drives = drives,
-                                SystemFolders = group2,
-                                UserFolders = group3,
-                                SubKey = gv
+                                SystemFolders = systemFolders,
+                                UserFolders = userFolders,
+                                SubKey = subKeys
                             };
                         }
                         // The tab-bar position flags are only filled in on Windows 10 when
@@ -1322,31 +1320,29 @@ namespace Windows_Tool.Save
                         // 3 sets only the bottom flag.
                         if (Windows.GetInstance.Now == Windows.Enum._10 && !Saves.NewQTTabBar)
                         {
-                            bool flag13 = @byte >= 4 && @byte <= 7;
-                            flag3 = (flag13 || @byte == 15);
-                            bool flag14 = @byte >= 8 && @byte <= 11;
-                            flag4 = (flag14 || @byte == 3);
+                            tabBar = (byte18 >= 4 && byte18 <= 7) || byte18 == 15;
+                            tabBarBottom = (byte18 >= 8 && byte18 <= 11) || byte18 == 3;
                         }
                         // The view mode is only read when an extra view is active. A missing bag
                         // or Mode value falls back to 6, the same value mode starts with.
-                        if (flag10 | flag11)
+                        if (extraViewBottom | extraViewLeft)
                         {
-                            object value2 = Registry.GetValue("HKEY_CURRENT_USER\\Software\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\Shell\\" + this.PathBags, "Mode", null);
-                            if (value2 == null)
+                            object modeValue = Registry.GetValue("HKEY_CURRENT_USER\\Software\\Classes\\Local Settings\\Software\\Microsoft\\Windows\\Shell\\" + this.PathBags, "Mode", null);
+                            if (modeValue == null)
                             {
-                                value2 = 6;
+                                modeValue = 6;
                             }
                             // Convert.ToByte throws if the stored Mode value is outside the range
                             // 0 to 255.
-                            mode = Convert.ToByte(value2);
+                            mode = Convert.ToByte(modeValue);
                         }
                         // These raw layout bytes are saved so the layout can be written back
                         // later. They are only captured for the newer extension and stay zero
                         // otherwise.
-                        byte2 = array[36];
-                        byte3 = array[48];
-                        byte4 = array[60];
-                        byte5 = array[68];
+                        byte36 = layout[36];
+                        byte48 = layout[48];
+                        byte60 = layout[60];
+                        byte68 = layout[68];
                         // These only record whether the context-menu handler keys exist. Their
                         // contents are not exported.
                         shellAllFile = (Registry.CurrentUser.OpenSubKey("Software\\Classes\\AllFilesystemObjects\\shellex\\ContextMenuHandlers\\QTTabBar") != null);
@@ -1361,19 +1357,19 @@ namespace Windows_Tool.Save
                 this.Explorer_ = new Explorer
                 {
                     ITBar7Layout = itbar7Layout,
-                    TabBar = flag3,
-                    TabBarBottom = flag4,
-                    CommandBar = flag5,
-                    CommandBar2 = flag6,
-                    CommandBarV = flag7,
+                    TabBar = tabBar,
+                    TabBarBottom = tabBarBottom,
+                    CommandBar = commandBar,
+                    CommandBar2 = commandBar2,
+                    CommandBarV = commandBarV,
                     ShellAllFile = shellAllFile,
                     ShellBackground = shellBackground,
                     Mode = mode,
-                    Byte18 = @byte,
-                    Byte36 = byte2,
-                    Byte48 = byte3,
-                    Byte60 = byte4,
-                    Byte68 = byte5,
+                    Byte18 = byte18,
+                    Byte36 = byte36,
+                    Byte48 = byte48,
+                    Byte60 = byte60,
+                    Byte68 = byte68,
                     Commands = commands,
                     Groups = groups,
                     ListRegs = list
@@ -1381,7 +1377,7 @@ namespace Windows_Tool.Save
                 // The Groups object is set to not-null whenever the newer-extension path reaches
                 // the groups block, so on that path this result is true even when nothing else was
                 // captured.
-                result = (flag || list.Count > 0 || !commands.Null || !groups.Null);
+                result = (recentCopied || list.Count > 0 || !commands.Null || !groups.Null);
             }
             catch (Exception ex)
             {

@@ -93,7 +93,7 @@ namespace Windows_Tool.Save
                         // recentCopied records only whether this copy succeeded. Every early return below
                         // passes it on as the result, so the recent-folders backup counts even
                         // when none of the tab-extension settings are saved.
-                        recentCopied = await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Roaming + "\\Microsoft\\Windows\\Recent\\AutomaticDestinations\\f01b4d95cf55d32a.automaticDestinations-ms", this.PathSave);
+                        recentCopied = await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Roaming + "\\" + PathExplorer + "\\" + FileExplorerAutomaticDestinations, this.PathSave);
                     }
                 }
                 if (this.InstalQTTabBar)

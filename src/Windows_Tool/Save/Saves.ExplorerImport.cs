@@ -25,7 +25,7 @@ namespace Windows_Tool.Save
 
             try
             {
-                copied = await SystemFile.GetInstance.CopyFile($@"{PathSave}\f01b4d95cf55d32a.automaticDestinations-ms", $@"{SysFolder.GetInstance.Roaming}\Microsoft\Windows\Recent\AutomaticDestinations");
+                copied = await SystemFile.GetInstance.CopyFile($@"{PathSave}\{FileExplorerAutomaticDestinations}", $@"{SysFolder.GetInstance.Roaming}\{PathExplorer}");
 
                 Groups groups = Save.Explorer.Groups;
                 Commands commands = Save.Explorer.Commands;

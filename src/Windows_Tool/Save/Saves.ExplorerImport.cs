@@ -55,8 +55,6 @@ namespace Windows_Tool.Save
 
                         if (OldQTTabBar)
                         {
-                            /// Fix
-
                             if (Save.Explorer.ITBar7Layout)
                             {
                                 RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar);
@@ -380,8 +378,6 @@ namespace Windows_Tool.Save
                             }
                         }
                     }
-
-                    /// Mode
 
                     if (Save.Explorer.Mode != 6)
                     {

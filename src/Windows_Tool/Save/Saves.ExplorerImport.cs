@@ -44,7 +44,7 @@ namespace Windows_Tool.Save
                      !commands.Null)
                    )
                 {
-                    bool importBool = false;
+                    bool imported = false;
 
                     using (RegistryKey shellBrowser = Registry.CurrentUser.OpenSubKey(@"Software\Microsoft\Internet Explorer\Toolbar\ShellBrowser", true))
                     {
@@ -57,12 +57,12 @@ namespace Windows_Tool.Save
                         {
                             if (Save.Explorer.ITBar7Layout)
                             {
-                                RegistryKey registryKey = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar);
+                                RegistryKey qtTabBar = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.QTTabBar);
 
                                 // Both 16-byte slots are filled only when the add-on key is
                                 // absent. When the key exists, the bytes already in the layout are
                                 // kept.
-                                if (registryKey == null)
+                                if (qtTabBar == null)
                                 {
                                     itBar7[276] = 0x0E; itBar7[277] = 0x47; itBar7[278] = 0xBF; itBar7[279] = 0xD2;
                                     itBar7[280] = 0x1C; itBar7[281] = 0xED; itBar7[282] = 0x7F; itBar7[283] = 0x48;
@@ -97,7 +97,7 @@ namespace Windows_Tool.Save
 
                             // On this path the import runs before the group paths are rewritten,
                             // so the rewrite sees the imported values.
-                            importBool = RegEdit.GetInstance.Import(Save.Explorer.ListRegs);
+                            imported = RegEdit.GetInstance.Import(Save.Explorer.ListRegs);
 
                             using (RegistryKey key = Registry.CurrentUser.OpenSubKey($@"{RegPath.GetInstance.QTTabBar}\Groups", true))
                             {
@@ -128,7 +128,7 @@ namespace Windows_Tool.Save
 
                             // This path returns early, so the view-mode step and the final import
                             // below do not run for it.
-                            return importBool || copied;
+                            return imported || copied;
                         }
 
                         if (Save.Explorer.ShellAllFile)
@@ -209,9 +209,9 @@ namespace Windows_Tool.Save
                             {
                                 if (Save.Explorer.CommandBar && !commands.NullBar)
                                 {
-                                    using (RegistryKey key2 = keyParent?.OpenSubKey("Horizontal1st", true))
+                                    using (RegistryKey bar = keyParent?.OpenSubKey("Horizontal1st", true))
                                     {
-                                        List<OldNewName> list = GetCommand(key2, "DisplayText", new Dictionary<string, Command>
+                                        List<OldNewName> renames = GetCommand(bar, "DisplayText", new Dictionary<string, Command>
                                         {
                                             ["Groups"] = commands.Groups,
                                             ["Recent Tabs"] = commands.Tabs,
@@ -250,7 +250,7 @@ namespace Windows_Tool.Save
                                             for (int i = 0; i < separatorsSetCount - count; i++)
                                             {
                                                 string name = $"sep{i}";
-                                                CreateSeparator(key2, name);
+                                                CreateSeparator(bar, name);
                                                 separatorsGet.Add(name);
                                             }
                                         }
@@ -261,7 +261,7 @@ namespace Windows_Tool.Save
                                             // sequence being iterated.
                                             separatorsGet.Skip(separatorsSetCount).ToList().ForEach(name =>
                                             {
-                                                key2.DeleteSubKey(name);
+                                                bar.DeleteSubKey(name);
                                                 separatorsGet.Remove(name);
                                             });
                                         }
@@ -274,55 +274,55 @@ namespace Windows_Tool.Save
                                         {
                                             if (name.Old != name.New)
                                             {
-                                                string oldOld = $"{name.Old}old";
+                                                string temporary = $"{name.Old}old";
 
-                                                RegEdit.GetInstance.RenameKey(key2, name.Old, oldOld);
-                                                list.Add(new OldNewName { Old = oldOld, New = name.New });
+                                                RegEdit.GetInstance.RenameKey(bar, name.Old, temporary);
+                                                renames.Add(new OldNewName { Old = temporary, New = name.New });
                                             }
                                         });
 
                                         // Command renames and separator renames run together after
                                         // every separator has been moved to its temporary name.
-                                        list.ForEach(name => RegEdit.GetInstance.RenameKey(key2, name.Old, name.New));
+                                        renames.ForEach(name => RegEdit.GetInstance.RenameKey(bar, name.Old, name.New));
                                     }
                                 }
 
                                 if (Save.Explorer.CommandBar2 && !commands.NullBar2)
                                 {
-                                    using (RegistryKey key2 = keyParent?.OpenSubKey("Horizontal2nd", true))
+                                    using (RegistryKey bar = keyParent?.OpenSubKey("Horizontal2nd", true))
                                     {
                                         // Buttons are matched by their Path value. The empty key
                                         // stands for entries with an empty Path, which are mapped
                                         // to the drives command.
-                                        GetCommand(key2, "Path", new Dictionary<string, Command>
+                                        GetCommand(bar, "Path", new Dictionary<string, Command>
                                         {
                                             ["::{031E4825-7B94-4DC3-B131-E946B44C8DD5}"] = commands.Library2,
                                             ["::{20D04FE0-3AEA-1069-A2D8-08002B30309D}"] = commands.PC2,
                                             ["::{26EE0668-A00A-44D7-9371-BEB064C98683}"] = commands.Panel2,
                                             [@"%windir%\system32\cmd.exe"] = commands.Cmd2,
                                             [""] = commands.Drives2
-                                        }).ForEach(name => RegEdit.GetInstance.RenameKey(key2, name.Old, name.New));
+                                        }).ForEach(name => RegEdit.GetInstance.RenameKey(bar, name.Old, name.New));
 
                                         // When the separator list is null, no separators are
                                         // created.
-                                        commands.Separators2?.ForEach(name => CreateSeparator(key2, name));
+                                        commands.Separators2?.ForEach(name => CreateSeparator(bar, name));
                                     }
                                 }
 
                                 if (Save.Explorer.CommandBarV && !commands.NullBarV)
                                 {
-                                    using (RegistryKey key2 = keyParent?.OpenSubKey("Vertical", true))
+                                    using (RegistryKey bar = keyParent?.OpenSubKey("Vertical", true))
                                     {
-                                        GetCommand(key2, "Path", new Dictionary<string, Command>
+                                        GetCommand(bar, "Path", new Dictionary<string, Command>
                                         {
                                             ["::{031E4825-7B94-4DC3-B131-E946B44C8DD5}"] = commands.LibraryV,
                                             ["::{20D04FE0-3AEA-1069-A2D8-08002B30309D}"] = commands.PCv,
                                             ["::{26EE0668-A00A-44D7-9371-BEB064C98683}"] = commands.PanelV,
                                             [@"%windir%\system32\cmd.exe"] = commands.CmdV,
                                             [""] = commands.DrivesV
-                                        }).ForEach(name => RegEdit.GetInstance.RenameKey(key2, name.Old, name.New));
+                                        }).ForEach(name => RegEdit.GetInstance.RenameKey(bar, name.Old, name.New));
 
-                                        commands.SeparatorsV?.ForEach(name => CreateSeparator(key2, name));
+                                        commands.SeparatorsV?.ForEach(name => CreateSeparator(bar, name));
                                     }
                                 }
                             }
@@ -339,19 +339,19 @@ namespace Windows_Tool.Save
 
                                 groups.SubKey.ForEach(subKey =>
                                 {
-                                    RegistryKey key2 = key.CreateSubKey(subKey.Key);
+                                    RegistryKey groupKey = key.CreateSubKey(subKey.Key);
                                     // Binary values are stored as text in the saved settings and
                                     // are converted back to bytes before writing. Other kinds are
                                     // written unchanged.
-                                    subKey.Values.ForEach(nvk => key2.SetValue(nvk.Name, nvk.Kind == RegistryValueKind.Binary ? RegEdit.GetInstance.BinaryImport(nvk.Value) : nvk.Value, nvk.Kind));
+                                    subKey.Values.ForEach(nvk => groupKey.SetValue(nvk.Name, nvk.Kind == RegistryValueKind.Binary ? RegEdit.GetInstance.BinaryImport(nvk.Value) : nvk.Value, nvk.Kind));
                                 });
 
-                                using (RegistryKey key2 = key.CreateSubKey("Drives"))
+                                using (RegistryKey folders = key.CreateSubKey("Drives"))
                                 {
-                                    groups.Drives.ForEach(nvk => key2.SetValue(nvk.Name, nvk.Kind == RegistryValueKind.Binary ? RegEdit.GetInstance.BinaryImport(nvk.Value) : nvk.Value, nvk.Kind));
+                                    groups.Drives.ForEach(nvk => folders.SetValue(nvk.Name, nvk.Kind == RegistryValueKind.Binary ? RegEdit.GetInstance.BinaryImport(nvk.Value) : nvk.Value, nvk.Kind));
                                 }
 
-                                using (RegistryKey key2 = key.CreateSubKey("System folders"))
+                                using (RegistryKey folders = key.CreateSubKey("System folders"))
                                 {
                                     // Each pair links a saved index to the fixed path of that
                                     // folder, and GetGroups places it in the folder list.
@@ -359,10 +359,10 @@ namespace Windows_Tool.Save
                                     {
                                         (groups.IndexPanel, "::{26EE0668-A00A-44D7-9371-BEB064C98683}"),
                                         (groups.IndexTrash, "::{645FF040-5081-101B-9F08-00AA002F954E}")
-                                    }).ForEach(nvk => key2.SetValue(nvk.Name, nvk.Value, nvk.Kind));
+                                    }).ForEach(nvk => folders.SetValue(nvk.Name, nvk.Value, nvk.Kind));
                                 }
 
-                                using (RegistryKey key2 = key.CreateSubKey("User folders"))
+                                using (RegistryKey folders = key.CreateSubKey("User folders"))
                                 {
                                     GetGroups(groups.UserFolders, new List<(string, string)>
                                     {
@@ -373,7 +373,7 @@ namespace Windows_Tool.Save
                                         (groups.IndexVideos, $@"{SysFolder.GetInstance.UserProfile}\Videos"),
                                         (groups.IndexDesktop, $@"{SysFolder.GetInstance.UserProfile}\Desktop"),
                                         (groups.IndexDownloads, $@"{SysFolder.GetInstance.UserProfile}\Downloads")
-                                    }).ForEach(nvk => key2.SetValue(nvk.Name, nvk.Value, nvk.Kind));
+                                    }).ForEach(nvk => folders.SetValue(nvk.Name, nvk.Value, nvk.Kind));
                                 }
                             }
                         }
@@ -391,8 +391,8 @@ namespace Windows_Tool.Save
                         {
                             // NodeSlot points at the bag that PathBags names, so the two must
                             // refer to the same slot.
-                            using (RegistryKey registryKey = Registry.Users.CreateSubKey($@"{path}\BagMRU"))
-                                registryKey.SetValue("NodeSlot", Bags);
+                            using (RegistryKey bagMRU = Registry.Users.CreateSubKey($@"{path}\BagMRU"))
+                                bagMRU.SetValue("NodeSlot", Bags);
 
                             using (RegistryKey key = Registry.Users.CreateSubKey($@"{path}\{PathBags}"))
                             {
@@ -411,9 +411,9 @@ namespace Windows_Tool.Save
 
                     // The import runs last on this path, so imported values override anything
                     // written above for the same names.
-                    importBool = RegEdit.GetInstance.Import(Save.Explorer.ListRegs);
+                    imported = RegEdit.GetInstance.Import(Save.Explorer.ListRegs);
 
-                    return importBool || copied;
+                    return imported || copied;
                 }
 
                 return copied;

@@ -96,7 +96,7 @@ namespace Windows_Tool.Save
                         recentCopied = await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Roaming + "\\" + PathExplorer + "\\" + FileExplorerAutomaticDestinations, this.PathSave);
                     }
                 }
-                if (this.InstalQTTabBar)
+                if (this.InstalledQTTabBar)
                 {
                     // If the extension is flagged as installed but its registry key is missing,
                     // only the copy result is returned. Explorer_ is not assigned on this path.

@@ -33,7 +33,7 @@ namespace Windows_Tool.Save
                 // Runs only when the add-on is installed and there is something to apply.
                 // ListRegs?.Count != 0 is also true when ListRegs is null, because null compared
                 // with 0 is not equal.
-                if (InstalQTTabBar &&
+                if (InstalledQTTabBar &&
                     (Save.Explorer.ListRegs?.Count != 0 ||
                      groups.Group != null ||
                      groups.Drives != null ||

@@ -10,20 +10,20 @@ namespace Windows_Tool.Save
         private void ApplyFolderView(string path)
         {
             // NodeSlot is written under BagMRU before the bag's own values.
-            using (var bagMRU = Registry.Users.CreateSubKey((string)(path + "\\BagMRU")))
-                bagMRU.SetValue("NodeSlot", (object)Saves.Bags);
-            using var rSubKey = Registry.Users.CreateSubKey(path + "\\" + this.PathBags);
-            rSubKey.SetValue("Mode", (object)this.Save.Explorer.Mode, RegistryValueKind.DWord);
+            using (var bagMRU = Registry.Users.CreateSubKey(path + "\\BagMRU"))
+                bagMRU.SetValue("NodeSlot", Bags);
+            using var bag = Registry.Users.CreateSubKey(path + "\\" + PathBags);
+            bag.SetValue("Mode", Save.Explorer.Mode, RegistryValueKind.DWord);
             // Only mode 1 also sets icon size and layout; other modes leave any stored IconSize
             // and LogicalViewMode unchanged.
-            if (this.Save.Explorer.Mode != 1)
+            if (Save.Explorer.Mode != 1)
                 return;
-            rSubKey.SetValue("IconSize", (object)96);
-            rSubKey.SetValue("LogicalViewMode", (object)3);
+            bag.SetValue("IconSize", 96);
+            bag.SetValue("LogicalViewMode", 3);
         }
 
         private bool OldQTTabBar => KeyExists(UninstallOldQTTabBar);
-        private bool InstalQTTabBar => OldQTTabBar || KeyExists(UninstallNewQTTabBar);
+        private bool InstalledQTTabBar => OldQTTabBar || KeyExists(UninstallNewQTTabBar);
 
         /// <summary>
         /// The add-on from version 1.5 on, which changed a few of its defaults.

@@ -31,31 +31,31 @@ namespace Windows_Tool.Save
                 // current wallpaper keys and spotlight state alone.
                 if (Save.Desktop.BackType < 3)
                 {
-                    using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Wallpapers))
+                    using (RegistryKey wallpapers = Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Wallpapers))
                     {
-                        registryKey.SetValue("BackgroundType", Save.Desktop.BackType);
+                        wallpapers.SetValue("BackgroundType", Save.Desktop.BackType);
                     }
-                    using (RegistryKey registryKey2 = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Desktop))
+                    using (RegistryKey desktop = Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Desktop))
                     {
-                        registryKey2.SetValue("WallPaper", Save.Desktop.WallPaper);
+                        desktop.SetValue("WallPaper", Save.Desktop.WallPaper);
                     }
                     // Both trees go with throwOnMissingSubKey false, so a machine that never had
                     // these entries restores without an error.
-                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Classes\\CLSID\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
-                    Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Desktop\\NameSpace\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
+                    Registry.CurrentUser.DeleteSubKeyTree("Software\\Classes\\CLSID\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
+                    Registry.CurrentUser.DeleteSubKeyTree("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Desktop\\NameSpace\\{2cc5ca98-6485-489a-920e-b3e88a6ccce3}", throwOnMissingSubKey: false);
                     // Spotlight is switched off so it does not replace the restored wallpaper.
-                    using (RegistryKey spotlight = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\DesktopSpotlight\\Settings"))
+                    using (RegistryKey spotlight = Registry.CurrentUser.CreateSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\DesktopSpotlight\\Settings"))
                         spotlight.SetValue("EnabledState", 0);
                 }
                 // The colour is set in two places. The registry value keeps it across sign-ins,
                 // and SetSysColors applies it to the running session.
                 if (!Save.Desktop.BackColor.Null)
                 {
-                    using (RegistryKey registryKey3 = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Colors))
+                    using (RegistryKey colors = Registry.CurrentUser.CreateSubKey(RegPath.GetInstance.Colors))
                     {
                         // Stored as space-separated decimal components, for example R=10 G=20 B=30
                         // becomes "10 20 30".
-                        registryKey3.SetValue("Background", $"{Save.Desktop.BackColor.R} {Save.Desktop.BackColor.G} {Save.Desktop.BackColor.B}");
+                        colors.SetValue("Background", $"{Save.Desktop.BackColor.R} {Save.Desktop.BackColor.G} {Save.Desktop.BackColor.B}");
                     }
                     // Index 1 is the desktop background colour. ToWin32 packs the colour as
                     // 0x00BBGGRR, so R=10 G=20 B=30 becomes 0x001E140A.
@@ -70,7 +70,7 @@ namespace Windows_Tool.Save
                     // old copy.
                     if (Windows.GetInstance.Now == Windows.Enum._10)
                     {
-                        System.IO.File.Delete(SysFolder.GetInstance.Roaming + "\\" + Themes + "\\TranscodedWallpaper");
+                        File.Delete(SysFolder.GetInstance.Roaming + "\\" + Themes + "\\TranscodedWallpaper");
                     }
                     // Action 20 is SPI_SETDESKWALLPAPER. A null path with no flags makes Explorer
                     // reload the wallpaper from the registry without changing the stored value.
@@ -80,7 +80,7 @@ namespace Windows_Tool.Save
                 // hidden-file flags and desktop files are not restored.
                 if (Save.Desktop.HideIcon)
                 {
-                    Microsoft.Win32.Registry.SetValue(string.Format("{0}\\{1}", Microsoft.Win32.Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced"), "HideIcons", 1);
+                    Registry.SetValue(string.Format("{0}\\{1}", Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced"), "HideIcons", 1);
                     return true;
                 }
                 // With no registry data and no icon positions, the backup is treated as holding no
@@ -92,12 +92,12 @@ namespace Windows_Tool.Save
                 HideFileExt = Save.Desktop.HideFileExt;
                 // OpenSubKey returns null if this bag key does not exist yet, so the SetValue
                 // calls would throw into the catch below.
-                using (RegistryKey registryKey4 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.BagsDesktop, writable: true))
+                using (RegistryKey bagsDesktop = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.BagsDesktop, writable: true))
                 {
                     // The low bits are view flags added to a fixed base. Auto-arrange adds 1 and
                     // align-to-grid adds 4, so with both on the stored value is the base plus 5.
-                    registryKey4.SetValue("FFlags", 1075839520 + (Save.Desktop.AutoArrange ? 1 : 0) + (Save.Desktop.Grid ? 4 : 0));
-                    registryKey4.SetValue("IconSize", Save.Desktop.Size);
+                    bagsDesktop.SetValue("FFlags", 1075839520 + (Save.Desktop.AutoArrange ? 1 : 0) + (Save.Desktop.Grid ? 4 : 0));
+                    bagsDesktop.SetValue("IconSize", Save.Desktop.Size);
                     string value;
                     switch (Save.Desktop.SortType)
                     {
@@ -131,14 +131,14 @@ namespace Windows_Tool.Save
                             value = "00-00-00-00-00-00-00-00-00-00-00-00-00-00-00-00-00-00-00-00";
                             break;
                     }
-                    registryKey4.SetValue("Sort", RegEdit.GetInstance.BinaryImport(value));
+                    bagsDesktop.SetValue("Sort", RegEdit.GetInstance.BinaryImport(value));
                 }
-                using (RegistryKey registryKey5 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", writable: true))
+                using (RegistryKey advanced = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", writable: true))
                 {
                     // Explorer uses 1 to show hidden files and 2 to hide them, not 1 and 0 like
                     // ShowSuperHidden.
-                    registryKey5.SetValue("Hidden", Save.Desktop.Hidden ? 1 : 2);
-                    registryKey5.SetValue("ShowSuperHidden", Save.Desktop.SuperHidden ? 1 : 0);
+                    advanced.SetValue("Hidden", Save.Desktop.Hidden ? 1 : 2);
+                    advanced.SetValue("ShowSuperHidden", Save.Desktop.SuperHidden ? 1 : 0);
                 }
                 // Each desktop folder is passed the desktop.ini text that restores its localized
                 // name and icon, for the user desktop and the public desktop in turn.
@@ -160,14 +160,14 @@ namespace Windows_Tool.Save
                 // The bin is queried across all drives to learn whether it currently holds
                 // anything.
                 SHQueryRecycleBin(null, ref shqueryrbinfo);
-                using (RegistryKey registryKey6 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.CLSID + "\\{645FF040-5081-101B-9F08-00AA002F954E}\\DefaultIcon", writable: true))
+                using (RegistryKey recycleBinIcon = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.CLSID + "\\{645FF040-5081-101B-9F08-00AA002F954E}\\DefaultIcon", writable: true))
                 {
                     // The default icon of the Recycle Bin is set from its own "empty" or "full"
                     // value to match the current item count. The value is read unexpanded and
                     // written back as ExpandString, so environment variables in the icon path
                     // survive. If the key is missing, the null-conditional calls make this a
                     // no-op.
-                    registryKey6?.SetValue("", registryKey6?.GetValue((shqueryrbinfo.i64NumItems == 0) ? "empty" : "full", null, RegistryValueOptions.DoNotExpandEnvironmentNames), RegistryValueKind.ExpandString);
+                    recycleBinIcon?.SetValue("", recycleBinIcon?.GetValue((shqueryrbinfo.i64NumItems == 0) ? "empty" : "full", null, RegistryValueOptions.DoNotExpandEnvironmentNames), RegistryValueKind.ExpandString);
                 }
                 result = true;
             }
@@ -204,8 +204,8 @@ namespace Windows_Tool.Save
                 bool qLEdge = false;
                 bool qLDesktop = false;
                 bool qLSwitcher = false;
-                bool explorer = System.IO.File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
-                bool edge = System.IO.File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
+                bool explorer = File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
+                bool edge = File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
                 // The previous taskbar backup is deleted first, so pins removed since the last
                 // export do not survive in the folder.
                 SystemFile.GetInstance.DirectoryDelete(PathSave + "\\TaskBar");
@@ -217,27 +217,27 @@ namespace Windows_Tool.Save
                 string code = RegionInfo.CurrentRegion.ToString();
                 if (code == "UA" || code == "RU")
                 {
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.International, RegValues.GetInstance.International, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.International, RegValues.GetInstance.International, ref listRegs);
                 }
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.TabletTip17, RegValues.GetInstance.TabletTip, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Touchpad, RegValues.GetInstance.Touchpad, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.PenWorkspace, RegValues.GetInstance.PenWorkspace, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Search, RegValues.GetInstance.Search, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.TaskBarAdvanced, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.TabletTip17, RegValues.GetInstance.TabletTip, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Touchpad, RegValues.GetInstance.Touchpad, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.PenWorkspace, RegValues.GetInstance.PenWorkspace, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Search, RegValues.GetInstance.Search, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.TaskBarAdvanced, ref listRegs);
                 if (Windows.GetInstance.Now == Windows.Enum._11)
                 {
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.TrayNotify, RegValues.GetInstance.TrayNotify, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.DataWin11, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.TrayNotify, RegValues.GetInstance.TrayNotify, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.DataWin11, ref listRegs);
                 }
                 if (Windows.GetInstance.Now == Windows.Enum._10)
                 {
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.ContentDeliveryManager, RegValues.GetInstance.TaskBarContentDeliveryManager, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Feeds", RegValues.GetInstance.Feeds, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.DSB, RegValues.GetInstance.DSB, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegValues.GetInstance.TaskBarExplorer, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.People, RegValues.GetInstance.People, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.ShoulderTap, RegValues.GetInstance.ShoulderTap, ref listRegs);
-                    object value = Microsoft.Win32.Registry.GetValue(string.Format("{0}\\{1}", Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.StreamsDesktop), "TaskbarWinXP", null);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.ContentDeliveryManager, RegValues.GetInstance.TaskBarContentDeliveryManager, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Feeds", RegValues.GetInstance.Feeds, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.DSB, RegValues.GetInstance.DSB, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer", RegValues.GetInstance.TaskBarExplorer, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.People, RegValues.GetInstance.People, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.ShoulderTap, RegValues.GetInstance.ShoulderTap, ref listRegs);
+                    object value = Registry.GetValue(string.Format("{0}\\{1}", Registry.CurrentUser, RegPath.GetInstance.StreamsDesktop), "TaskbarWinXP", null);
                     // A 68-byte value is skipped, so toolbars are only saved when the stored value
                     // differs in length from that size.
                     if (value != null && ((byte[])value).Length != 68)
@@ -253,17 +253,17 @@ namespace Windows_Tool.Save
                         }
                         if (quickLaunch)
                         {
-                            qLEdge = System.IO.File.Exists(PathQuickLaunch + "\\Microsoft Edge.lnk");
-                            qLDesktop = System.IO.File.Exists(PathQuickLaunch + "\\Shows Desktop.lnk");
-                            qLSwitcher = System.IO.File.Exists(PathQuickLaunch + "\\Window Switcher.lnk");
+                            qLEdge = File.Exists(PathQuickLaunch + "\\Microsoft Edge.lnk");
+                            qLDesktop = File.Exists(PathQuickLaunch + "\\Shows Desktop.lnk");
+                            qLSwitcher = File.Exists(PathQuickLaunch + "\\Window Switcher.lnk");
                             // Quick Launch files never overwrite files already in the backup. The
                             // three named shortcuts are excluded and recorded as flags instead.
                             await SystemFile.GetInstance.CopyAllFiles(PathQuickLaunch, PathSave + "\\TaskBar\\Quick Launch", overwrite: false, new List<string>{ MicrosoftEdge, ShowsDesktop, WindowSwitcher, Desktop_ini });
                         }
                     }
                 }
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.StuckRects3, RegValues.GetInstance.StuckRects3, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Taskband, RegValues.GetInstance.Taskband, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.StuckRects3, RegValues.GetInstance.StuckRects3, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Taskband, RegValues.GetInstance.Taskband, ref listRegs);
                 TaskBar_ = new TaskBar
                 {
                     ListRegs = listRegs,
@@ -301,15 +301,15 @@ namespace Windows_Tool.Save
                 // is absent.
                 if (!Save.TaskBar.Explorer)
                 {
-                    System.IO.File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
+                    File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
                 }
                 if (!Save.TaskBar.Edge)
                 {
-                    System.IO.File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
+                    File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
                 }
                 // Existing pins are kept because overwrite is false. The copy result counts toward
                 // success on its own, even when the registry import fails.
-                bool flag = await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\User Pinned", PathQuickLaunch + "\\User Pinned", overwrite: false);
+                bool copied = await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\User Pinned", PathQuickLaunch + "\\User Pinned", overwrite: false);
                 if (Save.TaskBar.Links)
                 {
                     await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\Links", PathLinks, overwrite: true);
@@ -318,15 +318,15 @@ namespace Windows_Tool.Save
                 {
                     if (!Save.TaskBar.QLEdge)
                     {
-                        System.IO.File.Delete(PathQuickLaunch + "\\Microsoft Edge.lnk");
+                        File.Delete(PathQuickLaunch + "\\Microsoft Edge.lnk");
                     }
                     if (!Save.TaskBar.QLDesktop)
                     {
-                        System.IO.File.Delete(PathQuickLaunch + "\\Shows Desktop.lnk");
+                        File.Delete(PathQuickLaunch + "\\Shows Desktop.lnk");
                     }
                     if (!Save.TaskBar.QLSwitcher)
                     {
-                        System.IO.File.Delete(PathQuickLaunch + "\\Window Switcher.lnk");
+                        File.Delete(PathQuickLaunch + "\\Window Switcher.lnk");
                     }
                     await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\Quick Launch", PathQuickLaunch, overwrite: false);
                 }
@@ -334,13 +334,13 @@ namespace Windows_Tool.Save
                 {
                     // OpenSubKey can return null here if the key is missing, which would end in
                     // the catch below.
-                    using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.StreamsDesktop, writable: true))
+                    using (RegistryKey streamsDesktop = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.StreamsDesktop, writable: true))
                     {
-                        registryKey.SetValue("TaskbarWinXP", RegEdit.GetInstance.BinaryImport(Save.TaskBar.TaskbarWinXP), RegistryValueKind.Binary);
+                        streamsDesktop.SetValue("TaskbarWinXP", RegEdit.GetInstance.BinaryImport(Save.TaskBar.TaskbarWinXP), RegistryValueKind.Binary);
                     }
                 }
-                flag |= RegEdit.GetInstance.Import(Save.TaskBar.ListRegs);
-                result = flag;
+                copied |= RegEdit.GetInstance.Import(Save.TaskBar.ListRegs);
+                result = copied;
             }
             catch (Exception ex)
             {
@@ -363,47 +363,47 @@ namespace Windows_Tool.Save
                 List<RegId> listRegId = new List<RegId>();
                 if (Windows.GetInstance.Now == Windows.Enum._11)
                 {
-                    using (RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Lighting))
+                    using (RegistryKey lighting = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Lighting))
                     {
-                        if (registryKey != null)
+                        if (lighting != null)
                         {
-                            List<NameValueKind> list = new List<NameValueKind>();
+                            List<NameValueKind> lightingValues = new List<NameValueKind>();
                             // Ambient lighting details are exported only when
                             // AmbientLightingEnabled reads 1, with 1 as the default when it is
                             // absent. The flag itself is always added.
-                            if ((int)RegEdit.GetInstance.GetAddValuesCheck(registryKey, "AmbientLightingEnabled", 1, RegistryValueKind.DWord, ref list) == 1)
+                            if ((int)RegEdit.GetInstance.GetAddValuesCheck(lighting, "AmbientLightingEnabled", 1, RegistryValueKind.DWord, ref lightingValues) == 1)
                             {
-                                RegEdit.GetInstance.GetValues(registryKey, RegValues.GetInstance.Lighting, ref list);
+                                RegEdit.GetInstance.GetValues(lighting, RegValues.GetInstance.Lighting, ref lightingValues);
                             }
-                            RegEdit.GetInstance.AddReg(registryKey.Name, list, ref listRegs);
+                            RegEdit.GetInstance.AddReg(lighting.Name, lightingValues, ref listRegs);
                         }
                     }
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.TabletTip17, RegValues.GetInstance.PersonalizationTabletTip, ref listRegs);
-                    RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.TabletTipUserCustomTheme, RegValues.GetInstance.TabletTipUserCustomTheme, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.TabletTip17, RegValues.GetInstance.PersonalizationTabletTip, ref listRegs);
+                    RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.TabletTipUserCustomTheme, RegValues.GetInstance.TabletTipUserCustomTheme, ref listRegs);
                 }
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Desktop, RegValues.GetInstance.PanelDesktop2, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.DWM, RegValues.GetInstance.DWM, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Accent, RegValues.GetInstance.Accent, ref listRegs);
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.Personalize, RegValues.GetInstance.Personalize, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Desktop, RegValues.GetInstance.PanelDesktop2, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.DWM, RegValues.GetInstance.DWM, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Accent, RegValues.GetInstance.Accent, ref listRegs);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Personalize, RegValues.GetInstance.Personalize, ref listRegs);
                 int slideshowEnabled = 0;
-                RegistryKey registryKey2;
-                using (registryKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.LockScreen))
+                RegistryKey key;
+                using (key = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.LockScreen))
                 {
-                    if (registryKey2 != null)
+                    if (key != null)
                     {
-                        List<NameValueKind> list2 = new List<NameValueKind>();
+                        List<NameValueKind> lockScreenValues = new List<NameValueKind>();
                         // When the slideshow is off, any stale slideshow library file from an
                         // earlier export is removed, so the import does not restore it.
-                        slideshowEnabled = (int)RegEdit.GetInstance.GetAddValuesCheck(registryKey2, "SlideshowEnabled", 0, RegistryValueKind.DWord, ref list2);
+                        slideshowEnabled = (int)RegEdit.GetInstance.GetAddValuesCheck(key, "SlideshowEnabled", 0, RegistryValueKind.DWord, ref lockScreenValues);
                         if (slideshowEnabled == 1)
                         {
-                            RegEdit.GetInstance.GetValues(registryKey2, RegValues.GetInstance.LockScreen, ref list2);
-                            RegEdit.GetInstance.GetNameValues(registryKey2, "SlideshowDirectoryPath", ref list2);
+                            RegEdit.GetInstance.GetValues(key, RegValues.GetInstance.LockScreen, ref lockScreenValues);
+                            RegEdit.GetInstance.GetNameValues(key, "SlideshowDirectoryPath", ref lockScreenValues);
                             string slideshow = SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow + "\\Slideshow.library-ms";
-                            if (System.IO.File.Exists(slideshow))
+                            if (File.Exists(slideshow))
                             {
                                 bool searchConnectorDescriptionList = false;
-                                using (FileStream fs = System.IO.File.OpenRead(slideshow))
+                                using (FileStream fs = File.OpenRead(slideshow))
                                 {
                                     using (StreamReader streamReader = new StreamReader(fs))
                                     {
@@ -431,46 +431,46 @@ namespace Windows_Tool.Save
                         {
                             SystemFile.GetInstance.FileDelete(PathSave + "\\Personalization\\Slideshow.library-ms");
                         }
-                        RegEdit.GetInstance.AddReg(registryKey2.Name, list2, ref listRegUser);
+                        RegEdit.GetInstance.AddReg(key.Name, lockScreenValues, ref listRegUser);
                     }
                 }
                 // This defaults to 1, so when the key is missing the lock-screen image is not
                 // treated as a fixed picture.
                 int contentDeliveryManagerEnabled = 1;
-                using (registryKey2 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.ContentDeliveryManager))
+                using (key = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.ContentDeliveryManager))
                 {
-                    if (registryKey2 != null)
+                    if (key != null)
                     {
-                        List<NameValueKind> valuesCheck = RegEdit.GetInstance.GetValues(registryKey2, RegValues.GetInstance.PersonalizationContentDeliveryManager);
-                        contentDeliveryManagerEnabled = (int)RegEdit.GetInstance.GetAddValuesCheck(registryKey2, "RotatingLockScreenEnabled", 1, RegistryValueKind.DWord, ref valuesCheck);
-                        RegEdit.GetInstance.AddReg(registryKey2.Name, valuesCheck, ref listRegs);
+                        List<NameValueKind> valuesCheck = RegEdit.GetInstance.GetValues(key, RegValues.GetInstance.PersonalizationContentDeliveryManager);
+                        contentDeliveryManagerEnabled = (int)RegEdit.GetInstance.GetAddValuesCheck(key, "RotatingLockScreenEnabled", 1, RegistryValueKind.DWord, ref valuesCheck);
+                        RegEdit.GetInstance.AddReg(key.Name, valuesCheck, ref listRegs);
                     }
                 }
-                using (registryKey2 = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(RegPath.GetInstance.AnyoneReadLockScreen))
+                using (key = Registry.LocalMachine.OpenSubKey(RegPath.GetInstance.AnyoneReadLockScreen))
                 {
-                    if (registryKey2 != null)
+                    if (key != null)
                     {
-                        List<NameValueKind> list3 = RegEdit.GetInstance.GetValues(registryKey2, RegValues.GetInstance.AnyoneReadLockScreen);
+                        List<NameValueKind> anyoneReadValues = RegEdit.GetInstance.GetValues(key, RegValues.GetInstance.AnyoneReadLockScreen);
                         // "ZYXWVU" is a sentinel for a missing default value. The image files are
                         // exported only for a static picture, which needs the slideshow off,
                         // rotation off and a real image id.
-                        string imageId = (string)RegEdit.GetInstance.GetAddValuesCheck(registryKey2, "", "ZYXWVU", RegistryValueKind.String, ref list3);
+                        string imageId = (string)RegEdit.GetInstance.GetAddValuesCheck(key, "", "ZYXWVU", RegistryValueKind.String, ref anyoneReadValues);
                         if (slideshowEnabled == 0 && contentDeliveryManagerEnabled == 0 && imageId != "ZYXWVU")
                         {
                             // Only the first character of the id is kept. It serves as the suffix
                             // for the per-image values, for example "ABC" becomes "A", giving
                             // CacheFormat_A.
                             imageId = imageId.Remove(1);
-                            RegEdit.GetInstance.AddValue(registryKey2, "CacheFormat_" + imageId, RegistryValueKind.DWord, ref list3);
-                            RegEdit.GetInstance.AddValue(registryKey2, "SizeX_" + imageId, RegistryValueKind.DWord, ref list3);
-                            RegEdit.GetInstance.AddValue(registryKey2, "SizeY_" + imageId, RegistryValueKind.DWord, ref list3);
-                            using (RegistryKey registryKey3 = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.LockScreen))
+                            RegEdit.GetInstance.AddValue(key, "CacheFormat_" + imageId, RegistryValueKind.DWord, ref anyoneReadValues);
+                            RegEdit.GetInstance.AddValue(key, "SizeX_" + imageId, RegistryValueKind.DWord, ref anyoneReadValues);
+                            RegEdit.GetInstance.AddValue(key, "SizeY_" + imageId, RegistryValueKind.DWord, ref anyoneReadValues);
+                            using (RegistryKey lockScreen = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.LockScreen))
                             {
-                                List<NameValueKind> list4 = new List<NameValueKind>();
-                                RegEdit.GetInstance.AddValue(registryKey3, "Details_" + imageId, RegistryValueKind.String, ref list4);
-                                RegEdit.GetInstance.AddValue(registryKey3, "ImageId_" + imageId, RegistryValueKind.String, ref list4);
-                                RegEdit.GetInstance.AddValue(registryKey3, "OriginalFile_" + imageId, RegistryValueKind.Binary, ref list4);
-                                RegEdit.GetInstance.AddReg(string.Format("{0}\\{1}", Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.LockScreen), list4, ref listRegs);
+                                List<NameValueKind> lockScreenImage = new List<NameValueKind>();
+                                RegEdit.GetInstance.AddValue(lockScreen, "Details_" + imageId, RegistryValueKind.String, ref lockScreenImage);
+                                RegEdit.GetInstance.AddValue(lockScreen, "ImageId_" + imageId, RegistryValueKind.String, ref lockScreenImage);
+                                RegEdit.GetInstance.AddValue(lockScreen, "OriginalFile_" + imageId, RegistryValueKind.Binary, ref lockScreenImage);
+                                RegEdit.GetInstance.AddReg(string.Format("{0}\\{1}", Registry.CurrentUser, RegPath.GetInstance.LockScreen), lockScreenImage, ref listRegs);
                             }
                             if (Directory.Exists(ReadOnly))
                             {
@@ -486,10 +486,10 @@ namespace Windows_Tool.Save
                         }
                         // The values from this machine-wide key go into the per-user list, not
                         // into listRegs.
-                        RegEdit.GetInstance.AddReg(registryKey2.Name, list3, ref listRegUser);
+                        RegEdit.GetInstance.AddReg(key.Name, anyoneReadValues, ref listRegUser);
                     }
                 }
-                RegEdit.GetInstance.ExportKey(Microsoft.Win32.Registry.CurrentUser, RegPath.GetInstance.lockscreenpinnedtiles, RegValues.GetInstance.TileCollection, ref listRegId);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.lockscreenpinnedtiles, RegValues.GetInstance.TileCollection, ref listRegId);
                 Personalization_ = new Personalization
                 {
                     ListRegs = listRegs,
@@ -502,7 +502,7 @@ namespace Windows_Tool.Save
             catch (Exception ex)
             {
                 SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Personalization");
-                ErrorWindow.Show(SaveException(Lang.GetInstance.NamePersonalization) + ex.Message.ToString() + ex.TargetSite.ToString());
+                ErrorWindow.Show(SaveException(Lang.GetInstance.NamePersonalization) + ex.Message + ex.TargetSite.ToString());
                 result = false;
             }
             return result;
@@ -561,15 +561,14 @@ namespace Windows_Tool.Save
                 string path = PathAvatar;
                 if (Directory.Exists(path))
                 {
-                    DirectoryInfo[] array = new DirectoryInfo(path).GetDirectories();
+                    DirectoryInfo[] folders = new DirectoryInfo(path).GetDirectories();
                     // Export runs only when every account-picture folder holds more than one file.
                     // An empty parent folder also returns false.
-                    if (array.Length >= 1 && array.Select((DirectoryInfo x) => x.GetFiles().Length > 1).All((bool x) => x))
+                    if (folders.Length >= 1 && folders.Select((DirectoryInfo x) => x.GetFiles().Length > 1).All((bool x) => x))
                     {
                         SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Avatar");
                         Dictionary<string, IdentityReference> oldOwner = new Dictionary<string, IdentityReference>();
-                        DirectoryInfo[] array2 = array;
-                        foreach (DirectoryInfo directoryInfo in array2)
+                        foreach (DirectoryInfo folder in folders)
                         {
                             // Ownership is moved to Administrators for each folder so its files
                             // can be read. Each folder's previous owner is captured first, and later
@@ -581,32 +580,31 @@ namespace Windows_Tool.Save
                                 using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.TakeOwnership))
                                 {
                                     IdentityReference sid = new SecurityIdentifier(WellKnownSidType.BuiltinAdministratorsSid, null);
-                                    DirectoryInfo directoryInfo2 = new DirectoryInfo(path + "\\" + directoryInfo.Name);
-                                    DirectorySecurity accessControl = directoryInfo2.GetAccessControl();
-                                    oldOwner[directoryInfo.Name] = accessControl.GetOwner(typeof(SecurityIdentifier));
-                                    accessControl.SetOwner(sid);
-                                    directoryInfo2.SetAccessControl(accessControl);
+                                    DirectoryInfo accountFolder = new DirectoryInfo(path + "\\" + folder.Name);
+                                    DirectorySecurity security = accountFolder.GetAccessControl();
+                                    oldOwner[folder.Name] = security.GetOwner(typeof(SecurityIdentifier));
+                                    security.SetOwner(sid);
+                                    accountFolder.SetAccessControl(security);
                                 }
                             }
                             catch (PlatformNotSupportedException) { }
-                            await SystemFile.GetInstance.CopyAllFiles(path + "\\" + directoryInfo.Name, PathSave + "\\Avatar\\" + directoryInfo.Name, overwrite: true);
+                            await SystemFile.GetInstance.CopyAllFiles(path + "\\" + folder.Name, PathSave + "\\Avatar\\" + folder.Name, overwrite: true);
                         }
                         await Task.Run(delegate {
-                            string[] array3 = Directory.GetDirectories(PathSave + "\\Avatar");
-                            foreach (string path2 in array3)
+                            string[] copies = Directory.GetDirectories(PathSave + "\\Avatar");
+                            foreach (string copy in copies)
                             {
-                                Directory.GetFiles(path2).ToList().ForEach(delegate (string file) {
+                                Directory.GetFiles(copy).ToList().ForEach(delegate (string file) {
                                     // The braced prefix and the dash are removed from each copied
                                     // name, for example "{abc}-Image192.jpg" becomes
                                     // "Image192.jpg". The attributes are then reset to Normal.
-                                    string text = new Regex("\\{.*\\}-").Replace(file, "");
-                                    System.IO.File.Move(file, text);
-                                    System.IO.File.SetAttributes(text, FileAttributes.Normal);
+                                    string name = new Regex("\\{.*\\}-").Replace(file, "");
+                                    File.Move(file, name);
+                                    File.SetAttributes(name, FileAttributes.Normal);
                                 });
                             }
                         });
-                        DirectoryInfo[] array4 = array;
-                        foreach (DirectoryInfo directoryInfo3 in array4)
+                        foreach (DirectoryInfo folder in folders)
                         {
                             // Restoring an owner other than the caller needs the restore
                             // privilege, which is why this loop enables Restore rather than
@@ -615,10 +613,10 @@ namespace Windows_Tool.Save
                             {
                                 using (new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.Restore))
                                 {
-                                    DirectoryInfo directoryInfo4 = new DirectoryInfo(path + "\\" + directoryInfo3.Name);
-                                    DirectorySecurity accessControl2 = directoryInfo4.GetAccessControl();
-                                    accessControl2.SetOwner(oldOwner[directoryInfo3.Name]);
-                                    directoryInfo4.SetAccessControl(accessControl2);
+                                    DirectoryInfo accountFolder = new DirectoryInfo(path + "\\" + folder.Name);
+                                    DirectorySecurity security = accountFolder.GetAccessControl();
+                                    security.SetOwner(oldOwner[folder.Name]);
+                                    accountFolder.SetAccessControl(security);
                                 }
                             }
                             catch (PlatformNotSupportedException) { }

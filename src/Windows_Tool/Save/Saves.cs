@@ -357,13 +357,13 @@ namespace Windows_Tool.Save
                     // The Colors value is a space-separated "R G B" string, for example "0 99
                     // 177"; "0 0 0" is used when the key or value is absent. Fewer than three
                     // numbers would throw below and reach the catch.
-                    byte[] Background_ = ((string)Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.Colors, "Background", null) ?? "0 0 0")
+                    byte[] background = ((string)Registry.GetValue(Registry.CurrentUser.Name + "\\" + RegPath.GetInstance.Colors, "Background", null) ?? "0 0 0")
                         .Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(x => Convert.ToByte(x)).ToArray();
 
                     backColor.Null = false;
-                    backColor.R = Background_[0];
-                    backColor.G = Background_[1];
-                    backColor.B = Background_[2];
+                    backColor.R = background[0];
+                    backColor.G = background[1];
+                    backColor.B = background[2];
                 }
 
                 RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.DesktopSlideshow, RegValues.GetInstance.DesktopSlideshow, ref listRegs);
@@ -389,10 +389,10 @@ namespace Windows_Tool.Save
 
                 // Files whose path contains NameSave are left out so that a backup folder on the
                 // desktop is not copied into itself.
-                bool ExUser = await SystemFile.GetInstance.CopyAllFiles(UserProfileDesktop, PathSave + "\\" + Desktop + "\\" + UserPC,
+                bool userCopied = await SystemFile.GetInstance.CopyAllFiles(UserProfileDesktop, PathSave + "\\" + Desktop + "\\" + UserPC,
                     SystemFile.GetInstance.GetAllFiles(UserProfileDesktop, ref listSymbolic).Where(x => x.Contains(NameSave) == false).ToList());
 
-                bool ExPublic = await SystemFile.GetInstance.CopyAllFiles(PublicDesktop, PathSave + "\\" + Desktop + "\\" + Public,
+                bool publicCopied = await SystemFile.GetInstance.CopyAllFiles(PublicDesktop, PathSave + "\\" + Desktop + "\\" + Public,
                     SystemFile.GetInstance.GetAllFiles(PublicDesktop, ref listSymbolic));
 
                 RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.NewStartPanel, RegValues.GetInstance.NewStartPanel, ref listRegs);
@@ -484,9 +484,9 @@ namespace Windows_Tool.Save
                     ListRegs = listRegs
                 };
 
-                // Succeeds if anything at all was captured. ExUser | ExPublic evaluates both flags
+                // Succeeds if anything at all was captured. userCopied | publicCopied evaluates both flags
                 // before the || chain.
-                return ExUser | ExPublic || IconLocations.Count > 0 || listRegs.Count > 0 || listSymbolic.Count > 0;
+                return userCopied | publicCopied || IconLocations.Count > 0 || listRegs.Count > 0 || listSymbolic.Count > 0;
             }
             catch (Exception exp)
             {

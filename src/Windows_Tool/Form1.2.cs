@@ -1327,7 +1327,7 @@ namespace Windows_Tool
                     }
                     if (desktop)
                     {
-                        await Save.Saves.GetInstance.DesktopImport2();
+                        await Save.Saves.GetInstance.DesktopIconsImport();
                     }
                     ProgressScreen.Stop();
                     if (CheckStart) await Save.Saves.GetInstance.StartDeleteFiles();

@@ -67,7 +67,7 @@ namespace Windows_Tool.Tests
             });
             await RoundTrip(async s => await s.CheckDesktopExport() && await s.DesktopExport(),
                 () => { File.Delete(note); Directory.Delete(link); Set(@"Control Panel\Desktop", "WallPaper", ""); Set(Advanced, "Hidden", 1); },
-                async s => { Assert.True(s.CheckDesktopImport()); bool result = await s.DesktopImport(); await s.DesktopImport2(); return result; });
+                async s => { Assert.True(s.CheckDesktopImport()); bool result = await s.DesktopImport(); await s.DesktopIconsImport(); return result; });
             Assert.Equal("desk", File.ReadAllText(note));
             Assert.True(File.GetAttributes(link).HasFlag(FileAttributes.ReparsePoint));
             Assert.Equal("linked", File.ReadAllText(Path.Combine(link, "inside.txt")));

@@ -183,7 +183,7 @@ namespace Windows_Tool.Save
         /// Icon positions are applied as a separate step from DesktopImport. A refresh always runs,
         /// even when no positions were saved.
         /// </summary>
-        public async Task DesktopImport2()
+        public async Task DesktopIconsImport()
         {
             if (Save.Desktop.ListLocations != null)
             {

@@ -104,14 +104,14 @@ namespace Windows_Tool.Save
 
             // Each dash-separated token must be valid hex that fits in one byte, or Convert.ToByte
             // throws.
-            var a = obj.ToString().Split('-');
-            var b = new byte[a.Length];
-            for (var i = 0; i < b.Length; i++)
+            var pairs = obj.ToString().Split('-');
+            var bytes = new byte[pairs.Length];
+            for (var i = 0; i < bytes.Length; i++)
             {
-                b[i] = Convert.ToByte(a[i], 16);
+                bytes[i] = Convert.ToByte(pairs[i], 16);
             }
 
-            return b;
+            return bytes;
         }
 
         /// <summary>
@@ -137,13 +137,13 @@ namespace Windows_Tool.Save
 
             if (kind == RegistryValueKind.String || kind == RegistryValueKind.ExpandString)
             {
-                var a = obj.ToString();
+                var text = obj.ToString();
                 // Values that contain environment variables or drive paths count as unchanged
                 // whenever the default text appears inside them. A path that only adds around the
                 // default is therefore not saved.
-                if (new Regex(@"%\w+%").IsMatch(a) || new Regex(@"[A-Za-z]+\:\\.*").IsMatch(a))
+                if (new Regex(@"%\w+%").IsMatch(text) || new Regex(@"[A-Za-z]+\:\\.*").IsMatch(text))
                 {
-                    return !a.Contains(objDefault.ToString());
+                    return !text.Contains(objDefault.ToString());
                 }
                 else
                 {
@@ -166,7 +166,7 @@ namespace Windows_Tool.Save
         /// Converts Binary and QWord values in place into the dashed hex form. Other kinds pass
         /// through unchanged. Always returns true.
         /// </summary>
-        private bool GetValue(RegistryValueKind kind, ref object obj)
+        private bool ExportValue(RegistryValueKind kind, ref object obj)
         {
             if (kind == RegistryValueKind.Binary)
             {
@@ -176,33 +176,33 @@ namespace Windows_Tool.Save
             {
                 // A QWord is written least-significant byte first, to match how it is stored.
                 // Example: 0x1A2B3 pads to "01A2B3" and becomes "B3-2A-01".
-                var a = String.Format("{0:X}", obj);
+                var hex = String.Format("{0:X}", obj);
 
                 // A zero gets the full eight-byte form. SetValues looks for exactly this string
                 // when converting back.
-                if (a == "0")
+                if (hex == "0")
                 {
                     obj = "00-00-00-00-00-00-00-00";
 
                     return true;
                 }
 
-                if (a.Length % 2 != 0)
+                if (hex.Length % 2 != 0)
                 {
-                    a = "0" + a;
+                    hex = "0" + hex;
                 }
 
-                var b = new List<string>();
-                for (var i = 0; i < a.Length; i += 2)
+                var pairs = new List<string>();
+                for (var i = 0; i < hex.Length; i += 2)
                 {
-                    if (i + 2 <= a.Length)
+                    if (i + 2 <= hex.Length)
                     {
-                        b.Add(a.Substring(i, 2));
+                        pairs.Add(hex.Substring(i, 2));
                     }
                 }
 
-                b.Reverse();
-                obj = string.Join("-", b);
+                pairs.Reverse();
+                obj = string.Join("-", pairs);
             }
 
             return true;
@@ -222,7 +222,7 @@ namespace Windows_Tool.Save
                 var value = key?.GetValue(item.Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 if (value != null)
                 {
-                    GetValue(item.Kind, ref value);
+                    ExportValue(item.Kind, ref value);
 
                     if (Check(value, item.Value, item.Kind))
                     {
@@ -257,7 +257,7 @@ namespace Windows_Tool.Save
                 var value = key?.GetValue(item.Name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                 if (value != null)
                 {
-                    GetValue(item.Kind, ref value);
+                    ExportValue(item.Kind, ref value);
 
                     if (Check(value, item.Value, item.Kind))
                     {
@@ -282,7 +282,7 @@ namespace Windows_Tool.Save
                 return defaultValue;
             }
 
-            GetValue(kind, ref value);
+            ExportValue(kind, ref value);
             if (Check(value, defaultValue, kind))
             {
                 list.Add(new NameValueKind() { Name = name, Value = value, Kind = kind });
@@ -386,7 +386,7 @@ namespace Windows_Tool.Save
                     var value = regKey.GetValue(name, null, RegistryValueOptions.DoNotExpandEnvironmentNames);
                     var kind = regKey.GetValueKind(name);
 
-                    GetValue(kind, ref value);
+                    ExportValue(kind, ref value);
 
                     listNameValue.Add(new NameValueKind() { Name = name, Value = value, Kind = kind });
                 });
@@ -419,7 +419,7 @@ namespace Windows_Tool.Save
                 return;
             }
 
-            GetValue(kind, ref value);
+            ExportValue(kind, ref value);
             list.Add(new NameValueKind() { Name = name, Value = value, Kind = kind });
         }
 
@@ -448,7 +448,7 @@ namespace Windows_Tool.Save
             }
 
             var kind = key.GetValueKind(nameValue);
-            GetValue(kind, ref value);
+            ExportValue(kind, ref value);
             list.Add(new Reg() { Key = key.Name, Values = new List<NameValueKind>() { new NameValueKind() { Name = nameValue, Value = value, Kind = kind } } });
         }
 
@@ -490,13 +490,13 @@ namespace Windows_Tool.Save
                         {
                             // Reverses the little-endian byte order. Example: "B3-2A-01" becomes
                             // "012AB3", which is 0x1A2B3.
-                            var arr = value.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries).Reverse().ToArray();
-                            var int16 = "";
-                            for (var i = 0; i < arr.Length; i++)
+                            var pairs = value.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries).Reverse().ToArray();
+                            var hex = "";
+                            for (var i = 0; i < pairs.Length; i++)
                             {
-                                int16 += arr[i];
+                                hex += pairs[i];
                             }
-                            item.Value = Convert.ToInt64(Convert.ToString(int16), 16);
+                            item.Value = Convert.ToInt64(hex, 16);
                         }
                         break;
                     case RegistryValueKind.MultiString:

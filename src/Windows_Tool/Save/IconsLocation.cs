@@ -48,7 +48,7 @@ namespace Windows_Tool.Save
         public static extern int SHChangeNotify(int eventId, int flags, IntPtr item1, IntPtr item2);
 
         private const int BufferSize = 1024;
-        private const int _0x1000 = 4096;
+        private const int MemCommit = 0x1000;
 
         private static volatile IconsLocation Class;
         private static object SyncObject = new object();
@@ -105,7 +105,7 @@ namespace Windows_Tool.Save
 
             var hProc = OpenProcess(0x1F0FFF, false, processId);
 
-            var remoteBuffer = VirtualAllocEx(hProc, IntPtr.Zero, BufferSize, 0x1000, 0x4);
+            var remoteBuffer = VirtualAllocEx(hProc, IntPtr.Zero, BufferSize, MemCommit, 0x4);
             var item = new LvItem()
             {
                 mask = 1,
@@ -119,7 +119,7 @@ namespace Windows_Tool.Save
             // Pinned, so the address handed to ReadProcessMemory stays the array's for the whole
             // loop.
             var pin = GCHandle.Alloc(refPoint, GCHandleType.Pinned);
-            var pintPtr = pin.AddrOfPinnedObject();
+            var pointPtr = pin.AddrOfPinnedObject();
             var localBuffer = Marshal.AllocHGlobal(BufferSize);
 
             // 0x1004 is LVM_GETITEMCOUNT. An empty desktop gives zero and the loop does not run.
@@ -137,11 +137,11 @@ namespace Windows_Tool.Save
                 text = Marshal.PtrToStringAnsi((IntPtr)(localBuffer.ToInt64() + ItemSize));
                 // The point overwrites the start of the shared remote block, which is why the item
                 // is written again at the top of every iteration.
-                WriteProcessMemory(hProc, remoteBuffer, pintPtr, PointSize, IntPtr.Zero);
+                WriteProcessMemory(hProc, remoteBuffer, pointPtr, PointSize, IntPtr.Zero);
                 // 0x1010 is LVM_GETITEMPOSITION for item i; the position is written into the
                 // remote block.
                 SendMessage(desktop, 0x1010, i, remoteBuffer);
-                ReadProcessMemory(hProc, remoteBuffer, pintPtr, PointSize, IntPtr.Zero);
+                ReadProcessMemory(hProc, remoteBuffer, pointPtr, PointSize, IntPtr.Zero);
                 var curPoint = refPoint[0];
                 iconLocations.Add(new IconLocation()
                 {

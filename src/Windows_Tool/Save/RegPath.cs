@@ -115,7 +115,7 @@ namespace Windows_Tool.Save
         /// </summary>
         public string StartTilegrid = $@"{DefaultAccount}\$de${AccountId}$start.tilegrid$windows.data.curatedtilecollection.tilecollection\Current";
         public string WindowsData = $@"{DefaultAccount}\$de${AccountId}$$windows.data.unifiedtile.startglobalproperties\Current";
-        public string lockscreenpinnedtiles = $@"{DefaultAccount}\$de${AccountId}$lockscreenpinnedtiles$windows.data.curatedtilecollection.tilecollection\Current";
+        public string LockScreenPinnedTiles = $@"{DefaultAccount}\$de${AccountId}$lockscreenpinnedtiles$windows.data.curatedtilecollection.tilecollection\Current";
         public string CLSID = $@"{Explorer}\CLSID";
         public string NewStartPanel = $@"{Explorer}\HideDesktopIcons\NewStartPanel";
         public string StreamsDesktop = $@"{Explorer}\Streams\Desktop";

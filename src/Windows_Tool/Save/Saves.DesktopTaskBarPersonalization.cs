@@ -489,7 +489,7 @@ namespace Windows_Tool.Save
                         RegEdit.GetInstance.AddReg(key.Name, anyoneReadValues, ref listRegUser);
                     }
                 }
-                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.lockscreenpinnedtiles, RegValues.GetInstance.TileCollection, ref listRegId);
+                RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.LockScreenPinnedTiles, RegValues.GetInstance.TileCollection, ref listRegId);
                 Personalization_ = new Personalization
                 {
                     ListRegs = listRegs,

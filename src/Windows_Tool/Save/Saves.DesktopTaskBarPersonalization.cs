@@ -476,8 +476,7 @@ namespace Windows_Tool.Save
                             {
                                 // The first folder whose name ends with the suffix is copied,
                                 // keeping its name under the backup folder.
-                                string directory = (from x in Directory.GetDirectories(ReadOnly).Where((string x) => x.EndsWith(imageId))
-                                                    select x).FirstOrDefault();
+                                string directory = Directory.GetDirectories(ReadOnly).Where(x => x.EndsWith(imageId)).FirstOrDefault();
                                 if (directory != null)
                                 {
                                     await SystemFile.GetInstance.CopyAllFiles(directory, PathSave + "\\Personalization\\" + directory.Replace(ReadOnly + "\\", ""), overwrite: true);

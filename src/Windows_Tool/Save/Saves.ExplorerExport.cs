@@ -1196,7 +1196,7 @@ namespace Windows_Tool.Save
                                 Kind = key.GetValueKind(v),
                                 Binary = RegEdit.GetInstance.BinaryExport(key.GetValue(v)),
                                 StringNoQuotes = key.GetValue(v).ToString().Replace("\"", "")
-                            }).ToList<NameValueKind>();
+                            }).ToList();
                             // The Drives, System folders and User folders subkeys are read by
                             // GetGroups. When a known path is found, its index is reported through
                             // the matching callback, and any index that is not found stays an
@@ -1289,11 +1289,11 @@ namespace Windows_Tool.Save
                                                       Value = subKey.GetValue(w),
                                                       Kind = subKey.GetValueKind(w),
                                                       Binary = RegEdit.GetInstance.BinaryExport(subKey.GetValue(w))
-                                                  }).ToList<NameValueKind>();
+                                                  }).ToList();
                                 }
                                 subKey?.Dispose();
                                 return reg;
-                            }).ToList<Reg>();
+                            }).ToList();
                             groups = new Groups
                             {
                                 Null = false,

@@ -25,7 +25,7 @@ namespace Windows_Tool.Save
             {
                 // The slideshow file is copied before the registry import, so the restored values
                 // point at a file that already exists.
-                await SystemFile.GetInstance.CopyFile(PathSave + "\\Desktop\\slideshow.ini", SysFolder.GetInstance.Roaming + "\\" + Themes);
+                await SystemFile.GetInstance.CopyFile(PathSave + "\\" + Desktop + "\\" + SlideShow_ini, SysFolder.GetInstance.Roaming + "\\" + Themes);
                 RegEdit.GetInstance.Import(Save.Desktop.ListRegs);
                 // Only background types below 3 are written back here. Any other type leaves the
                 // current wallpaper keys and spotlight state alone.
@@ -146,10 +146,10 @@ namespace Windows_Tool.Save
                 DesktopClean(Save.Desktop.PublicDesktop, PublicDesktop, "[.ShellClassInfo]" + Environment.NewLine + "LocalizedResourceName=@%SystemRoot%\\system32\\shell32.dll,-21799");
                 // Files are copied with overwrite false, so anything already on the desktop keeps
                 // its current version.
-                if (Directory.Exists(PathSave + "\\Desktop"))
+                if (Directory.Exists(PathSave + "\\" + Desktop))
                 {
-                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\Desktop\\User", UserProfileDesktop, overwrite: false);
-                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\Desktop\\Public", PublicDesktop, overwrite: false);
+                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + Desktop + "\\" + UserPC, UserProfileDesktop, overwrite: false);
+                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + Desktop + "\\" + Public, PublicDesktop, overwrite: false);
                 }
                 // Symbolic links are recreated only after the copied files are in place.
                 SymbolicLink.GetInstance.Create(Save.Desktop.ListSymbolics);
@@ -204,15 +204,15 @@ namespace Windows_Tool.Save
                 bool qLEdge = false;
                 bool qLDesktop = false;
                 bool qLSwitcher = false;
-                bool explorer = File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
-                bool edge = File.Exists(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
+                bool explorer = File.Exists(PathQuickLaunch + "\\" + UserPinned + "\\TaskBar\\" + FileExplorer);
+                bool edge = File.Exists(PathQuickLaunch + "\\" + UserPinned + "\\TaskBar\\" + MicrosoftEdge);
                 // The previous taskbar backup is deleted first, so pins removed since the last
                 // export do not survive in the folder.
-                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\TaskBar");
+                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + TaskBar);
                 // File Explorer, Edge and desktop.ini pins are excluded from the copy. Their
                 // presence is stored as flags instead, and the import deletes each one when its
                 // flag was false.
-                await SystemFile.GetInstance.CopyAllFiles(PathQuickLaunch + "\\User Pinned", PathSave + "\\TaskBar\\User Pinned", overwrite: true, new List<string>{ FileExplorer, MicrosoftEdge, Desktop_ini });
+                await SystemFile.GetInstance.CopyAllFiles(PathQuickLaunch + "\\" + UserPinned, PathSave + "\\" + TaskBar + "\\" + UserPinned, overwrite: true, new List<string>{ FileExplorer, MicrosoftEdge, Desktop_ini });
                 // The International values are exported only when the current region is UA or RU.
                 string code = RegionInfo.CurrentRegion.ToString();
                 if (code == "UA" || code == "RU")
@@ -249,16 +249,16 @@ namespace Windows_Tool.Save
                         quickLaunch = Regex.IsMatch(taskbarWinXP, "51-55-49-43-4B-4C-7E-31");
                         if (links)
                         {
-                            await SystemFile.GetInstance.CopyAllFiles(PathLinks, PathSave + "\\TaskBar\\Links", overwrite: true);
+                            await SystemFile.GetInstance.CopyAllFiles(PathLinks, PathSave + "\\" + TaskBar + "\\" + Links, overwrite: true);
                         }
                         if (quickLaunch)
                         {
-                            qLEdge = File.Exists(PathQuickLaunch + "\\Microsoft Edge.lnk");
-                            qLDesktop = File.Exists(PathQuickLaunch + "\\Shows Desktop.lnk");
-                            qLSwitcher = File.Exists(PathQuickLaunch + "\\Window Switcher.lnk");
+                            qLEdge = File.Exists(PathQuickLaunch + "\\" + MicrosoftEdge);
+                            qLDesktop = File.Exists(PathQuickLaunch + "\\" + ShowsDesktop);
+                            qLSwitcher = File.Exists(PathQuickLaunch + "\\" + WindowSwitcher);
                             // Quick Launch files never overwrite files already in the backup. The
                             // three named shortcuts are excluded and recorded as flags instead.
-                            await SystemFile.GetInstance.CopyAllFiles(PathQuickLaunch, PathSave + "\\TaskBar\\Quick Launch", overwrite: false, new List<string>{ MicrosoftEdge, ShowsDesktop, WindowSwitcher, Desktop_ini });
+                            await SystemFile.GetInstance.CopyAllFiles(PathQuickLaunch, PathSave + "\\" + TaskBar + "\\" + QuickLaunch, overwrite: false, new List<string>{ MicrosoftEdge, ShowsDesktop, WindowSwitcher, Desktop_ini });
                         }
                     }
                 }
@@ -284,7 +284,7 @@ namespace Windows_Tool.Save
             {
                 // On failure the partial backup folder is removed, so a later import does not find
                 // a half-written folder.
-                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\TaskBar");
+                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + TaskBar);
                 ErrorWindow.Show(SaveException(Lang.GetInstance.NameTaskBar) + ex.ToString());
                 result = false;
             }
@@ -301,34 +301,34 @@ namespace Windows_Tool.Save
                 // is absent.
                 if (!Save.TaskBar.Explorer)
                 {
-                    File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\File Explorer.lnk");
+                    File.Delete(PathQuickLaunch + "\\" + UserPinned + "\\TaskBar\\" + FileExplorer);
                 }
                 if (!Save.TaskBar.Edge)
                 {
-                    File.Delete(PathQuickLaunch + "\\User Pinned\\TaskBar\\Microsoft Edge.lnk");
+                    File.Delete(PathQuickLaunch + "\\" + UserPinned + "\\TaskBar\\" + MicrosoftEdge);
                 }
                 // Existing pins are kept because overwrite is false. The copy result counts toward
                 // success on its own, even when the registry import fails.
-                bool copied = await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\User Pinned", PathQuickLaunch + "\\User Pinned", overwrite: false);
+                bool copied = await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + TaskBar + "\\" + UserPinned, PathQuickLaunch + "\\" + UserPinned, overwrite: false);
                 if (Save.TaskBar.Links)
                 {
-                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\Links", PathLinks, overwrite: true);
+                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + TaskBar + "\\" + Links, PathLinks, overwrite: true);
                 }
                 if (Save.TaskBar.QuickLaunch)
                 {
                     if (!Save.TaskBar.QLEdge)
                     {
-                        File.Delete(PathQuickLaunch + "\\Microsoft Edge.lnk");
+                        File.Delete(PathQuickLaunch + "\\" + MicrosoftEdge);
                     }
                     if (!Save.TaskBar.QLDesktop)
                     {
-                        File.Delete(PathQuickLaunch + "\\Shows Desktop.lnk");
+                        File.Delete(PathQuickLaunch + "\\" + ShowsDesktop);
                     }
                     if (!Save.TaskBar.QLSwitcher)
                     {
-                        File.Delete(PathQuickLaunch + "\\Window Switcher.lnk");
+                        File.Delete(PathQuickLaunch + "\\" + WindowSwitcher);
                     }
-                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\TaskBar\\Quick Launch", PathQuickLaunch, overwrite: false);
+                    await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + TaskBar + "\\" + QuickLaunch, PathQuickLaunch, overwrite: false);
                 }
                 if (Save.TaskBar.TaskbarWinXP != null)
                 {
@@ -357,7 +357,7 @@ namespace Windows_Tool.Save
             {
                 // The old personalization folder is cleared first, so a lock-screen image from an
                 // earlier export cannot be restored by mistake.
-                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Personalization");
+                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + Personalization);
                 List<Reg> listRegs = new List<Reg>();
                 List<RegUser> listRegUser = new List<RegUser>();
                 List<RegId> listRegId = new List<RegId>();
@@ -399,7 +399,7 @@ namespace Windows_Tool.Save
                         {
                             RegEdit.GetInstance.GetValues(key, RegValues.GetInstance.LockScreen, ref lockScreenValues);
                             RegEdit.GetInstance.GetNameValues(key, "SlideshowDirectoryPath", ref lockScreenValues);
-                            string slideshow = SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow + "\\Slideshow.library-ms";
+                            string slideshow = SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow + "\\" + Slideshowlibrary;
                             if (File.Exists(slideshow))
                             {
                                 bool searchConnectorDescriptionList = false;
@@ -423,13 +423,13 @@ namespace Windows_Tool.Save
                                 }
                                 if (searchConnectorDescriptionList)
                                 {
-                                    await SystemFile.GetInstance.CopyFile(slideshow, PathSave + "\\Personalization");
+                                    await SystemFile.GetInstance.CopyFile(slideshow, PathSave + "\\" + Personalization);
                                 }
                             }
                         }
                         else
                         {
-                            SystemFile.GetInstance.FileDelete(PathSave + "\\Personalization\\Slideshow.library-ms");
+                            SystemFile.GetInstance.FileDelete(PathSave + "\\" + Personalization + "\\" + Slideshowlibrary);
                         }
                         RegEdit.GetInstance.AddReg(key.Name, lockScreenValues, ref listRegUser);
                     }
@@ -479,7 +479,7 @@ namespace Windows_Tool.Save
                                 string directory = Directory.GetDirectories(ReadOnly).Where(x => x.EndsWith(imageId)).FirstOrDefault();
                                 if (directory != null)
                                 {
-                                    await SystemFile.GetInstance.CopyAllFiles(directory, PathSave + "\\Personalization\\" + directory.Replace(ReadOnly + "\\", ""), overwrite: true);
+                                    await SystemFile.GetInstance.CopyAllFiles(directory, PathSave + "\\" + Personalization + "\\" + directory.Replace(ReadOnly + "\\", ""), overwrite: true);
                                 }
                             }
                         }
@@ -500,7 +500,7 @@ namespace Windows_Tool.Save
             }
             catch (Exception ex)
             {
-                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Personalization");
+                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + Personalization);
                 ErrorWindow.Show(SaveException(Lang.GetInstance.NamePersonalization) + ex.Message + ex.TargetSite.ToString());
                 result = false;
             }
@@ -519,10 +519,10 @@ namespace Windows_Tool.Save
             {
                 try
                 {
-                    if (Directory.Exists(PathSave + "\\Personalization"))
+                    if (Directory.Exists(PathSave + "\\" + Personalization))
                     {
-                        await SystemFile.GetInstance.CopyFile(PathSave + "\\Personalization\\Slideshow.library-ms", SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow);
-                        string userfolder = (from w in Directory.GetDirectories(PathSave + "\\Personalization")
+                        await SystemFile.GetInstance.CopyFile(PathSave + "\\" + Personalization + "\\" + Slideshowlibrary, SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow);
+                        string userfolder = (from w in Directory.GetDirectories(PathSave + "\\" + Personalization)
                                              where w.Contains("LockScreen")
                                              select w).FirstOrDefault();
                         if (userfolder != null)
@@ -531,7 +531,7 @@ namespace Windows_Tool.Save
                             // the lock-screen image folder.
                             using (var privilegeEnabler = new PrivilegeEnabler(Process.GetCurrentProcess(), Privilege.Restore))
                             {
-                                await SystemFile.GetInstance.CopyFiles(userfolder, ReadOnly + "\\" + userfolder.Replace(PathSave + "\\Personalization\\", ""), overwrite: false);
+                                await SystemFile.GetInstance.CopyFiles(userfolder, ReadOnly + "\\" + userfolder.Replace(PathSave + "\\" + Personalization + "\\", ""), overwrite: false);
                             }
                         }
                     }
@@ -565,7 +565,7 @@ namespace Windows_Tool.Save
                     // An empty parent folder also returns false.
                     if (folders.Length >= 1 && folders.Select((DirectoryInfo x) => x.GetFiles().Length > 1).All((bool x) => x))
                     {
-                        SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Avatar");
+                        SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + Avatar);
                         Dictionary<string, IdentityReference> oldOwner = new Dictionary<string, IdentityReference>();
                         foreach (DirectoryInfo folder in folders)
                         {
@@ -587,10 +587,10 @@ namespace Windows_Tool.Save
                                 }
                             }
                             catch (PlatformNotSupportedException) { }
-                            await SystemFile.GetInstance.CopyAllFiles(path + "\\" + folder.Name, PathSave + "\\Avatar\\" + folder.Name, overwrite: true);
+                            await SystemFile.GetInstance.CopyAllFiles(path + "\\" + folder.Name, PathSave + "\\" + Avatar + "\\" + folder.Name, overwrite: true);
                         }
                         await Task.Run(delegate {
-                            string[] copies = Directory.GetDirectories(PathSave + "\\Avatar");
+                            string[] copies = Directory.GetDirectories(PathSave + "\\" + Avatar);
                             foreach (string copy in copies)
                             {
                                 Directory.GetFiles(copy).ToList().ForEach(delegate (string file) {
@@ -629,7 +629,7 @@ namespace Windows_Tool.Save
             catch (Exception ex)
             {
                 // A failed export removes the partial avatar backup.
-                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\Avatar");
+                SystemFile.GetInstance.DirectoryDelete(PathSave + "\\" + Avatar);
                 ErrorWindow.Show(SaveException(Lang.GetInstance.NameAvatar) + ex.ToString());
                 return false;
             }

@@ -266,7 +266,7 @@ namespace Windows_Tool.Save
             // DesktopExport, which saves no layout in that case.
             if (HideIcons) return true;
 
-            string name = GetProcess();
+            string name = RunningDesktopPrograms();
             if (name != "")
             {
                 MessageBox.Show(Lang.GetInstance.Translete("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -504,7 +504,7 @@ namespace Windows_Tool.Save
             // order, or hidden icons), so no process or monitor checks are needed.
             if (Save.Desktop.MonitorSizes == null) return true;
 
-            string name = GetProcess();
+            string name = RunningDesktopPrograms();
             if (name != "")
             {
                 MessageBox.Show(Lang.GetInstance.Translete("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -572,9 +572,9 @@ namespace Windows_Tool.Save
 
         private string SaveException(string name) => Lang.GetInstance.Error(name) + ":" + Environment.NewLine;
 
-        private string GetProcess()
+        private string RunningDesktopPrograms()
         {
-            string process = "";
+            string running = "";
 
             // Only .exe files lying directly on either desktop are considered; a matching process
             // counts only if its executable path is inside one of the desktop folders.
@@ -587,10 +587,10 @@ namespace Windows_Tool.Save
                 // Reading MainModule can throw for processes the current user cannot inspect.
                 if (Process.GetProcessesByName(name).Any(a =>
                 a.MainModule.FileName.Contains(UserProfileDesktop) || a.MainModule.FileName.Contains(PublicDesktop)))
-                    process += name + Environment.NewLine;
+                    running += name + Environment.NewLine;
             });
 
-            return process;
+            return running;
         }
 
         private const string FileExplorerAutomaticDestinations = "f01b4d95cf55d32a.automaticDestinations-ms",

@@ -211,7 +211,7 @@ namespace Windows_Tool.Save
                                 {
                                     using (RegistryKey bar = keyParent?.OpenSubKey("Horizontal1st", true))
                                     {
-                                        List<OldNewName> renames = GetCommand(bar, "DisplayText", new Dictionary<string, Command>
+                                        List<OldNewName> renames = SetCommand(bar, "DisplayText", new Dictionary<string, Command>
                                         {
                                             ["Groups"] = commands.Groups,
                                             ["Recent Tabs"] = commands.Tabs,
@@ -294,7 +294,7 @@ namespace Windows_Tool.Save
                                         // Buttons are matched by their Path value. The empty key
                                         // stands for entries with an empty Path, which are mapped
                                         // to the drives command.
-                                        GetCommand(bar, "Path", new Dictionary<string, Command>
+                                        SetCommand(bar, "Path", new Dictionary<string, Command>
                                         {
                                             ["::{031E4825-7B94-4DC3-B131-E946B44C8DD5}"] = commands.Library2,
                                             ["::{20D04FE0-3AEA-1069-A2D8-08002B30309D}"] = commands.PC2,
@@ -313,7 +313,7 @@ namespace Windows_Tool.Save
                                 {
                                     using (RegistryKey bar = keyParent?.OpenSubKey("Vertical", true))
                                     {
-                                        GetCommand(bar, "Path", new Dictionary<string, Command>
+                                        SetCommand(bar, "Path", new Dictionary<string, Command>
                                         {
                                             ["::{031E4825-7B94-4DC3-B131-E946B44C8DD5}"] = commands.LibraryV,
                                             ["::{20D04FE0-3AEA-1069-A2D8-08002B30309D}"] = commands.PCv,
@@ -354,8 +354,8 @@ namespace Windows_Tool.Save
                                 using (RegistryKey folders = key.CreateSubKey("System folders"))
                                 {
                                     // Each pair links a saved index to the fixed path of that
-                                    // folder, and GetGroups places it in the folder list.
-                                    GetGroups(groups.SystemFolders, new List<(string, string)>
+                                    // folder, and SetGroups places it in the folder list.
+                                    SetGroups(groups.SystemFolders, new List<(string, string)>
                                     {
                                         (groups.IndexPanel, "::{26EE0668-A00A-44D7-9371-BEB064C98683}"),
                                         (groups.IndexTrash, "::{645FF040-5081-101B-9F08-00AA002F954E}")
@@ -364,7 +364,7 @@ namespace Windows_Tool.Save
 
                                 using (RegistryKey folders = key.CreateSubKey("User folders"))
                                 {
-                                    GetGroups(groups.UserFolders, new List<(string, string)>
+                                    SetGroups(groups.UserFolders, new List<(string, string)>
                                     {
                                         (groups.IndexLibrary, "::{031E4825-7B94-4DC3-B131-E946B44C8DD5}"),
                                         (groups.IndexDocuments, $@"{SysFolder.GetInstance.UserProfile}\Documents"),

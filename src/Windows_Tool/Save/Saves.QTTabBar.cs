@@ -104,7 +104,7 @@ namespace Windows_Tool.Save
         /// (Index 0) is removed; one saved at another place is renamed to a temporary
         /// "&lt;name&gt;old" key, and the returned pairs finish those renames.
         /// </summary>
-        private List<OldNewName> GetCommand(RegistryKey key, string valueName, Dictionary<string, Command> commands)
+        private List<OldNewName> SetCommand(RegistryKey key, string valueName, Dictionary<string, Command> commands)
         {
             List<OldNewName> list = new List<OldNewName>();
             foreach (string name in key.GetSubKeyNames())
@@ -194,7 +194,7 @@ namespace Windows_Tool.Save
         /// <summary>
         /// Puts this machine's path of each known folder at its saved index.
         /// </summary>
-        private List<NameValueKind> GetGroups(List<NameValueKind> list, List<(string index, string path)> paths)
+        private List<NameValueKind> SetGroups(List<NameValueKind> list, List<(string index, string path)> paths)
         {
             paths.Where(x => x.index != "").ToList().ForEach(x => list.Where(w => w.Name == x.index).ToList().ForEach(w => w.Value = x.path));
             return list;

@@ -399,7 +399,7 @@ namespace Windows_Tool.Save
                         {
                             RegEdit.GetInstance.GetValues(key, RegValues.GetInstance.LockScreen, ref lockScreenValues);
                             RegEdit.GetInstance.GetNameValues(key, "SlideshowDirectoryPath", ref lockScreenValues);
-                            string slideshow = SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow + "\\" + Slideshowlibrary;
+                            string slideshow = SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow + "\\" + SlideshowLibrary;
                             if (File.Exists(slideshow))
                             {
                                 bool searchConnectorDescriptionList = false;
@@ -429,7 +429,7 @@ namespace Windows_Tool.Save
                         }
                         else
                         {
-                            SystemFile.GetInstance.FileDelete(PathSave + "\\" + Personalization + "\\" + Slideshowlibrary);
+                            SystemFile.GetInstance.FileDelete(PathSave + "\\" + Personalization + "\\" + SlideshowLibrary);
                         }
                         RegEdit.GetInstance.AddReg(key.Name, lockScreenValues, ref listRegUser);
                     }
@@ -521,7 +521,7 @@ namespace Windows_Tool.Save
                 {
                     if (Directory.Exists(PathSave + "\\" + Personalization))
                     {
-                        await SystemFile.GetInstance.CopyFile(PathSave + "\\" + Personalization + "\\" + Slideshowlibrary, SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow);
+                        await SystemFile.GetInstance.CopyFile(PathSave + "\\" + Personalization + "\\" + SlideshowLibrary, SysFolder.GetInstance.Local + "\\" + LockScreenSlideshow);
                         string userfolder = (from w in Directory.GetDirectories(PathSave + "\\" + Personalization)
                                              where w.Contains("LockScreen")
                                              select w).FirstOrDefault();

@@ -601,7 +601,7 @@ namespace Windows_Tool.Save
             WindowSwitcher = "Window Switcher.lnk",
             TaskBar = "TaskBar",
             Personalization = "Personalization",
-            Slideshowlibrary = "Slideshow.library-ms",
+            SlideshowLibrary = "Slideshow.library-ms",
             Avatar = "Avatar",
             Start = "Start",
             QuickLaunch = "Quick Launch",

@@ -8,19 +8,19 @@ namespace Windows_Tool.Lib
     /// <summary>
     /// Packs the backup's JSON text for Backup.wt: UTF-8, GZip, then Base64, and back.
     /// </summary>
-    public class Сompression
+    public class Compression
     {
-        private static volatile Сompression Class;
+        private static volatile Compression Class;
         private static readonly object SyncObject = new object();
 
-        public static Сompression GetInstance
+        public static Compression GetInstance
         {
             get
             {
                 if (Class == null)
                     lock (SyncObject)
                         if (Class == null)
-                            Class = new Сompression();
+                            Class = new Compression();
                 return Class;
             }
         }

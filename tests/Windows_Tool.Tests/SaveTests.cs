@@ -251,9 +251,9 @@ namespace Windows_Tool.Tests
         public void CompressionRoundTripsTheBackupText()
         {
             string json = "{\"Desktop\":{\"WallPaper\":\"C:\\\\Шпалери\\\\a.jpg\"}}";
-            string packed = Сompression.GetInstance.Compress(json);
+            string packed = Compression.GetInstance.Compress(json);
             Assert.DoesNotContain("Desktop", packed);
-            Assert.Equal(json, Сompression.GetInstance.Decompress(packed));
+            Assert.Equal(json, Compression.GetInstance.Decompress(packed));
         }
 
         [Fact]

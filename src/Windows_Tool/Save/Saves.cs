@@ -98,7 +98,7 @@ namespace Windows_Tool.Save
             // JSON of all sections.
             using (StreamWriter sw = new StreamWriter(PathFile))
             {
-                await sw.WriteAsync(Сompression.GetInstance.Compress(new JavaScriptSerializer().Serialize(new Save
+                await sw.WriteAsync(Compression.GetInstance.Compress(new JavaScriptSerializer().Serialize(new Save
                 {
                     Desktop = Desktop_,
                     TaskBar = TaskBar_,
@@ -137,7 +137,7 @@ namespace Windows_Tool.Save
             // callers reading Save.Desktop must allow for that.
             if (File.Exists(PathFile) == false) { Save = null; return; }
             using (StreamReader sr = new StreamReader(PathFile))
-                Save = new JavaScriptSerializer().Deserialize<Save>(Сompression.GetInstance.Decompress(await sr.ReadToEndAsync()));
+                Save = new JavaScriptSerializer().Deserialize<Save>(Compression.GetInstance.Decompress(await sr.ReadToEndAsync()));
         }
 
         public const string NameSave = "BackupSettings";

@@ -244,14 +244,14 @@ namespace Windows_Tool
                 DeleteThemePatcher.Location = new Point(labelThemePatcher.Location.X + labelThemePatcher.Width, DeleteClassicShell.Location.Y);
 
                 labelLaunchers.Location = new Point(Width / 2 + labelLaunchers.Width + ButtonLength / 2, buttonSDIO.Location.Y + buttonSDIO.Height * 2);
-                buttonSteam.Location = new Point((Width / 2) + buttonSteam.Width + (labelSteаm.Width / 2), labelLaunchers.Location.Y + labelLaunchers.Height + buttonSteam.Height + labelSteаm.Height / 2);
-                labelSteаm.Location = new Point(buttonSteam.Location.X + buttonSteam.Width / 2 - labelSteаm.Width / 2, buttonSteam.Location.Y - buttonSteam.Height + 2);
-                DeleteSteam.Location = new Point(labelSteаm.Location.X + labelSteаm.Width, labelSteаm.Location.Y - labelSteаm.Height / 2); ;
+                buttonSteam.Location = new Point((Width / 2) + buttonSteam.Width + (labelSteam.Width / 2), labelLaunchers.Location.Y + labelLaunchers.Height + buttonSteam.Height + labelSteam.Height / 2);
+                labelSteam.Location = new Point(buttonSteam.Location.X + buttonSteam.Width / 2 - labelSteam.Width / 2, buttonSteam.Location.Y - buttonSteam.Height + 2);
+                DeleteSteam.Location = new Point(labelSteam.Location.X + labelSteam.Width, labelSteam.Location.Y - labelSteam.Height / 2); ;
                 buttonEpic.Location = new Point(buttonSteam.Location.X + buttonSteam.Width + ButtonLength, buttonSteam.Location.Y);
-                labelEpic.Location = new Point(buttonEpic.Location.X + buttonEpic.Width / 2 - labelEpic.Width / 2, labelSteаm.Location.Y);
+                labelEpic.Location = new Point(buttonEpic.Location.X + buttonEpic.Width / 2 - labelEpic.Width / 2, labelSteam.Location.Y);
                 DeleteEpic.Location = new Point(labelEpic.Location.X + labelEpic.Width, DeleteSteam.Location.Y);
                 buttonUbisoft.Location = new Point(buttonEpic.Location.X + buttonEpic.Width + ButtonLength, buttonSteam.Location.Y);
-                labelUbisoft.Location = new Point(buttonUbisoft.Location.X + buttonUbisoft.Width / 2 - labelUbisoft.Width / 2, labelSteаm.Location.Y);
+                labelUbisoft.Location = new Point(buttonUbisoft.Location.X + buttonUbisoft.Width / 2 - labelUbisoft.Width / 2, labelSteam.Location.Y);
                 DeleteUbisoft.Location = new Point(labelUbisoft.Location.X + labelUbisoft.Width, DeleteSteam.Location.Y);
 
                 labelMiscellaneous.Location = new Point(labelLaunchers.Location.X, buttonSteam.Location.Y + buttonSteam.Height * 2);
@@ -1064,9 +1064,9 @@ namespace Windows_Tool
             labelLaunchers.Click += (s, e) => { LabelColorAll(labelLaunchers, listLaunchers); Description.GetInstance.Hide(); };
             labelLaunchers.MouseEnter += (s, e) => { Description.GetInstance.Show(labelLaunchers, Messages.GetInstance.LabelAll(labelLaunchers), "", ""); };
             labelLaunchers.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
-            labelSteаm.Click += (s, e) => { LabelColor(labelSteаm); };
-            labelSteаm.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSteаm, Lang.GetInstance.DescriptionLaunchers, VersionGet.GetInstance.Steam, ""); };
-            labelSteаm.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
+            labelSteam.Click += (s, e) => { LabelColor(labelSteam); };
+            labelSteam.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSteam, Lang.GetInstance.DescriptionLaunchers, VersionGet.GetInstance.Steam, ""); };
+            labelSteam.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelEpic.Click += (s, e) => { LabelColor(labelEpic); };
             labelEpic.MouseEnter += (s, e) => { Description.GetInstance.Show(labelEpic, Lang.GetInstance.DescriptionLaunchers, VersionGet.GetInstance.Epic, ""); };
             labelEpic.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };

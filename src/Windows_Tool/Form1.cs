@@ -112,7 +112,7 @@ namespace Windows_Tool
 
         private System.Windows.Forms.Label labelDirectX;
 
-        private System.Windows.Forms.Label labelSteаm;
+        private System.Windows.Forms.Label labelSteam;
 
         private System.Windows.Forms.Label labelEpic;
 

@@ -150,8 +150,8 @@ namespace Windows_Tool
 
         public const string ThemePatcher = "UXTheme";
         public string GetPathThemePatcher { get { return $@"{RegValue.GetInstance.PathDow}\{ThemePatcher}{Exe}"; } }
-        public const string Steаm = "Steаm";
-        public string GetPathSteam { get { return $@"{RegValue.GetInstance.PathDow}\{Steаm}{Exe}"; } }
+        public const string Steam = "Steаm";
+        public string GetPathSteam { get { return $@"{RegValue.GetInstance.PathDow}\{Steam}{Exe}"; } }
         public const string Epic = "Epic";
         public string GetPathEpic { get { return $@"{RegValue.GetInstance.PathDow}\{Epic}{Msi}"; } }
         public const string Ubisoft = "Ubisoft";

@@ -85,16 +85,16 @@ namespace Windows_Tool
                 labelLink.LinkColor = ForeColor;
                 // Texts and colours are reapplied on every invalidation, so a language or colour
                 // change shows on the next repaint.
-                Text = Lang.GetInstance.Translete("About");
+                Text = Lang.GetInstance.Translate("About");
 
                 labelText.Text =
                     "Windows Tool" + " - "
-                    + Lang.GetInstance.Translete("DesAbout")
+                    + Lang.GetInstance.Translate("DesAbout")
                     + " " + "Windows.";
 
-                labelLink.Text = Lang.GetInstance.Translete("VersionHistory");
-                labelAuthor.Text = Lang.GetInstance.Translete("Author") + ": " + "Lanvetix";
-                labelVersion.Text = Lang.GetInstance.Translete("Version") + ": " + Application.ProductVersion;
+                labelLink.Text = Lang.GetInstance.Translate("VersionHistory");
+                labelAuthor.Text = Lang.GetInstance.Translate("Author") + ": " + "Lanvetix";
+                labelVersion.Text = Lang.GetInstance.Translate("Version") + ": " + Application.ProductVersion;
 
                 labelText.Location = new Point((Width - labelText.Width) / 2, panelHead.Height / 3);
                 labelAuthor.Location = new Point(labelAuthor.Height / 2, panelBody.Height - labelAuthor.Height - labelAuthor.Height / 2);

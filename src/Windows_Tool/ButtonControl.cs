@@ -32,7 +32,7 @@ namespace Windows_Tool
             }
             catch
             {
-                Notification.Show(Lang.GetInstance.Translete("DeleteProgramStart"));
+                Notification.Show(Lang.GetInstance.Translate("DeleteProgramStart"));
                 return;
             }
             Reset(button, deleteButton);
@@ -46,7 +46,7 @@ namespace Windows_Tool
         {
             if (!string.IsNullOrEmpty(exePath) && Process.GetProcessesByName(Path.GetFileNameWithoutExtension(exePath)).Length > 0)
             {
-                Notification.Show(Lang.GetInstance.Translete("DeleteProgramStart"));
+                Notification.Show(Lang.GetInstance.Translate("DeleteProgramStart"));
                 return;
             }
             SystemFile.GetInstance.DirectoryDelete(folder);

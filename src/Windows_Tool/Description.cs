@@ -42,8 +42,8 @@ namespace Windows_Tool
 
         public void Show(Control target, string text, string version, string newVersion)
         {
-            if (!string.IsNullOrEmpty(version)) text += Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translete("DownloadVersion") + ": " + version;
-            if (!string.IsNullOrEmpty(newVersion)) text += Environment.NewLine + Lang.GetInstance.Translete("LatestVersion") + ": " + newVersion + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translete("RightUpdate");
+            if (!string.IsNullOrEmpty(version)) text += Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("DownloadVersion") + ": " + version;
+            if (!string.IsNullOrEmpty(newVersion)) text += Environment.NewLine + Lang.GetInstance.Translate("LatestVersion") + ": " + newVersion + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("RightUpdate");
             ToolTip.Show(text, Form, Place(Form.ClientSize, TextRenderer.MeasureText(text, Form.Font), Form.PointToClient(target.Parent.PointToScreen(target.Location)), target.Size));
         }
 

@@ -146,7 +146,7 @@ namespace Windows_Tool
             {
                 if (e.NativeErrorCode == 193 || e.NativeErrorCode == 216)
                 {
-                    if (MessageBox.Show(Path.GetFileNameWithoutExtension(path) + " " + Lang.GetInstance.Translete("FailedStart"), "Windows Tool",
+                    if (MessageBox.Show(Path.GetFileNameWithoutExtension(path) + " " + Lang.GetInstance.Translate("FailedStart"), "Windows Tool",
                         MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         File.Delete(path);
                 }

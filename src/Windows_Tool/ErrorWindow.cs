@@ -107,7 +107,7 @@ namespace Windows_Tool
                 Sugar.CloseForm(this);
             };
 
-            buttonCopy.Text = Lang.GetInstance.Translete("CopyClipBoard");
+            buttonCopy.Text = Lang.GetInstance.Translate("CopyClipBoard");
 
             // Placed after resizing so the title and close button follow the final width.
             labelHead.Location = new Point(Width / 2 - labelHead.Width / 2, 8);

@@ -22,7 +22,7 @@ namespace Windows_Tool
 					labelPath.Text = Lang.GetInstance.SelectPathSave;
 					break;
 				default:
-					var d = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translete("DialogSave"));
+					var d = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translate("DialogSave"));
 					// An empty result keeps the previous path.
 					if (!String.IsNullOrEmpty(d))
 					{

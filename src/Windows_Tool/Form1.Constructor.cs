@@ -77,7 +77,7 @@ namespace Windows_Tool
             NotifyIcon.Text = Text;
             NotifyIcon.Icon = Icon;
             NotifyIcon.ContextMenuStrip = contextMenuStrip;
-            NotifyIcon.MouseMove += (s, e) => { CloseItem.Text = Lang.GetInstance.Translete("Close"); };
+            NotifyIcon.MouseMove += (s, e) => { CloseItem.Text = Lang.GetInstance.Translate("Close"); };
             NotifyIcon.DoubleClick += async (s, e) => 
             {
                 ShowInTaskbar = true;
@@ -129,7 +129,7 @@ namespace Windows_Tool
             buttonClose.Location = new Point(panelHead.Width - buttonClose.Width, 0);
             buttonClose.Click += (s, e) =>
             {
-                if (WindowsSystem.GetInstance.Installing && MessageBox.Show(Lang.GetInstance.Translete("ExitComponent"), "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel) { } else { Methods.GetInstance.Exit(); }
+                if (WindowsSystem.GetInstance.Installing && MessageBox.Show(Lang.GetInstance.Translate("ExitComponent"), "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk) == DialogResult.Cancel) { } else { Methods.GetInstance.Exit(); }
             };
             buttonMin.BackgroundImage = Bitmaps.Resize(Resources.Min);
             buttonMin.Location = new Point(buttonClose.Location.X - buttonMin.Width, 0);
@@ -156,9 +156,9 @@ namespace Windows_Tool
                     label.ForeColor = ForeColor;
                 }
                 if (panelSave.Visible) labelSave.ForeColor = Colors.GetInstance.Active; else if (panelTweaks.Visible) labelTweaks.ForeColor = Colors.GetInstance.Active; else labelDownload.ForeColor = Colors.GetInstance.Active;
-                labelDownload.Text = Lang.GetInstance.Translete("DownloadAll");
-                labelSave.Text = Lang.GetInstance.Translete("Saves");
-                labelTweaks.Text = Lang.GetInstance.Translete("Tweaks");
+                labelDownload.Text = Lang.GetInstance.Translate("DownloadAll");
+                labelSave.Text = Lang.GetInstance.Translate("Saves");
+                labelTweaks.Text = Lang.GetInstance.Translate("Tweaks");
                 labelDownload.Location = new Point(Convert.ToInt32(panelMain.Width / 100 * 8), panelMain.Height / 2 - labelDownload.Height / 2);
                 labelSave.Location = new Point((labelDownload.Location.X + labelDownload.Width) + labelSave.Margin.Left, labelDownload.Location.Y);
                 labelTweaks.Location = new Point((labelSave.Location.X + labelSave.Width) + labelSave.Margin.Right, labelDownload.Location.Y);
@@ -168,11 +168,11 @@ namespace Windows_Tool
             labelDownload.Paint += (s, e) => { if (labelDownload.ForeColor == Colors.GetInstance.Active) e.Graphics.DrawLine(PenActive, 0, labelDownload.Height, labelDownload.Width, labelDownload.Height); };
             labelSave.Click += (s, e) => { Sugar.PanelSwitch(this, panelMain, panelSave, labelSave); };
             labelSave.Paint += (s, e) => { if (labelSave.ForeColor == Colors.GetInstance.Active) e.Graphics.DrawLine(PenActive, 0, labelSave.Height, labelSave.Width, labelSave.Height); };
-            labelSave.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSave, Lang.GetInstance.Translete("DesSave"), "", ""); };
+            labelSave.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSave, Lang.GetInstance.Translate("DesSave"), "", ""); };
             labelSave.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelTweaks.Click += (s, e) => { Sugar.PanelSwitch(this, panelMain, panelTweaks, labelTweaks); };
             labelTweaks.Paint += (s, e) => { if (labelTweaks.ForeColor == Colors.GetInstance.Active) e.Graphics.DrawLine(PenActive, 0, labelTweaks.Height, labelTweaks.Width, labelTweaks.Height); };
-            labelTweaks.MouseEnter += (s, e) => { Description.GetInstance.Show(labelTweaks, Lang.GetInstance.Translete("DesTweaks"), "", ""); };
+            labelTweaks.MouseEnter += (s, e) => { Description.GetInstance.Show(labelTweaks, Lang.GetInstance.Translate("DesTweaks"), "", ""); };
             labelTweaks.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             panelDownload.Invalidated += (s, e) =>
             {
@@ -180,14 +180,14 @@ namespace Windows_Tool
                 RefreshColor(panelDownload);
                 new List<Button>() { SwitchRight, SwitchLeft }.ForEach(button => Sugar.Border(button, Colors.GetInstance.Back));
                 listAllDelete.ForEach(button => Sugar.Border(button, Colors.GetInstance.Back));
-                labelUtilities.Text = Lang.GetInstance.Translete("Utilities");
-                labelCustomization.Text = Lang.GetInstance.Translete("Customization");
-                labelLaunchers.Text = Lang.GetInstance.Translete("Launchers");
-                labelMiscellaneous.Text = Lang.GetInstance.Translete("Miscellaneous");
-                labelAutoStart.Text = Lang.GetInstance.Translete("RunAfterDow");
-                buttonSelected.Text = Lang.GetInstance.Translete("LoadSelected");
-                buttonAllDelete.Text = Lang.GetInstance.Translete("DeleteAll");
-                labelProgress.Text = Lang.GetInstance.Translete("ProgressDow");
+                labelUtilities.Text = Lang.GetInstance.Translate("Utilities");
+                labelCustomization.Text = Lang.GetInstance.Translate("Customization");
+                labelLaunchers.Text = Lang.GetInstance.Translate("Launchers");
+                labelMiscellaneous.Text = Lang.GetInstance.Translate("Miscellaneous");
+                labelAutoStart.Text = Lang.GetInstance.Translate("RunAfterDow");
+                buttonSelected.Text = Lang.GetInstance.Translate("LoadSelected");
+                buttonAllDelete.Text = Lang.GetInstance.Translate("DeleteAll");
+                labelProgress.Text = Lang.GetInstance.Translate("ProgressDow");
                 buttonSelected.Location = new Point(toggleAutoStart.Location.X, labelAutoStart.Location.Y + labelAutoStart.Height * 2);
                 buttonAllDelete.Location = new Point(buttonSelected.Location.X + buttonSelected.Width + ButtonLength, buttonSelected.Location.Y);
                 progressBar.Location = new Point(Convert.ToInt32(panelTools.Width / 100.0 * 60), buttonAllDelete.Location.Y);
@@ -961,7 +961,7 @@ namespace Windows_Tool
                     Updates.GetInstance.UpdateDirectory(buttonSDIO, NameGet.GetInstance.GetFolderSDIO);
                 }
             };
-            labelSDIO.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSDIO, Lang.GetInstance.Translete("DesSDIO"), VersionGet.GetInstance.SDIO, Updates.GetInstance.VersionSDIO); };
+            labelSDIO.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSDIO, Lang.GetInstance.Translate("DesSDIO"), VersionGet.GetInstance.SDIO, Updates.GetInstance.VersionSDIO); };
             labelSDIO.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelNVCleanstall.MouseClick += (s, e) =>
@@ -971,7 +971,7 @@ namespace Windows_Tool
                     Updates.GetInstance.UpdateFile(buttonNVCleanstall, NameGet.GetInstance.GetPathNVCleanstall);
                 }
             };
-            labelNVCleanstall.MouseEnter += (s, e) => { Description.GetInstance.Show(labelNVCleanstall, Lang.GetInstance.Translete("DesNVCleanstall"), VersionGet.GetInstance.NVCleanstall, Updates.GetInstance.VersionNVCleanstall); };
+            labelNVCleanstall.MouseEnter += (s, e) => { Description.GetInstance.Show(labelNVCleanstall, Lang.GetInstance.Translate("DesNVCleanstall"), VersionGet.GetInstance.NVCleanstall, Updates.GetInstance.VersionNVCleanstall); };
             labelNVCleanstall.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelDDU.MouseClick += (s, e) =>
@@ -981,20 +981,20 @@ namespace Windows_Tool
                     Updates.GetInstance.UpdateDirectory(buttonDDU, NameGet.GetInstance.GetPathFolderDDU);
                 }
             };
-            labelDDU.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDDU, Lang.GetInstance.Translete("DesDDU"), VersionGet.GetInstance.DDU, Updates.GetInstance.VersionDDU); };
+            labelDDU.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDDU, Lang.GetInstance.Translate("DesDDU"), VersionGet.GetInstance.DDU, Updates.GetInstance.VersionDDU); };
             labelDDU.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelUtilities.MouseClick += (s, e) => { (e.Button == MouseButtons.Right ? listUtilities2 : listUtilities).ForEach(lab => { lab.ForeColor = lab.ForeColor == Colors.GetInstance.Enable ? Colors.GetInstance.Fore : Colors.GetInstance.Enable; }); labelUtilities.ForeColor = listUtilities.Concat(listUtilities2).Any(lab => lab.ForeColor == Colors.GetInstance.Enable) ? Colors.GetInstance.Enable : Colors.GetInstance.Fore; Description.GetInstance.Hide(); };
-            labelUtilities.MouseEnter += (s, e) => { Description.GetInstance.Show(labelUtilities, Messages.GetInstance.Category(listUtilities) + Environment.NewLine + Messages.GetInstance.Category(listUtilities2) + " 2 (" + Lang.GetInstance.Translete("RMB") + ")", "", ""); };
+            labelUtilities.MouseEnter += (s, e) => { Description.GetInstance.Show(labelUtilities, Messages.GetInstance.Category(listUtilities) + Environment.NewLine + Messages.GetInstance.Category(listUtilities2) + " 2 (" + Lang.GetInstance.Translate("RMB") + ")", "", ""); };
             labelUtilities.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelDirectX.Click += (s, e) => { LabelColor(labelDirectX); };
-            labelDirectX.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDirectX, Lang.GetInstance.Translete("DesDirectX"), VersionGet.GetInstance.DirectX, ""); };
+            labelDirectX.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDirectX, Lang.GetInstance.Translate("DesDirectX"), VersionGet.GetInstance.DirectX, ""); };
             labelDirectX.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelVCRedist.MouseClick += (s, e) =>
             {
                 if (Updates.GetInstance.UpdateVCRedist && e.Button == MouseButtons.Right) { Updates.GetInstance.UpdateDirectory(buttonVCRedist, NameGet.GetInstance.FolderVCRedist); return; } LabelColor(labelVCRedist);
             };
-            labelVCRedist.MouseEnter += (s, e) => { Description.GetInstance.Show(labelVCRedist, Lang.GetInstance.Translete("DesVCRedist"), VersionGet.GetInstance.VCRedist, Updates.GetInstance.VersionVCRedist); };
+            labelVCRedist.MouseEnter += (s, e) => { Description.GetInstance.Show(labelVCRedist, Lang.GetInstance.Translate("DesVCRedist"), VersionGet.GetInstance.VCRedist, Updates.GetInstance.VersionVCRedist); };
             labelVCRedist.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             label7Zip.MouseClick += (s, e) =>
@@ -1006,7 +1006,7 @@ namespace Windows_Tool
                 }
                 LabelColor(label7Zip);
             };
-            label7Zip.MouseEnter += (s, e) => { Description.GetInstance.Show(label7Zip, Lang.GetInstance.Translete("Des7Zip"), VersionGet.GetInstance.Zip7, Updates.GetInstance.Version_7Zip); };
+            label7Zip.MouseEnter += (s, e) => { Description.GetInstance.Show(label7Zip, Lang.GetInstance.Translate("Des7Zip"), VersionGet.GetInstance.Zip7, Updates.GetInstance.Version_7Zip); };
             label7Zip.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelKLiteCodec.MouseClick += (s, e) =>
@@ -1018,7 +1018,7 @@ namespace Windows_Tool
                 }
                 LabelColor(labelKLiteCodec);
             };
-            labelKLiteCodec.MouseEnter += (s, e) => { Description.GetInstance.Show(labelKLiteCodec, Lang.GetInstance.Translete("DesKLiteCodec"), VersionGet.GetInstance.KLiteCodec, Updates.GetInstance.VersionKLiteCodec); };
+            labelKLiteCodec.MouseEnter += (s, e) => { Description.GetInstance.Show(labelKLiteCodec, Lang.GetInstance.Translate("DesKLiteCodec"), VersionGet.GetInstance.KLiteCodec, Updates.GetInstance.VersionKLiteCodec); };
             labelKLiteCodec.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelJava.MouseClick += (s, e) =>
@@ -1030,24 +1030,24 @@ namespace Windows_Tool
                 }
                 LabelColor(labelJava);
             };
-            labelJava.MouseEnter += (s, e) => { Description.GetInstance.Show(labelJava, Lang.GetInstance.Translete("DesJava"), VersionGet.GetInstance.Java, Updates.GetInstance.VersionJava); };
+            labelJava.MouseEnter += (s, e) => { Description.GetInstance.Show(labelJava, Lang.GetInstance.Translate("DesJava"), VersionGet.GetInstance.Java, Updates.GetInstance.VersionJava); };
             labelJava.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelDirectXOffline.Click += (s, e) => { LabelColor(labelDirectXOffline); };
-            labelDirectXOffline.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDirectXOffline, Lang.GetInstance.Translete("DesDirectX"), VersionGet.GetInstance.DirectXOffline, ""); };
+            labelDirectXOffline.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDirectXOffline, Lang.GetInstance.Translate("DesDirectX"), VersionGet.GetInstance.DirectXOffline, ""); };
             labelDirectXOffline.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelCustomization.Click += (s, e) => { LabelColorAll(labelCustomization, listCustomization); Description.GetInstance.Hide(); };
             labelCustomization.MouseEnter += (s, e) => { Description.GetInstance.Show(labelCustomization, Messages.GetInstance.LabelAll(labelCustomization), "", ""); };
             labelCustomization.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelClassicShell.Click += (s, e) => { LabelColor(labelClassicShell); };
-            labelClassicShell.MouseEnter += (s, e) => { Description.GetInstance.Show(labelClassicShell, Lang.GetInstance.Translete("DesClassicShell") + " (4.3.1.0)", "", ""); };
+            labelClassicShell.MouseEnter += (s, e) => { Description.GetInstance.Show(labelClassicShell, Lang.GetInstance.Translate("DesClassicShell") + " (4.3.1.0)", "", ""); };
             labelClassicShell.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelQttabbar.Click += (s, e) => { LabelColor(labelQttabbar); };
-            labelQttabbar.MouseEnter += (s, e) => { Description.GetInstance.Show(labelQttabbar, Lang.GetInstance.Translete("DesQttabbar") + " (1.5.0.0b2)", "", ""); };
+            labelQttabbar.MouseEnter += (s, e) => { Description.GetInstance.Show(labelQttabbar, Lang.GetInstance.Translate("DesQttabbar") + " (1.5.0.0b2)", "", ""); };
             labelQttabbar.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelFastPreview.Click += (s, e) => { LabelColor(labelFastPreview); };
-            labelFastPreview.MouseEnter += (s, e) => { Description.GetInstance.Show(labelFastPreview, Lang.GetInstance.Translete("DesFastPreview") + " (4.1.0)", "", ""); };
+            labelFastPreview.MouseEnter += (s, e) => { Description.GetInstance.Show(labelFastPreview, Lang.GetInstance.Translate("DesFastPreview") + " (4.1.0)", "", ""); };
             labelFastPreview.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelThemePatcher.MouseClick += (s, e) =>
             {
@@ -1058,7 +1058,7 @@ namespace Windows_Tool
                 }
                 LabelColor(labelThemePatcher);
             };
-            labelThemePatcher.MouseEnter += (s, e) => { Description.GetInstance.Show(labelThemePatcher, Lang.GetInstance.Translete("DesUXTheme"), VersionGet.GetInstance.ThemePatcher, Updates.GetInstance.VersionThemePatcher); };
+            labelThemePatcher.MouseEnter += (s, e) => { Description.GetInstance.Show(labelThemePatcher, Lang.GetInstance.Translate("DesUXTheme"), VersionGet.GetInstance.ThemePatcher, Updates.GetInstance.VersionThemePatcher); };
             labelThemePatcher.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             labelLaunchers.Click += (s, e) => { LabelColorAll(labelLaunchers, listLaunchers); Description.GetInstance.Hide(); };
@@ -1078,10 +1078,10 @@ namespace Windows_Tool
             labelMiscellaneous.MouseEnter += (s, e) => { Description.GetInstance.Show(labelMiscellaneous, Messages.GetInstance.LabelAll(labelMiscellaneous), "", ""); };
             labelMiscellaneous.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelDiscord.Click += (s, e) => { LabelColor(labelDiscord); };
-            labelDiscord.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDiscord, Lang.GetInstance.Translete("DesDiscord"), VersionGet.GetInstance.Discord, ""); };
+            labelDiscord.MouseEnter += (s, e) => { Description.GetInstance.Show(labelDiscord, Lang.GetInstance.Translate("DesDiscord"), VersionGet.GetInstance.Discord, ""); };
             labelDiscord.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelVirtualBox.Click += (s, e) => { LabelColor(labelVirtualBox); };
-            labelVirtualBox.MouseEnter += (s, e) => { Description.GetInstance.Show(labelVirtualBox, Lang.GetInstance.Translete("DesVirtualBox") + " (5.2.44-139111)", "", ""); };
+            labelVirtualBox.MouseEnter += (s, e) => { Description.GetInstance.Show(labelVirtualBox, Lang.GetInstance.Translate("DesVirtualBox") + " (5.2.44-139111)", "", ""); };
             labelVirtualBox.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             labelSandboxie.MouseClick += (s, e) =>
             {
@@ -1092,12 +1092,12 @@ namespace Windows_Tool
                 }
                 LabelColor(labelSandboxie);
             };
-            labelSandboxie.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSandboxie, Lang.GetInstance.Translete("DesSandboxie"), VersionGet.GetInstance.Sandboxie, Updates.GetInstance.VersionSandboxie); };
+            labelSandboxie.MouseEnter += (s, e) => { Description.GetInstance.Show(labelSandboxie, Lang.GetInstance.Translate("DesSandboxie"), VersionGet.GetInstance.Sandboxie, Updates.GetInstance.VersionSandboxie); };
             labelSandboxie.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             panelTools.Paint += (s, e) => { e.Graphics.DrawRectangle(PenOutline, -1, 0, panelTools.Width, panelTools.Height); };
             toggleAutoStart.Click += (s, e) => { RegValue.GetInstance.AutoStart = toggleAutoStart.Checked; };
             labelAutoStart.Click += (s, e) => { toggleAutoStart.ClickMouse(); };
-            labelAutoStart.MouseEnter += (s, e) => { toggleAutoStart.MouseEnterLeave(true); Description.GetInstance.Show(labelAutoStart, Lang.GetInstance.Translete("DesRunAfterDow"), "", ""); };
+            labelAutoStart.MouseEnter += (s, e) => { toggleAutoStart.MouseEnterLeave(true); Description.GetInstance.Show(labelAutoStart, Lang.GetInstance.Translate("DesRunAfterDow"), "", ""); };
             labelAutoStart.MouseLeave += (s, e) => { toggleAutoStart.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             buttonSelected.Click += (s, e) =>
             {
@@ -1106,7 +1106,7 @@ namespace Windows_Tool
             };
             buttonAllDelete.Click += (s, e) =>
             {
-                if (GlobalPaths.GetInstance.PathReady && MessageBox.Show(Lang.GetInstance.Translete("MessageDeleteAll"), "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+                if (GlobalPaths.GetInstance.PathReady && MessageBox.Show(Lang.GetInstance.Translate("MessageDeleteAll"), "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
                 {
                     listAllDelete.ForEach(button => 
                     { 
@@ -1169,33 +1169,33 @@ namespace Windows_Tool
                 buttonDeleteSaves.Location = new Point(buttonImport.Location.X + buttonImport.Width * 2, buttonExport.Location.Y);
             };
             labelAllSave.Click += (s, e) => { bool value = labelAllSave.Text.Contains(Lang.GetInstance.Select); panelSave.Controls.OfType<Toggle>().Where(toggle => toggle.Enabled).ToList().ForEach(toggle => toggle.Checked = value); labelAllSave.Text = (value ? Lang.GetInstance.Remove : Lang.GetInstance.Select) + " " + Lang.GetInstance.AllPoints; };
-            toggleDesktop.Click += (s, e) => { if (NotOneMonitor && RegValue.GetInstance.NotOneMonitor) { MessageBox.Show(Lang.GetInstance.Translete("NotOneMonitor"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); RegValue.GetInstance.BasicKey.SetValue("NotOneMonitor", 1); } };
+            toggleDesktop.Click += (s, e) => { if (NotOneMonitor && RegValue.GetInstance.NotOneMonitor) { MessageBox.Show(Lang.GetInstance.Translate("NotOneMonitor"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); RegValue.GetInstance.BasicKey.SetValue("NotOneMonitor", 1); } };
             labelDesktop.Click += (s, e) => { toggleDesktop.ClickMouse(); };
-            labelDesktop.MouseEnter += (s, e) => { toggleDesktop.MouseEnterLeave(true); Description.GetInstance.Show(labelDesktop, Lang.GetInstance.Translete("DesDesktop") + Messages.GetInstance.NoSupport(labelDesktop), "", ""); };
+            labelDesktop.MouseEnter += (s, e) => { toggleDesktop.MouseEnterLeave(true); Description.GetInstance.Show(labelDesktop, Lang.GetInstance.Translate("DesDesktop") + Messages.GetInstance.NoSupport(labelDesktop), "", ""); };
             labelDesktop.MouseLeave += (s, e) => { toggleDesktop.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelTaskBar.Click += (s, e) => { toggleTaskBar.ClickMouse(); };
-            labelTaskBar.MouseEnter += (s, e) => { toggleTaskBar.MouseEnterLeave(true); Description.GetInstance.Show(labelTaskBar, Lang.GetInstance.Translete("DesTaskBar") + Messages.GetInstance.NoSupport(labelTaskBar), "", ""); };
+            labelTaskBar.MouseEnter += (s, e) => { toggleTaskBar.MouseEnterLeave(true); Description.GetInstance.Show(labelTaskBar, Lang.GetInstance.Translate("DesTaskBar") + Messages.GetInstance.NoSupport(labelTaskBar), "", ""); };
             labelTaskBar.MouseLeave += (s, e) => { toggleTaskBar.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelPersonalization.Click += (s, e) => { togglePersonalization.ClickMouse(); };
-            labelPersonalization.MouseEnter += (s, e) => { togglePersonalization.MouseEnterLeave(true); Description.GetInstance.Show(labelPersonalization, Lang.GetInstance.Translete("DesPersonalization") + Messages.GetInstance.NoSupport(labelPersonalization), "", ""); };
+            labelPersonalization.MouseEnter += (s, e) => { togglePersonalization.MouseEnterLeave(true); Description.GetInstance.Show(labelPersonalization, Lang.GetInstance.Translate("DesPersonalization") + Messages.GetInstance.NoSupport(labelPersonalization), "", ""); };
             labelPersonalization.MouseLeave += (s, e) => { togglePersonalization.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelAvatar.Click += (s, e) => { toggleAvatar.ClickMouse(); };
-            labelAvatar.MouseEnter += (s, e) => { toggleAvatar.MouseEnterLeave(true); Description.GetInstance.Show(labelAvatar, Lang.GetInstance.Translete("DesAvatar") + Messages.GetInstance.NoSupport(labelAvatar), "", ""); };
+            labelAvatar.MouseEnter += (s, e) => { toggleAvatar.MouseEnterLeave(true); Description.GetInstance.Show(labelAvatar, Lang.GetInstance.Translate("DesAvatar") + Messages.GetInstance.NoSupport(labelAvatar), "", ""); };
             labelAvatar.MouseLeave += (s, e) => { toggleAvatar.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelStart.Click += (s, e) => { toggleStart.ClickMouse(); };
-            labelStart.MouseEnter += (s, e) => { toggleStart.MouseEnterLeave(true); Description.GetInstance.Show(labelStart, Lang.GetInstance.Translete("DesStart") + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translete("DesStartIsBack") + Messages.GetInstance.NoSupport(labelStart), "", ""); };
+            labelStart.MouseEnter += (s, e) => { toggleStart.MouseEnterLeave(true); Description.GetInstance.Show(labelStart, Lang.GetInstance.Translate("DesStart") + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("DesStartIsBack") + Messages.GetInstance.NoSupport(labelStart), "", ""); };
             labelStart.MouseLeave += (s, e) => { toggleStart.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelExplorer.Click += (s, e) => { toggleExplorer.ClickMouse(); };
-            labelExplorer.MouseEnter += (s, e) => { toggleExplorer.MouseEnterLeave(true); Description.GetInstance.Show(labelExplorer, Lang.GetInstance.Translete("DesExplorer") + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translete("DesQTTab") + Messages.GetInstance.NoSupport(labelExplorer), "", ""); };
+            labelExplorer.MouseEnter += (s, e) => { toggleExplorer.MouseEnterLeave(true); Description.GetInstance.Show(labelExplorer, Lang.GetInstance.Translate("DesExplorer") + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("DesQTTab") + Messages.GetInstance.NoSupport(labelExplorer), "", ""); };
             labelExplorer.MouseLeave += (s, e) => { toggleExplorer.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSystem.Click += (s, e) => { toggleSystem.ClickMouse(); };
-            labelSystem.MouseEnter += (s, e) => { toggleSystem.MouseEnterLeave(true); Description.GetInstance.Show(labelSystem, Lang.GetInstance.Translete("DesSystem") + " Windows:" + Environment.NewLine + Environment.NewLine + (Windows.GetInstance.Now == Windows.Enum._11 ? Lang.GetInstance.Translete("DesSystemWin11") : Lang.GetInstance.Translete("DesSystemWin10")) + Messages.GetInstance.NoSupport(labelSystem), "", ""); };
+            labelSystem.MouseEnter += (s, e) => { toggleSystem.MouseEnterLeave(true); Description.GetInstance.Show(labelSystem, Lang.GetInstance.Translate("DesSystem") + " Windows:" + Environment.NewLine + Environment.NewLine + (Windows.GetInstance.Now == Windows.Enum._11 ? Lang.GetInstance.Translate("DesSystemWin11") : Lang.GetInstance.Translate("DesSystemWin10")) + Messages.GetInstance.NoSupport(labelSystem), "", ""); };
             labelSystem.MouseLeave += (s, e) => { toggleSystem.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSoundPad.Click += (s, e) => { toggleSoundPad.ClickMouse(); };
-            labelSoundPad.MouseEnter += (s, e) => { toggleSoundPad.MouseEnterLeave(true); Description.GetInstance.Show(labelSoundPad, Lang.GetInstance.Translete("DesSoundPad"), "", ""); };
+            labelSoundPad.MouseEnter += (s, e) => { toggleSoundPad.MouseEnterLeave(true); Description.GetInstance.Show(labelSoundPad, Lang.GetInstance.Translate("DesSoundPad"), "", ""); };
             labelSoundPad.MouseLeave += (s, e) => { toggleSoundPad.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelNetLimiter.Click += (s, e) => { toggleNetLimiter.ClickMouse(); };
-            labelNetLimiter.MouseEnter += (s, e) => { toggleNetLimiter.MouseEnterLeave(true); Description.GetInstance.Show(labelNetLimiter, Lang.GetInstance.Translete("DesNetLimiter"), "", ""); };
+            labelNetLimiter.MouseEnter += (s, e) => { toggleNetLimiter.MouseEnterLeave(true); Description.GetInstance.Show(labelNetLimiter, Lang.GetInstance.Translate("DesNetLimiter"), "", ""); };
             labelNetLimiter.MouseLeave += (s, e) => { toggleNetLimiter.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSandboxieSave.Click += (s, e) => { toggleSandboxie.ClickMouse(); };
             labelSandboxieSave.MouseEnter += (s, e) => { toggleSandboxie.MouseEnterLeave(true); Description.GetInstance.Show(labelSandboxieSave, Lang.GetInstance.DescriptionSettings, "", ""); };
@@ -1219,10 +1219,10 @@ namespace Windows_Tool
             labelUbisoftSettings.MouseEnter += (s, e) => { toggleUbisoftSettings.MouseEnterLeave(true); Description.GetInstance.Show(labelUbisoftSettings, Lang.GetInstance.DescriptionSettings, "", ""); };
             labelUbisoftSettings.MouseLeave += (s, e) => { toggleUbisoftSettings.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSteamSave.Click += (s, e) => { toggleSteam.ClickMouse(); };
-            labelSteamSave.MouseEnter += (s, e) => { toggleSteam.MouseEnterLeave(true); Description.GetInstance.Show(toggleSteam, Lang.GetInstance.Translete("DesSteam"), "", ""); };
+            labelSteamSave.MouseEnter += (s, e) => { toggleSteam.MouseEnterLeave(true); Description.GetInstance.Show(toggleSteam, Lang.GetInstance.Translate("DesSteam"), "", ""); };
             labelSteamSave.MouseLeave += (s, e) => { toggleSteam.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelBattleNet.Click += (s, e) => { toggleBattleNet.ClickMouse(); };
-            labelBattleNet.MouseEnter += (s, e) => { toggleBattleNet.MouseEnterLeave(true); Description.GetInstance.Show(toggleBattleNet, Lang.GetInstance.Translete("DesBattleNet"), "", ""); };
+            labelBattleNet.MouseEnter += (s, e) => { toggleBattleNet.MouseEnterLeave(true); Description.GetInstance.Show(toggleBattleNet, Lang.GetInstance.Translate("DesBattleNet"), "", ""); };
             labelBattleNet.MouseLeave += (s, e) => { toggleBattleNet.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelOriginGames.Click += (s, e) => { toggleOriginGames.ClickMouse(); };
             labelOriginGames.MouseEnter += (s, e) => { toggleOriginGames.MouseEnterLeave(true); Description.GetInstance.Show(toggleOriginGames, Lang.GetInstance.DescriptionGames, "", ""); };
@@ -1233,7 +1233,7 @@ namespace Windows_Tool
             string textPath = "";
             Pen penSave = new Pen(Color.FromArgb(187, 233, 233, 233), 2f) { DashPattern = new float[] { 2f, 3f }, };
             panelPath.Paint += (s, e) => { e.Graphics.Clear(Colors.GetInstance.Back); e.Graphics.DrawRectangle(penSave, 1, 1, panelPath.Width - 2, panelPath.Height - 2); };
-            panelPath.DragEnter += (s, e) => { if (e.Data.GetDataPresent(DataFormats.FileDrop)) { textPath = labelPath.Text; labelPath.Text = Lang.GetInstance.Translete("SaveDragEnter"); e.Effect = DragDropEffects.Copy; } };
+            panelPath.DragEnter += (s, e) => { if (e.Data.GetDataPresent(DataFormats.FileDrop)) { textPath = labelPath.Text; labelPath.Text = Lang.GetInstance.Translate("SaveDragEnter"); e.Effect = DragDropEffects.Copy; } };
             panelPath.DragLeave += (s, e) => { labelPath.Text = textPath; };
             panelPath.DragDrop += (s, e) =>
             {
@@ -1242,14 +1242,14 @@ namespace Windows_Tool
             };
             panelPath.MouseClick += (s, e) => RightMouse(e);
             labelPath.MouseClick += (s, e) => RightMouse(e);
-            labelPath.MouseMove += (s, e) => { Description.GetInstance.Show(labelPath, labelPath.Text == Lang.GetInstance.SelectPathSave ? Lang.GetInstance.Translete("SaveProgram") : Lang.GetInstance.PathDelete, "", ""); };
+            labelPath.MouseMove += (s, e) => { Description.GetInstance.Show(labelPath, labelPath.Text == Lang.GetInstance.SelectPathSave ? Lang.GetInstance.Translate("SaveProgram") : Lang.GetInstance.PathDelete, "", ""); };
             labelPath.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             buttonExport.BackgroundImage = Bitmaps.Resize(Resources.Export);
             buttonExport.Click += async (s, e) => 
             {
                 if (Sugar.ToggleChecked(panelSave) && Save.Saves.GetInstance.CheckDisk())
                 {
-                    ProgressScreen.Start(Lang.GetInstance.Translete("ScreenExport"));
+                    ProgressScreen.Start(Lang.GetInstance.Translate("ScreenExport"));
                     buttonExport.Enabled = false;
                     ResetBool();
                     bool All = toggleDesktop.Checked;
@@ -1276,25 +1276,25 @@ namespace Windows_Tool
                     if (toggleOriginSettings.Checked) { All = await Save.Saves.GetInstance.OriginSettingsExport(); CheckOriginSettings = All; }
                     if (CheckDesktop || CheckTaskBar || CheckPersonalization || CheckStart || CheckExplorer || CheckSystem || CheckSoundPad || CheckSandboxie || CheckUbisoftGames || CheckSteam || CheckBattle || CheckOriginGames) await Save.Saves.GetInstance.WriteFile();
                     ProgressScreen.Stop();
-                    if (CheckDesktop || CheckTaskBar || CheckPersonalization || CheckAvatar || CheckStart || CheckExplorer || CheckSystem || CheckSoundPad || CheckNetLimiter || CheckSandboxie || CheckVirtualBox || CheckDiscord || CheckEpicGames || CheckEpicSettings || CheckUbisoftGames || CheckUbisoftSettings || CheckSteam || CheckBattle || CheckOriginGames || CheckOriginSettings) { buttonDeleteSaves.Visible = true; Notification.Show(Lang.GetInstance.Translete("Saved")); }
+                    if (CheckDesktop || CheckTaskBar || CheckPersonalization || CheckAvatar || CheckStart || CheckExplorer || CheckSystem || CheckSoundPad || CheckNetLimiter || CheckSandboxie || CheckVirtualBox || CheckDiscord || CheckEpicGames || CheckEpicSettings || CheckUbisoftGames || CheckUbisoftSettings || CheckSteam || CheckBattle || CheckOriginGames || CheckOriginSettings) { buttonDeleteSaves.Visible = true; Notification.Show(Lang.GetInstance.Translate("Saved")); }
                     buttonExport.Enabled = true;
                 }
             };
-            buttonExport.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonExport, Lang.GetInstance.Translete("Export"), "", ""); };
+            buttonExport.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonExport, Lang.GetInstance.Translate("Export"), "", ""); };
             buttonExport.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             buttonImport.BackgroundImage = Bitmaps.Resize(Resources.Import);
             buttonImport.Click += async (s, e) =>
             {
                 if (Sugar.ToggleChecked(panelSave) && Save.Saves.GetInstance.CheckDisk() && Save.Saves.GetInstance.CheckDir()) 
                 {
-                    ProgressScreen.Start(Lang.GetInstance.Translete("ScreenImport"));
+                    ProgressScreen.Start(Lang.GetInstance.Translate("ScreenImport"));
                     buttonImport.Enabled = false;
                     ResetBool();
                     if (toggleDesktop.Checked && Save.Saves.GetInstance.PathSave.Contains(SysFolder.GetInstance.Desktop)) 
                     {
-                        MessageBox.Show(Lang.GetInstance.Translete("DesktopFromDesktop"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); toggleDesktop.Checked = false;
+                        MessageBox.Show(Lang.GetInstance.Translate("DesktopFromDesktop"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); toggleDesktop.Checked = false;
                     }
-                    if (!File.Exists(Save.Saves.GetInstance.PathFile)) if (toggleDesktop.Checked || toggleTaskBar.Checked) { MessageBox.Show(Lang.GetInstance.Translete("NoSystemFile"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); toggleDesktop.Checked = false; toggleTaskBar.Checked = false; }
+                    if (!File.Exists(Save.Saves.GetInstance.PathFile)) if (toggleDesktop.Checked || toggleTaskBar.Checked) { MessageBox.Show(Lang.GetInstance.Translate("NoSystemFile"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); toggleDesktop.Checked = false; toggleTaskBar.Checked = false; }
                     await Save.Saves.GetInstance.ReadFile();
                     bool desktop = toggleDesktop.Checked && Save.Saves.GetInstance.CheckDesktopImport();
                     bool explorerKill = desktop || toggleTaskBar.Checked || togglePersonalization.Checked || toggleAvatar.Checked || toggleStart.Checked || toggleExplorer.Checked || toggleSystem.Checked;
@@ -1331,32 +1331,32 @@ namespace Windows_Tool
                     }
                     ProgressScreen.Stop();
                     if (CheckStart) await Save.Saves.GetInstance.StartDeleteFiles();
-                    if (CheckDesktop || CheckTaskBar || CheckPersonalization || CheckAvatar || CheckStart || CheckExplorer || CheckSystem || CheckSoundPad || CheckNetLimiter || CheckSandboxie || CheckVirtualBox || CheckDiscord || CheckEpicGames || CheckEpicSettings || CheckUbisoftGames || CheckUbisoftSettings || CheckSteam || CheckBattle || CheckOriginGames || CheckOriginSettings) { Notification.Show(Lang.GetInstance.Translete("Applied")); if (CheckAvatar && !explorerKill || (CheckDesktop || CheckPersonalization || CheckExplorer || CheckSystem)) { await Task.Delay(1000); Notification.Show(Lang.GetInstance.Translete("LogoutRequired")); } }
+                    if (CheckDesktop || CheckTaskBar || CheckPersonalization || CheckAvatar || CheckStart || CheckExplorer || CheckSystem || CheckSoundPad || CheckNetLimiter || CheckSandboxie || CheckVirtualBox || CheckDiscord || CheckEpicGames || CheckEpicSettings || CheckUbisoftGames || CheckUbisoftSettings || CheckSteam || CheckBattle || CheckOriginGames || CheckOriginSettings) { Notification.Show(Lang.GetInstance.Translate("Applied")); if (CheckAvatar && !explorerKill || (CheckDesktop || CheckPersonalization || CheckExplorer || CheckSystem)) { await Task.Delay(1000); Notification.Show(Lang.GetInstance.Translate("LogoutRequired")); } }
                     buttonImport.Enabled = true;
                 }
             };
-            buttonImport.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonImport, Lang.GetInstance.Translete("Import"), "", ""); };
+            buttonImport.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonImport, Lang.GetInstance.Translate("Import"), "", ""); };
             buttonImport.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             buttonDeleteSaves.BackgroundImage = Bitmaps.Resize(Resources.DeleteSave);
             buttonDeleteSaves.Click += (s, e) => 
             {
                 string path = Save.Saves.GetInstance.GetPath();
                 if (!Directory.Exists(path)) { buttonDeleteSaves.Visible = false; return; }
-                if (MessageBox.Show(Lang.GetInstance.Translete("MessageDeleteSave"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) 
+                if (MessageBox.Show(Lang.GetInstance.Translate("MessageDeleteSave"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) 
                 { 
                     SystemFile.GetInstance.DirectoryDelete(path);
                     buttonDeleteSaves.Visible = false;
                 }
             };
-            buttonDeleteSaves.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonDeleteSaves, Lang.GetInstance.Translete("DeleteSave"), "", ""); };
+            buttonDeleteSaves.MouseEnter += (s, e) => { Description.GetInstance.Show(buttonDeleteSaves, Lang.GetInstance.Translate("DeleteSave"), "", ""); };
             buttonDeleteSaves.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
 
             panelTweaks.Invalidated += (s, e) =>
             {
                 RefreshColor(panelTweaks);
-                labelRemoveMessage.Text = Lang.GetInstance.Translete("RemFirewallNotifi");
-                labelComponents.Text = Lang.GetInstance.Translete("Components") + " Windows";
-                labelOffOn.Text = Lang.GetInstance.Translete("OffOnComponent");
+                labelRemoveMessage.Text = Lang.GetInstance.Translate("RemFirewallNotifi");
+                labelComponents.Text = Lang.GetInstance.Translate("Components") + " Windows";
+                labelOffOn.Text = Lang.GetInstance.Translate("OffOnComponent");
                 toggleRemoveMessage.Location = new Point(Width / 2 - (toggleRemoveMessage.Width + labelRemoveMessage.Width) / 2, toggleRemoveMessage.Height * 3);
                 labelRemoveMessage.Location = new Point(toggleRemoveMessage.Location.X + toggleRemoveMessage.Width, toggleRemoveMessage.Location.Y - 2);
                 labelComponents.Location = new Point((Width - labelComponents.Width) / 2, labelRemoveMessage.Location.Y + labelRemoveMessage.Height * 3);
@@ -1367,17 +1367,17 @@ namespace Windows_Tool
                 labelOffOn.Location = new Point((Width - labelOffOn.Width) / 2, labelDirectPlay.Location.Y + labelOffOn.Height * 2);
                 progressComponents.Location = new Point((Width - progressComponents.Width) / 2, labelOffOn.Location.Y + progressComponents.Height);
             };
-            toggleRemoveMessage.Click += (s, e) => { WindowsSystem.GetInstance.Firewall(toggleRemoveMessage.Checked); Notification.Show(Lang.GetInstance.Translete("RestartRequired")); };
+            toggleRemoveMessage.Click += (s, e) => { WindowsSystem.GetInstance.Firewall(toggleRemoveMessage.Checked); Notification.Show(Lang.GetInstance.Translate("RestartRequired")); };
             labelRemoveMessage.Click += (s, e) => { toggleRemoveMessage.ClickMouse(); };
-            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if ((int)Windows.GetInstance.Now >= 10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translete("DesFirewall"), "", ""); } };
+            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if ((int)Windows.GetInstance.Now >= 10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translate("DesFirewall"), "", ""); } };
             labelRemoveMessage.MouseLeave += (s, e) => { toggleRemoveMessage.MouseEnterLeave(false); if ((int)Windows.GetInstance.Now >= 10) { Description.GetInstance.Hide(); } };
             toggleNet35.Click += (s, e) => { WindowsSystem.GetInstance.InstallingComponents(toggleNet35, progressComponents, "netfx3"); };
             labelNet35.Click += (s, e) => { toggleNet35.ClickMouse(); };
-            labelNet35.MouseEnter += (s, e) => { toggleNet35.MouseEnterLeave(true); Description.GetInstance.Show(labelNet35, Lang.GetInstance.Translete("DesNet35") + Messages.GetInstance.NoSupport(labelNet35), "", ""); };
+            labelNet35.MouseEnter += (s, e) => { toggleNet35.MouseEnterLeave(true); Description.GetInstance.Show(labelNet35, Lang.GetInstance.Translate("DesNet35") + Messages.GetInstance.NoSupport(labelNet35), "", ""); };
             labelNet35.MouseLeave += (s, e) => { toggleNet35.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             toggleDirectPlay.Click += (s, e) => { WindowsSystem.GetInstance.InstallingComponents(toggleDirectPlay, progressComponents, "directplay"); };
             labelDirectPlay.Click += (s, e) => { toggleDirectPlay.ClickMouse(); };
-            labelDirectPlay.MouseEnter += (s, e) => { toggleDirectPlay.MouseEnterLeave(true); Description.GetInstance.Show(labelDirectPlay, Lang.GetInstance.Translete("DesDirectPlay") + Messages.GetInstance.NoSupport(labelDirectPlay), "", ""); };
+            labelDirectPlay.MouseEnter += (s, e) => { toggleDirectPlay.MouseEnterLeave(true); Description.GetInstance.Show(labelDirectPlay, Lang.GetInstance.Translate("DesDirectPlay") + Messages.GetInstance.NoSupport(labelDirectPlay), "", ""); };
             labelDirectPlay.MouseLeave += (s, e) => { toggleDirectPlay.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             Colors.GetInstance.DarkTheme = RegValue.GetInstance.DarkTheme;
             CheckUpdate = RegValue.GetInstance.CheckUpdate;
@@ -1409,7 +1409,7 @@ namespace Windows_Tool
             {
                 if (!GlobalPaths.GetInstance.DiskReady(RegValue.GetInstance.PathDow))
                 {
-                    MessageBox.Show(Lang.GetInstance.Translete("DowPathNotAvailable"), Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(Lang.GetInstance.Translate("DowPathNotAvailable"), Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else 
                 {

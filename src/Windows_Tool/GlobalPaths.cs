@@ -62,7 +62,7 @@ namespace Windows_Tool
                         }
                         // The first two failures show the generic message; from the third on the
                         // attempt count is shown.
-                        ErrorWindow.Show(Count > 2 ? string.Format("{0}: {1}", Lang.GetInstance.Translete("FolderTry"), Count) : Lang.GetInstance.Translete("FolderError"));
+                        ErrorWindow.Show(Count > 2 ? string.Format("{0}: {1}", Lang.GetInstance.Translate("FolderTry"), Count) : Lang.GetInstance.Translate("FolderError"));
                         // Recursion is bounded by the 10-attempt limit on Count.
                         return Dialog(line);
                     }
@@ -114,7 +114,7 @@ namespace Windows_Tool
         {
             if (string.IsNullOrEmpty(RegValue.GetInstance.PathDow) || !DiskReady(RegValue.GetInstance.PathDow))
             {
-                string text = Dialog(Lang.GetInstance.Translete("DialogDow"));
+                string text = Dialog(Lang.GetInstance.Translate("DialogDow"));
 
                 if (string.IsNullOrEmpty(text))
                     return false;

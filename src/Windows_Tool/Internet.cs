@@ -71,7 +71,7 @@ namespace Windows_Tool
             // Any failure or timeout shows the notification before false is returned.
             if (!inet)
             {
-                Notification.Show(Lang.GetInstance.Translete("NoInternet"));
+                Notification.Show(Lang.GetInstance.Translate("NoInternet"));
             }
             return inet;
         }
@@ -92,7 +92,7 @@ namespace Windows_Tool
             {
                 // The site name is appended after the translated message so the notice says which
                 // site failed.
-                Notification.Show(String.Concat(Lang.GetInstance.Translete("SiteNoConnect"), " ", name));
+                Notification.Show(String.Concat(Lang.GetInstance.Translate("SiteNoConnect"), " ", name));
             }
             return connect;
         }

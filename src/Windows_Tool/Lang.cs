@@ -51,7 +51,7 @@ namespace Windows_Tool
         #region types language
 
         /// <summary>
-        /// These codes are compared by substring in Translete, not by equality. A new code must not
+        /// These codes are compared by substring in Translate, not by equality. A new code must not
         /// contain "UA" or "RU", or it will be treated as that language. "ENG" contains neither, so
         /// it reaches the English table.
         /// </summary>
@@ -248,7 +248,7 @@ namespace Windows_Tool
             };
 
         /// <summary>
-        /// Russian texts, with the same key set as Ua and Eng. A key missing here makes Translete
+        /// Russian texts, with the same key set as Ua and Eng. A key missing here makes Translate
         /// throw KeyNotFoundException when RU is selected, even though the other languages still
         /// work.
         /// </summary>
@@ -591,92 +591,92 @@ namespace Windows_Tool
         /// Each property resolves its text when read, not once. Switching the language therefore
         /// needs no refresh of this object, only a repaint of whatever reads it.
         /// </summary>
-        public string PathDelete => Translete("PathDelete");
-        public string RemoveInstaller => Translete("RemoveInstaller");
-        public string RemoveProgram => Translete("RemoveProgram");
+        public string PathDelete => Translate("PathDelete");
+        public string RemoveInstaller => Translate("RemoveInstaller");
+        public string RemoveProgram => Translate("RemoveProgram");
 
         /// <summary>
         /// These property names differ from their keys ("DescriptionGames" reads "DesGames"). When
         /// renaming, change the key string, not the property name, to keep the lookup working.
         /// </summary>
-        public string DescriptionGames => Translete("DesGames");
-        public string DescriptionSettings => Translete("DesSettings");
-        public string DescriptionLaunchers => Translete("DesLaunchers");
+        public string DescriptionGames => Translate("DesGames");
+        public string DescriptionSettings => Translate("DesSettings");
+        public string DescriptionLaunchers => Translate("DesLaunchers");
 
         /// <summary>
         /// Returns the bare phrase with no file name added. Callers append any name themselves.
         /// </summary>
-        public string StartDow => Translete("StartDow");
+        public string StartDow => Translate("StartDow");
 
         /// <summary>
         /// These are lowercase fragments meant to follow a verb such as Select or Remove, for
         /// example "Select" plus "all category" in English.
         /// </summary>
-        public string AllCatalog => Translete("AllCatalog");
-        public string AllPoints => Translete("AllPoints");
+        public string AllCatalog => Translate("AllCatalog");
+        public string AllPoints => Translate("AllPoints");
 
         /// <summary>
         /// Paired with AllCatalog and AllPoints to build phrases. Each returns only the verb.
         /// </summary>
-        public string Select => Translete("Select");
-        public string Remove => Translete("Remove");
+        public string Select => Translate("Select");
+        public string Remove => Translate("Remove");
 
         /// <summary>
         /// SelectPathSave is the prompt for the drop area used to pick a settings folder.
         /// SelectPathDow is the prompt for choosing the download folder.
         /// </summary>
-        public string SelectPathSave => Translete("SelectPathSave");
-        public string SelectPathDow => Translete("SelectPathDow");
+        public string SelectPathSave => Translate("SelectPathSave");
+        public string SelectPathDow => Translate("SelectPathDow");
 
         /// <summary>
         /// The property name and its key match here.
         /// </summary>
-        public string Download => Translete("Download");
+        public string Download => Translate("Download");
         /// <summary>
         /// The property named Start reads the "Run" key, not the "Start" key. The "Start" key holds
         /// the Start menu label, which NameStart returns.
         /// </summary>
-        public string Start => Translete("Run");
+        public string Start => Translate("Run");
         /// <summary>
         /// Adds one space between the phrase and the name. For example, with ENG and name "7-Zip"
         /// this gives "Downloaded 7-Zip". A null name gives a trailing space, because string
         /// concatenation treats null as empty.
         /// </summary>
-        public string Downloaded(string name) => Translete("Downloaded") + " " + name;
+        public string Downloaded(string name) => Translate("Downloaded") + " " + name;
         /// <summary>
         /// Joins with " - ". For example, with ENG and name "Discord" this gives "Update available
         /// - Discord".
         /// </summary>
-        public string UpdateText(string name) => Translete("UpdateAvailable") + " - " + name;
+        public string UpdateText(string name) => Translate("UpdateAvailable") + " - " + name;
         /// <summary>
         /// The "Error" text ends with a preposition ("Unexpected error in"), so name should be the
         /// place where the error happened. For example, with ENG and "Download" this gives
         /// "Unexpected error in Download".
         /// </summary>
-        public string Error(string name) => Translete("Error") + " " + name;
+        public string Error(string name) => Translate("Error") + " " + name;
 
         /// <summary>
         /// Section labels for the settings backup parts. They share their keys with the matching
         /// "Des…" descriptions, minus the prefix.
         /// </summary>
-        public string NameDesktop => Translete("Desktop");
-        public string NameTaskBar => Translete("TaskBar");
-        public string NamePersonalization => Translete("Personalization");
-        public string NameAvatar => Translete("Avatar");
+        public string NameDesktop => Translate("Desktop");
+        public string NameTaskBar => Translate("TaskBar");
+        public string NamePersonalization => Translate("Personalization");
+        public string NameAvatar => Translate("Avatar");
         /// <summary>
         /// This uses the "Start" key, meaning the Start menu. It is not the "Run" label returned by
         /// the Start property.
         /// </summary>
-        public string NameStart => Translete("Start");
-        public string NameExplorer => Translete("Explorer");
-        public string NameSystem => Translete("System");
+        public string NameStart => Translate("Start");
+        public string NameExplorer => Translate("Explorer");
+        public string NameSystem => Translate("System");
 
         /// <summary>
         /// Looks up line in the table for the saved language, reading the setting on every call. An
         /// unknown key throws KeyNotFoundException rather than returning an empty string. Check new
         /// keys against all three tables.
         /// </summary>
-        public string Translete(string line)
+        public string Translate(string line)
         {
             // Read fresh each call, so a change made through Change takes effect on the next
             // lookup, with no cached copy to clear.

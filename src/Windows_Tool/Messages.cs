@@ -43,7 +43,7 @@ namespace Windows_Tool
             // Only labels coloured as unsupported get the note, set off by a blank line.
             if (lab.ForeColor != Colors.GetInstance.NoSupport)
                 return "";
-            return Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translete("NotSupported");
+            return Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("NotSupported");
         }
     }
 }

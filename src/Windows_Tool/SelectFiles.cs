@@ -29,7 +29,7 @@ namespace Windows_Tool
                 panelBody.Top = panelHead.Location.Y + panelHead.Height;
             }
             Icon = Properties.Resources.icon;
-            Text = Lang.GetInstance.Translete("SelectFiles");
+            Text = Lang.GetInstance.Translate("SelectFiles");
             panelHead.BackColor = Colors.GetInstance.Header;
             panelFiles.BackColor = Colors.GetInstance.BackSelectFiles;
 
@@ -93,7 +93,7 @@ namespace Windows_Tool
             // Adds 10 px below the last row so the scrolled panel does not end flush with it.
             panelFiles.AutoScrollMargin = new Size(panelFiles.AutoScrollMargin.Width, panelFiles.AutoScrollMargin.Height + 10);
 
-            buttonDelete.Text = Lang.GetInstance.Translete("Delete");
+            buttonDelete.Text = Lang.GetInstance.Translate("Delete");
             // The button sits at 90% of the body height, which is 297 of 330 at designer size.
             buttonDelete.Location = new Point((panelBody.Width - buttonDelete.Width) / 2, Convert.ToInt32(panelBody.Height / 100d * 90d));
             buttonDelete.Click += (s, a) =>

@@ -64,14 +64,14 @@ namespace Windows_Tool
                 SugarLabel.RefreshColor(this);
 
                 // Перевод программы в соответствии с языком системы
-                Text = Lang.GetInstance.Translete("Settings");
-                labelStartSystem.Text = Lang.GetInstance.Translete("RunProgramStartup");
-                labelDark.Text = Lang.GetInstance.Translete("DarkTheme");
-                labelChecksUpdate.Text = Lang.GetInstance.Translete("CheckVersionStartup");                
-                labelPath.Text = Lang.GetInstance.Translete("Path") + ":";
+                Text = Lang.GetInstance.Translate("Settings");
+                labelStartSystem.Text = Lang.GetInstance.Translate("RunProgramStartup");
+                labelDark.Text = Lang.GetInstance.Translate("DarkTheme");
+                labelChecksUpdate.Text = Lang.GetInstance.Translate("CheckVersionStartup");                
+                labelPath.Text = Lang.GetInstance.Translate("Path") + ":";
                 labelPathSelect.Text = System.IO.Path.IsPathRooted(labelPathSelect.Text) ? labelPathSelect.Text : Lang.GetInstance.SelectPathDow;
-                labelLang.Text = Lang.GetInstance.Translete("Language");
-                buttonUpdate.Text = Lang.GetInstance.Translete("CheckForUpdates");
+                labelLang.Text = Lang.GetInstance.Translate("Language");
+                buttonUpdate.Text = Lang.GetInstance.Translate("CheckForUpdates");
 
 
                 // Положение элементов
@@ -171,7 +171,7 @@ namespace Windows_Tool
                 }
                 else
                 {
-                    string PathStr = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translete("DialogDow"));
+                    string PathStr = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translate("DialogDow"));
                     labelPathSelect.Text = PathStr ?? labelPathSelect.Text;
 
                     if (!string.IsNullOrEmpty(PathStr))
@@ -268,11 +268,11 @@ namespace Windows_Tool
                         }
                         else if (Convert.ToString(CurVersion, CultureInfo.InvariantCulture) == Convert.ToString(Version, CultureInfo.InvariantCulture))
                         {
-                            MessageBox.Show(Lang.GetInstance.Translete("NoUpdated"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(Lang.GetInstance.Translate("NoUpdated"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         else
                         {
-                            if (MessageBox.Show(Lang.GetInstance.Translete("UpdatedVersion"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
+                            if (MessageBox.Show(Lang.GetInstance.Translate("UpdatedVersion"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
                             {
                                 string newName = "new Windows Tool.exe";
                                 using (Stream stream = await client.GetStreamAsync("https://github.com/Lanvetix/Site/raw/main/files/Windows%20Tool.exe"))

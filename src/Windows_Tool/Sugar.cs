@@ -131,7 +131,7 @@ namespace Windows_Tool
 			{
 				MessageBox.Show
 				(
-					Lang.GetInstance.Translete("NothingSelected"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Information
+					Lang.GetInstance.Translate("NothingSelected"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Information
 				);
 				
 				return false;

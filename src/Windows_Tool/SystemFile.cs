@@ -117,7 +117,7 @@ namespace Windows_Tool
                 catch { errors.Add(file.from); }
             }));
             if (errors.Count > 0)
-                ErrorWindow.Show(Lang.GetInstance.Translete("ErrorCopyFiles") + ":" + Environment.NewLine + string.Join(Environment.NewLine, errors));
+                ErrorWindow.Show(Lang.GetInstance.Translate("ErrorCopyFiles") + ":" + Environment.NewLine + string.Join(Environment.NewLine, errors));
             return count > 0;
         }
         /// <summary>

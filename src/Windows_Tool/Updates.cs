@@ -117,7 +117,7 @@ namespace Windows_Tool
             }
             catch
             {
-                Notification.Show(Lang.GetInstance.Translete("DeleteProgramStart"));
+                Notification.Show(Lang.GetInstance.Translate("DeleteProgramStart"));
                 return;
             }
             button.PerformClick();
@@ -132,7 +132,7 @@ namespace Windows_Tool
             }
             catch
             {
-                Notification.Show(Lang.GetInstance.Translete("DeleteProgramStart"));
+                Notification.Show(Lang.GetInstance.Translate("DeleteProgramStart"));
                 return;
             }
             button.PerformClick();
@@ -160,7 +160,7 @@ namespace Windows_Tool
         private bool DeleteOld(string path)
         {
             string name = Regex.Match(path, "([^\\\\/]*?)(\\.exe|\\.msi)?(old)?$").Groups[1].Value;
-            return MessageBox.Show(name + ": " + Lang.GetInstance.Translete("DeleteOld") + "?", "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+            return MessageBox.Show(name + ": " + Lang.GetInstance.Translate("DeleteOld") + "?", "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         /// <summary>

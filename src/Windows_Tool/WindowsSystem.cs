@@ -169,7 +169,7 @@ namespace Windows_Tool
 					// needed), to show the new state.
 					if (dism.ExitCode == 0 || dism.ExitCode == 3010) toggle.Checked = !toggle.Checked;
 				}
-				else Notification.Show(Lang.GetInstance.Translete("FailedStartService"));
+				else Notification.Show(Lang.GetInstance.Translate("FailedStartService"));
 
 				progressBar.Value = 0;
 			}

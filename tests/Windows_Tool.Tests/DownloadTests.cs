@@ -253,7 +253,7 @@ namespace Windows_Tool.Tests
             try
             {
                 F.Click(B("buttonVirtualBox"));
-                Assert.True(F.Notified(Lang.GetInstance.Translete("SiteNoConnect")));
+                Assert.True(F.Notified(Lang.GetInstance.Translate("SiteNoConnect")));
                 Assert.True(F.WaitFor(() => B("buttonVirtualBox").Enabled));
                 Assert.Equal(Lang.GetInstance.Download, F.Ui(() => B("buttonVirtualBox").Text));
                 Assert.False(File.Exists(N.GetPathVirtualBox));
@@ -337,7 +337,7 @@ namespace Windows_Tool.Tests
             try
             {
                 F.ClickLabel(F.Get<Label>("label7Zip"), MouseButtons.Right);
-                Assert.True(F.Notified(Lang.GetInstance.Translete("SiteNoConnect")));
+                Assert.True(F.Notified(Lang.GetInstance.Translate("SiteNoConnect")));
                 Assert.True(F.WaitFor(() => B("button7Zip").Enabled && File.Exists(N.GetPath7Zip)));
                 Assert.False(File.Exists(N.GetPath7Zip + "old"));
                 Assert.Equal("23.01", VersionGet.GetInstance.Zip7);

@@ -85,11 +85,11 @@ namespace Windows_Tool.Tests
             try
             {
                 RegValue.GetInstance.Language = Lang.UA;
-                Assert.Equal("Налаштування", Lang.GetInstance.Translete("Settings"));
+                Assert.Equal("Налаштування", Lang.GetInstance.Translate("Settings"));
                 RegValue.GetInstance.Language = Lang.RU;
-                Assert.Equal("Настройки", Lang.GetInstance.Translete("Settings"));
+                Assert.Equal("Настройки", Lang.GetInstance.Translate("Settings"));
                 RegValue.GetInstance.Language = "de-DE";
-                Assert.Equal("Settings", Lang.GetInstance.Translete("Settings"));
+                Assert.Equal("Settings", Lang.GetInstance.Translate("Settings"));
             }
             finally { RegValue.GetInstance.Language = saved; }
         }

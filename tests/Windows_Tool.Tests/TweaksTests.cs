@@ -148,10 +148,10 @@ namespace Windows_Tool.Tests
             try
             {
                 F.Ui(() => update.PerformClick());
-                Assert.Equal(Lang.GetInstance.Translete("NoUpdated"), Answer(DialogResult.OK));
+                Assert.Equal(Lang.GetInstance.Translate("NoUpdated"), Answer(DialogResult.OK));
                 F.Server(true);
                 F.Ui(() => update.PerformClick());
-                Assert.Equal(Lang.GetInstance.Translete("UpdatedVersion"), Answer(DialogResult.No));
+                Assert.Equal(Lang.GetInstance.Translate("UpdatedVersion"), Answer(DialogResult.No));
             }
             finally
             {

@@ -245,7 +245,7 @@ namespace Windows_Tool.Save
                         taskbarWinXP = (string)RegEdit.GetInstance.BinaryExport((byte[])value);
                         // The localized Links folder name is encoded as UTF-16 and then in the
                         // same dashed-hex form as the blob, so the search runs on matching text.
-                        links = Regex.IsMatch(taskbarWinXP, (string)RegEdit.GetInstance.BinaryExport(Encoding.Unicode.GetBytes(Lang.GetInstance.Translete(Links))));
+                        links = Regex.IsMatch(taskbarWinXP, (string)RegEdit.GetInstance.BinaryExport(Encoding.Unicode.GetBytes(Lang.GetInstance.Translate(Links))));
                         quickLaunch = Regex.IsMatch(taskbarWinXP, "51-55-49-43-4B-4C-7E-31");
                         if (links)
                         {

@@ -65,12 +65,12 @@ namespace Windows_Tool.Save
                 string path = ((string)Registry.GetValue(Registry.CurrentUser + "\\" + KeySteam, "SteamPath", null))?.Replace('/', '\\');
                 if (File.Exists(path + "\\" + SteamExe)) return path;
                 if (File.Exists(_pathSteam + "\\" + SteamExe)) return _pathSteam;
-                using (FolderBrowserDialog dialog = new FolderBrowserDialog { Description = Lang.GetInstance.Translete("SpecifyRootFolder") })
+                using (FolderBrowserDialog dialog = new FolderBrowserDialog { Description = Lang.GetInstance.Translate("SpecifyRootFolder") })
                 {
                     if (dialog.ShowDialog() != DialogResult.OK) return null;
                     if (File.Exists(dialog.SelectedPath + "\\" + SteamExe)) return _pathSteam = dialog.SelectedPath;
                 }
-                MessageBox.Show(Lang.GetInstance.Translete("NotSteamFolder"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Lang.GetInstance.Translate("NotSteamFolder"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return null;
             }
         }
@@ -86,7 +86,7 @@ namespace Windows_Tool.Save
         {
             List<string> running = names.Where(name => Process.GetProcessesByName(name).Length > 0).ToList();
             if (running.Count == 0) return;
-            MessageBox.Show(Lang.GetInstance.Translete("SelectProgram") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, running), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            MessageBox.Show(Lang.GetInstance.Translate("SelectProgram") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, running), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             running.ForEach(name => Methods.GetInstance.KillProcess(name));
             running.SelectMany(name => Process.GetProcessesByName(name)).ToList().ForEach(process => process.WaitForExit());
         }
@@ -176,7 +176,7 @@ namespace Windows_Tool.Save
             List<Reg> listRegs = new List<Reg>();
             KeysSandboxie.ToList().ForEach(key => RegEdit.GetInstance.ExportKeyAll(Registry.CurrentUser, key, ref listRegs));
             bool result = await SystemFile.GetInstance.CopyFile(PathSandboxie + "\\" + FileSandboxie, dir)
-                | await SystemFile.GetInstance.CopyFile(UserProfileDesktop + "\\" + Lang.GetInstance.Translete("SandboxieLink") + ".lnk", dir)
+                | await SystemFile.GetInstance.CopyFile(UserProfileDesktop + "\\" + Lang.GetInstance.Translate("SandboxieLink") + ".lnk", dir)
                 | listRegs.Count > 0;
             if (result) Sandboxie_ = new Sandboxie { ListRegs = listRegs };
             return result;

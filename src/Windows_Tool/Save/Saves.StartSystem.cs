@@ -115,7 +115,7 @@ namespace Windows_Tool.Save
             // shown and nothing is offered.
             try { files = StartNewFiles(); }
             catch (Exception ex) { ErrorWindow.Show(SaveException(Lang.GetInstance.NameStart) + ex.ToString()); return Task.CompletedTask; }
-            if (files.Count > 0 && MessageBox.Show(Lang.GetInstance.Translete("NotSelectFiles"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            if (files.Count > 0 && MessageBox.Show(Lang.GetInstance.Translate("NotSelectFiles"), "Windows Tool", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 new SelectFiles(files).ShowDialog();
             return Task.CompletedTask;
         }

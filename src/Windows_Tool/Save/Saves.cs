@@ -70,7 +70,7 @@ namespace Windows_Tool.Save
             // Less than 100000 bytes free, or a drive that is not ready, stops the backup.
             if (drive.IsReady == false || drive.AvailableFreeSpace < 100000)
             {
-                MessageBox.Show(Lang.GetInstance.Translete("DiskNull"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Lang.GetInstance.Translate("DiskNull"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -82,7 +82,7 @@ namespace Windows_Tool.Save
             PathSave = GetPath();
             if (Directory.Exists(PathSave) == false)
             {
-                MessageBox.Show(Lang.GetInstance.Translete("PathNull"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Lang.GetInstance.Translate("PathNull"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -269,7 +269,7 @@ namespace Windows_Tool.Save
             string name = RunningDesktopPrograms();
             if (name != "")
             {
-                MessageBox.Show(Lang.GetInstance.Translete("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Lang.GetInstance.Translate("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -285,10 +285,10 @@ namespace Windows_Tool.Save
             // asked whether to go on.
             IEnumerable<string> match = IconLocations.Where(w => w.Name.Contains(desktop) == false).GroupBy(g => g.Name).Where(g => g.Count() > 1).Select(s => s.Key);
             if (match.Count() > 0 && MessageBox.Show(
-                Lang.GetInstance.Translete("IdenticalFiles") + ":" + Environment.NewLine +
+                Lang.GetInstance.Translate("IdenticalFiles") + ":" + Environment.NewLine +
                     string.Join(",", match) + Environment.NewLine +
                     Environment.NewLine +
-                    Lang.GetInstance.Translete("PromptDesktop"),
+                    Lang.GetInstance.Translate("PromptDesktop"),
                     "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Information) == DialogResult.Cancel)
                 return false;
 
@@ -507,13 +507,13 @@ namespace Windows_Tool.Save
             string name = RunningDesktopPrograms();
             if (name != "")
             {
-                MessageBox.Show(Lang.GetInstance.Translete("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(Lang.GetInstance.Translate("ProcessOnDesktop") + ":" + Environment.NewLine + name, "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 
             if (string.IsNullOrEmpty(Save.Desktop.WallPaper) == false && File.Exists(Save.Desktop.WallPaper) == false)
                 if (MessageBox.Show(
-                    Lang.GetInstance.Translete("NoExistsWallPaper"),
+                    Lang.GetInstance.Translate("NoExistsWallPaper"),
                     "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                     return false;
 
@@ -554,16 +554,16 @@ namespace Windows_Tool.Save
             // extra screens add no count message.
             string message =
                 (screens.Length < Save.Desktop.MonitorSizes.Count ?
-                    Lang.GetInstance.Translete("DifferenceCountMonitor") + Environment.NewLine
+                    Lang.GetInstance.Translate("DifferenceCountMonitor") + Environment.NewLine
                 : "") +
-                (errorSize ? $"{monitor} {Lang.GetInstance.Translete("DifferenceSizeMonitor")}" + Environment.NewLine : "");
+                (errorSize ? $"{monitor} {Lang.GetInstance.Translate("DifferenceSizeMonitor")}" + Environment.NewLine : "");
 
             // When screens and saved sizes differ in count or size, the user must confirm with OK;
             // Cancel stops the import.
             if (message != "" && MessageBox.Show(
                      message + Environment.NewLine +
-                    Lang.GetInstance.Translete("DifferenceMonitor") + "." + Environment.NewLine +
-                    Lang.GetInstance.Translete("DifferenceMonitor2") + " OK",
+                    Lang.GetInstance.Translate("DifferenceMonitor") + "." + Environment.NewLine +
+                    Lang.GetInstance.Translate("DifferenceMonitor2") + " OK",
                     "Windows Tool", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 return false;
 

@@ -22,7 +22,7 @@ namespace Windows_Tool
         }
 
         /// <summary>
-        /// A broken download leaves a partial file that FileChek would count as present, so it is
+        /// A broken download leaves a partial file that FileCheck would count as present, so it is
         /// removed. A lost connection gets a notification; anything else shows the full exception.
         /// </summary>
         public void Internet(Exception exception, string path)

@@ -437,7 +437,7 @@ namespace Windows_Tool
             // reads Start and its delete button is shown. If it is absent, the button reads
             // Download and the delete button is hidden. This must run again after any download or
             // delete so the buttons match the disk.
-            if (SystemFile.GetInstance.DirectoryChek(NameGet.GetInstance.GetFolderSDIO))
+            if (SystemFile.GetInstance.DirectoryCheck(NameGet.GetInstance.GetFolderSDIO))
             {
                 // A stored version string is kept only while the matching Update flag is set.
                 // Otherwise it is cleared to empty, so a present tool with no pending update
@@ -458,7 +458,7 @@ namespace Windows_Tool
 
             #region NVCleanstall
 
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathNVCleanstall))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathNVCleanstall))
             {
                 Updates.GetInstance.VersionNVCleanstall = (Updates.GetInstance.UpdateNVCleanstall) ? Updates.GetInstance.VersionNVCleanstall : "";
                 buttonNVCleanstall.Text = Lang.GetInstance.Start;
@@ -477,7 +477,7 @@ namespace Windows_Tool
 
             // DDU, SDIO and VCRedist are detected by their folder, not by a single file, so a
             // folder left behind still counts as installed.
-            if (SystemFile.GetInstance.DirectoryChek(NameGet.GetInstance.GetPathFolderDDU))
+            if (SystemFile.GetInstance.DirectoryCheck(NameGet.GetInstance.GetPathFolderDDU))
             {
                 Updates.GetInstance.VersionDDU = (Updates.GetInstance.UpdateDDU) ? Updates.GetInstance.VersionDDU : "";
                 buttonDDU.Text = Lang.GetInstance.Start;
@@ -494,7 +494,7 @@ namespace Windows_Tool
             #region DirectX
             // DirectX, ClassicShell, Qttabbar, FastPreview and the launchers track no version
             // here. Only their button state changes.
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathDirectX))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathDirectX))
             {
                 buttonDirectX.Text = Lang.GetInstance.Start;
                 DeleteDirectX.Visible = true;
@@ -507,7 +507,7 @@ namespace Windows_Tool
             #endregion
 
             #region VCRedist
-            if (SystemFile.GetInstance.DirectoryChek(NameGet.GetInstance.FolderVCRedist))
+            if (SystemFile.GetInstance.DirectoryCheck(NameGet.GetInstance.FolderVCRedist))
             {
                 Updates.GetInstance.VersionVCRedist = (Updates.GetInstance.UpdateVCRedist) ? Updates.GetInstance.VersionVCRedist : "";
                 buttonVCRedist.Text = Lang.GetInstance.Start;
@@ -523,7 +523,7 @@ namespace Windows_Tool
             #endregion
 
             #region 7Zip
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPath7Zip))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPath7Zip))
             {
                 Updates.GetInstance.Version_7Zip = (Updates.GetInstance.Update_7Zip) ? Updates.GetInstance.Version_7Zip : "";
                 button7Zip.Text = Lang.GetInstance.Start;
@@ -539,7 +539,7 @@ namespace Windows_Tool
             #endregion
 
             #region KLiteCodec
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathKLiteCodec))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathKLiteCodec))
             {
                 Updates.GetInstance.VersionKLiteCodec = (Updates.GetInstance.UpdateKLiteCodec) ? Updates.GetInstance.VersionKLiteCodec : "";
                 buttonKLiteCodec.Text = Lang.GetInstance.Start;
@@ -555,7 +555,7 @@ namespace Windows_Tool
             #endregion
 
             #region Java
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathJava))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathJava))
             {
                 Updates.GetInstance.VersionJava = (Updates.GetInstance.UpdateJava) ? Updates.GetInstance.VersionJava : "";
                 buttonJava.Text = Lang.GetInstance.Start;
@@ -573,7 +573,7 @@ namespace Windows_Tool
             #region DirectXOffline
             // The offline DirectX package counts as present only when both its folder and DXSETUP
             // exist. A folder without the setup file shows Download again.
-            if (SystemFile.GetInstance.DirectoryChek(NameGet.GetInstance.GetPathFolderDirectX) && SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathDXSETUP))
+            if (SystemFile.GetInstance.DirectoryCheck(NameGet.GetInstance.GetPathFolderDirectX) && SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathDXSETUP))
             {
                 buttonDirectXOffline.Text = Lang.GetInstance.Start;
                 DeleteDirectXOffline.Visible = true;
@@ -587,7 +587,7 @@ namespace Windows_Tool
             #endregion
 
             #region ClassicShell
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathClassicShell))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathClassicShell))
             {
                 buttonClassicShell.Text = Lang.GetInstance.Start;
                 DeleteClassicShell.Visible = true;
@@ -601,7 +601,7 @@ namespace Windows_Tool
             #endregion
 
             #region Qttabbar
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathQttabbar))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathQttabbar))
             {
                 buttonQttabbar.Text = Lang.GetInstance.Start;
                 DeleteQttabbar.Visible = true;
@@ -615,7 +615,7 @@ namespace Windows_Tool
             #endregion
 
             #region FastPreview
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathFastPreview))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathFastPreview))
             {
                 buttonFastPreview.Text = Lang.GetInstance.Start;
                 DeleteFastPreview.Visible = true;
@@ -628,7 +628,7 @@ namespace Windows_Tool
             #endregion
 
             #region Theme_Patcher
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathThemePatcher))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathThemePatcher))
             {
                 Updates.GetInstance.VersionThemePatcher = Updates.GetInstance.UpdateThemePatcher ? Updates.GetInstance.VersionThemePatcher : "";
                 buttonThemePatcher.Text = Lang.GetInstance.Start;
@@ -643,7 +643,7 @@ namespace Windows_Tool
             #endregion
 
             #region Steam
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathSteam))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathSteam))
             {
                 buttonSteam.Text = Lang.GetInstance.Start;
                 DeleteSteam.Visible = true;
@@ -656,7 +656,7 @@ namespace Windows_Tool
             #endregion
 
             #region Epic
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathEpic))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathEpic))
             {
                 buttonEpic.Text = Lang.GetInstance.Start;
                 DeleteEpic.Visible = true;
@@ -671,7 +671,7 @@ namespace Windows_Tool
 
             #region Ubisoft
 
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathUbisoft))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathUbisoft))
             {
                 buttonUbisoft.Text = Lang.GetInstance.Start;
                 DeleteUbisoft.Visible = true;
@@ -685,7 +685,7 @@ namespace Windows_Tool
 
             #region Discord
 
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathDiscord))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathDiscord))
             {
                 buttonDiscord.Text = Lang.GetInstance.Start;
                 DeleteDiscord.Visible = true;
@@ -700,7 +700,7 @@ namespace Windows_Tool
 
             #region VirtualBox
 
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathVirtualBox))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathVirtualBox))
             {
                 buttonVirtualBox.Text = Lang.GetInstance.Start;
                 DeleteVirtualBox.Visible = true;
@@ -715,7 +715,7 @@ namespace Windows_Tool
 
             #region Sandboxie
 
-            if (SystemFile.GetInstance.FileChek(NameGet.GetInstance.GetPathSandboxie))
+            if (SystemFile.GetInstance.FileCheck(NameGet.GetInstance.GetPathSandboxie))
             {
                 Updates.GetInstance.VersionSandboxie = Updates.GetInstance.UpdateSandboxie ? Updates.GetInstance.VersionSandboxie : "";
                 buttonSandboxie.Text = Lang.GetInstance.Start;

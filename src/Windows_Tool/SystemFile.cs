@@ -51,7 +51,7 @@ namespace Windows_Tool
             var dirs = Directory.EnumerateDirectories(path, "*", SearchOption.AllDirectories).Where(dir => Directory.EnumerateFiles(dir).Where(x => !x.Contains("desktop.ini")).Count() > 0).Select(x => x.Replace(path + @"\", ""));
             return (files.ToList(), dirs.ToList());
         }
-        public bool FileChek(string path)
+        public bool FileCheck(string path)
         {
             if (path == null) return false;
 
@@ -60,7 +60,7 @@ namespace Windows_Tool
             // False until GlobalPaths reports PathReady; empty files count as absent.
             return GlobalPaths.GetInstance.PathReady && info.Exists && info.Length > 0;
         }
-        public bool DirectoryChek(string path)
+        public bool DirectoryCheck(string path)
         {
             return GlobalPaths.GetInstance.PathReady && Directory.Exists(path);
         }

@@ -297,7 +297,7 @@ namespace Windows_Tool
                                 try
                                 {
                                     await Downloads.GetInstance.Start(Links.GetInstance.SDIO + "SDIO_" + UrlSDIO + ".zip", NameGet.GetInstance.GetPathSDIOZip);
-                                    await Zip.GetInstance.Method(NameGet.GetInstance.GetPathSDIOZip, "");
+                                    await Zip.GetInstance.Extract(NameGet.GetInstance.GetPathSDIOZip, "");
                                     Updates.GetInstance.DeleteDirectoryOld(NameGet.GetInstance.GetFolderSDIO); // Удаление старой сборки
                                     if (!Updates.GetInstance.UpdateSDIO && toggleAutoStart.Checked) 
                                     {
@@ -499,7 +499,7 @@ namespace Windows_Tool
                                 try 
                                 {
                                     await Downloads.GetInstance.StartPost(Links.GetInstance.VCRedist, NameGet.GetInstance.GetPathVCRedistZip, keyValues);
-                                    await Zip.GetInstance.Method(NameGet.GetInstance.GetPathVCRedistZip, " " +  await Get.GetInstance.VersionVcRedist());
+                                    await Zip.GetInstance.Extract(NameGet.GetInstance.GetPathVCRedistZip, " " +  await Get.GetInstance.VersionVcRedist());
                                     Updates.GetInstance.DeleteDirectoryOld(NameGet.GetInstance.FolderVCRedistold); // Удаление старой сборки
                                     if (!Downloads.GetInstance.StartSelected && !Updates.GetInstance.UpdateVCRedist && toggleAutoStart.Checked) 
                                     { 

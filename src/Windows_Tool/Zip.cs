@@ -24,7 +24,7 @@ namespace Windows_Tool
         /// Extracts beside the archive into a folder named after it plus suffix, for example
         /// "VCRedist.zip" with " 05.03.2024" gives "VCRedist 05.03.2024", then removes the archive.
         /// </summary>
-        public async Task Method(string path, string suffix)
+        public async Task Extract(string path, string suffix)
         {
             string folder = path.Remove(path.LastIndexOf('.')) + suffix;
             await Task.Run(() =>

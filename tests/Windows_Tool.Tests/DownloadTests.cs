@@ -403,7 +403,7 @@ namespace Windows_Tool.Tests
         {
             string zip = F.Dir + @"\SDIO.zip", folder = Path.Combine(F.Dir, "SDIO 1.12");
             new System.Net.WebClient().DownloadFile(Links.GetInstance.SDIO + "SDIO_1.12.17.757.zip", zip);
-            Zip.GetInstance.Method(zip, " 1.12").Wait();
+            Zip.GetInstance.Extract(zip, " 1.12").Wait();
             Assert.True(File.Exists(Path.Combine(folder, "SDIO_x64_R757.exe")));
             Assert.False(File.Exists(zip));
             Directory.Delete(folder, true);

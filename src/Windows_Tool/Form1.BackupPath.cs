@@ -10,7 +10,7 @@ namespace Windows_Tool
 		///  тиснення
 		/// </summary>
 		/// <param name="e"></param>
-		private void RightMouse(MouseEventArgs e)
+		private void BackupPathClick(MouseEventArgs e)
 		{
 			// Middle click clears the saved backup path; any other button opens the folder picker.
 			switch (e.Button)
@@ -22,12 +22,12 @@ namespace Windows_Tool
 					labelPath.Text = Lang.GetInstance.SelectPathSave;
 					break;
 				default:
-					var d = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translate("DialogSave"));
+					var path = GlobalPaths.GetInstance.Dialog(Lang.GetInstance.Translate("DialogSave"));
 					// An empty result keeps the previous path.
-					if (!String.IsNullOrEmpty(d))
+					if (!String.IsNullOrEmpty(path))
 					{
-						RegValue.GetInstance.PathBackup = d;
-						labelPath.Text = d;
+						RegValue.GetInstance.PathBackup = path;
+						labelPath.Text = path;
 					}
 					break;
 			}

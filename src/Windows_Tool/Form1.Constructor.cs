@@ -1240,8 +1240,8 @@ namespace Windows_Tool
                 string files = ((string[])e.Data.GetData(DataFormats.FileDrop)).Where(x=> x.EndsWith("BackupSettings")).FirstOrDefault();
                 if (Directory.Exists(files)) { RegValue.GetInstance.PathBackup = files; labelPath.Text = files; buttonDeleteSaves.Visible = true; }
             };
-            panelPath.MouseClick += (s, e) => RightMouse(e);
-            labelPath.MouseClick += (s, e) => RightMouse(e);
+            panelPath.MouseClick += (s, e) => BackupPathClick(e);
+            labelPath.MouseClick += (s, e) => BackupPathClick(e);
             labelPath.MouseMove += (s, e) => { Description.GetInstance.Show(labelPath, labelPath.Text == Lang.GetInstance.SelectPathSave ? Lang.GetInstance.Translate("SaveProgram") : Lang.GetInstance.PathDelete, "", ""); };
             labelPath.MouseLeave += (s, e) => { Description.GetInstance.Hide(); };
             buttonExport.BackgroundImage = Bitmaps.Resize(Resources.Export);

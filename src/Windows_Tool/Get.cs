@@ -67,7 +67,7 @@ namespace Windows_Tool
             string token;
             try
             {
-                string content, token2;
+                string content, serverId;
                 KeyValuePair<string, string>[] array;
                 using (HttpClient http = new HttpClient())
                 {
@@ -114,7 +114,7 @@ namespace Windows_Tool
                                 // The button regex accepts only load values written as one or two
                                 // digits whose tens digit is 0 to 7, so servers at 80% or more are
                                 // skipped. No match leaves server_id empty.
-                                token2 = Regex.Match(content, "<button.*value=\"(.*?)\">\\s+<img.*>\\s+<span class=\"server-name\".*>\\s+<span.*Server load: [0-7]?[0-9]\\%.*>\\s+<\\/button>").Groups[1].Value;
+                                serverId = Regex.Match(content, "<button.*value=\"(.*?)\">\\s+<img.*>\\s+<span class=\"server-name\".*>\\s+<span.*Server load: [0-7]?[0-9]\\%.*>\\s+<\\/button>").Groups[1].Value;
                             }
                         }
                     }
@@ -122,7 +122,7 @@ namespace Windows_Tool
                     array = new KeyValuePair<string, string>[]
                     {
                         new KeyValuePair<string, string>("id", token),
-                        new KeyValuePair<string, string>("server_id", token2)
+                        new KeyValuePair<string, string>("server_id", serverId)
                     };
                 }
                 return array;
@@ -146,7 +146,7 @@ namespace Windows_Tool
         /// Returns "tag_name" from a JSON release document, or null on any request or parse
         /// failure.
         /// </summary>
-        public async Task<string> Async(string uri)
+        public async Task<string> TagName(string uri)
         {
             try
             {
@@ -181,23 +181,23 @@ namespace Windows_Tool
             if (!string.IsNullOrEmpty(date))
             {
                 // Day: digits after the first space and before a word character such as "th".
-                string item = Regex.Match(date, "\\s(\\d\\d?)\\w").Groups[1].Value;
+                string day = Regex.Match(date, "\\s(\\d\\d?)\\w").Groups[1].Value;
                 // The month name must be a full English name; ParseExact throws otherwise, and
                 // that exception is not caught here.
-                string item2 = DateTime.ParseExact(Regex.Match(date, "(.*?)\\s").Groups[1].Value, "MMMM", CultureInfo.InvariantCulture).Month.ToString();
-                string item3 = Regex.Match(date, ",\\s(.*?)$").Groups[1].Value;
+                string month = DateTime.ParseExact(Regex.Match(date, "(.*?)\\s").Groups[1].Value, "MMMM", CultureInfo.InvariantCulture).Month.ToString();
+                string year = Regex.Match(date, ",\\s(.*?)$").Groups[1].Value;
 
-                return ((item.Length <= 1) ? "0" : "") + item + "." + ((item2.Length <= 1) ? "0" : "") + item2 + "." + item3;
+                return ((day.Length <= 1) ? "0" : "") + day + "." + ((month.Length <= 1) ? "0" : "") + month + "." + year;
             }
             return null;
         }
 
         /// <summary>
-        /// With value true the release "name" is returned; otherwise the download link of asset 0
+        /// With releaseName true the release "name" is returned; otherwise the download link of asset 0
         /// for a 64-bit process or asset 1 for 32-bit, which relies on the feed listing assets in
         /// that order.
         /// </summary>
-        public async Task<string> GitHub(string uri, bool value)
+        public async Task<string> GitHub(string uri, bool releaseName)
         {
             try
             {
@@ -213,8 +213,8 @@ namespace Windows_Tool
                         {
                             JavaScriptSerializer javaScriptSerializer = new JavaScriptSerializer();
 
-                            var value2 = javaScriptSerializer.Deserialize<dynamic>(await reader.ReadToEndAsync());
-                            return (value ? value2["name"] : value2["assets"][Environment.Is64BitProcess ? 0 : 1]["browser_download_url"]);
+                            var release = javaScriptSerializer.Deserialize<dynamic>(await reader.ReadToEndAsync());
+                            return (releaseName ? release["name"] : release["assets"][Environment.Is64BitProcess ? 0 : 1]["browser_download_url"]);
                         }
                     }
                 }

@@ -258,7 +258,7 @@ namespace Windows_Tool
                 {
                     using (HttpClient client = new HttpClient())
                     {
-                        string Version = await Get.GetInstance.Async("https://api.github.com/repos/Lanvetix/Site/releases/latest");
+                        string Version = await Get.GetInstance.TagName("https://api.github.com/repos/Lanvetix/Site/releases/latest");
 
                         TopMost = false;
 

@@ -51,16 +51,16 @@ namespace Windows_Tool
         // 現在のプロセスを強制終了します。
         public void Exit()
         {
-            int CorrentProcessID = Process.GetCurrentProcess().Id;
+            int currentProcessId = Process.GetCurrentProcess().Id;
             // The process kills itself with taskkill /f, so this call never returns normally and
             // no cleanup code runs.
-            Cmd("taskkill /f /pid \"" + CorrentProcessID + "\"");
+            Cmd("taskkill /f /pid \"" + currentProcessId + "\"");
         }
 
         // プロセスを終了する。
         public void KillProcess(string name)
         {
-            ((IEnumerable<Process>)Process.GetProcessesByName(name)).ToList().ForEach(delegate (Process pro)
+            Process.GetProcessesByName(name).ToList().ForEach(delegate (Process pro)
             {
                 // A process may exit or deny access between listing and Kill; each failure is
                 // swallowed so the rest are still ended.
@@ -75,12 +75,12 @@ namespace Windows_Tool
         // プロセスが存在するか調べる。
         public bool RunProcess(string name, ref string path)
         {
-            Process[] CheckVR = Process.GetProcessesByName(name);
-            if (CheckVR.Length != 0)
+            Process[] processes = Process.GetProcessesByName(name);
+            if (processes.Length != 0)
             {
                 // When several processes share the name, only the first one's path is reported;
                 // path is left unchanged when none match.
-                path = CheckVR[0].MainModule.FileName;
+                path = processes[0].MainModule.FileName;
                 return true;
             }
             else

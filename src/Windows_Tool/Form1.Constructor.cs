@@ -70,9 +70,9 @@ namespace Windows_Tool
                 button.BackColor = Color.Transparent;
                 button.BackgroundImage = Delete;
             });
-            ToolStripMenuItem CloseItem = new ToolStripMenuItem() { Size = new Size(101, 20) };
+            ToolStripMenuItem CloseItem = new ToolStripMenuItem() { Size = Variables.GetInstance.ToolStripMenu };
             CloseItem.Click += (s, e) => { NotifyIcon.Visible = false; Methods.GetInstance.Exit(); };
-            ContextMenuStrip contextMenuStrip = new ContextMenuStrip() { Font = new Font("Tahoma", 9f + MyScale.Current), Size = new Size(102, 24) };
+            ContextMenuStrip contextMenuStrip = new ContextMenuStrip() { Font = new Font("Tahoma", 9f + MyScale.Current), Size = Variables.GetInstance.ContextMenu };
             contextMenuStrip.Items.Add(CloseItem);
             NotifyIcon.Text = Text;
             NotifyIcon.Icon = Icon;
@@ -1369,8 +1369,8 @@ namespace Windows_Tool
             };
             toggleRemoveMessage.Click += (s, e) => { WindowsSystem.GetInstance.Firewall(toggleRemoveMessage.Checked); Notification.Show(Lang.GetInstance.Translate("RestartRequired")); };
             labelRemoveMessage.Click += (s, e) => { toggleRemoveMessage.ClickMouse(); };
-            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if ((int)Windows.GetInstance.Now >= 10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translate("DesFirewall"), "", ""); } };
-            labelRemoveMessage.MouseLeave += (s, e) => { toggleRemoveMessage.MouseEnterLeave(false); if ((int)Windows.GetInstance.Now >= 10) { Description.GetInstance.Hide(); } };
+            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if (Windows.GetInstance.Now >= Windows.Enum._10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translate("DesFirewall"), "", ""); } };
+            labelRemoveMessage.MouseLeave += (s, e) => { toggleRemoveMessage.MouseEnterLeave(false); if (Windows.GetInstance.Now >= Windows.Enum._10) { Description.GetInstance.Hide(); } };
             toggleNet35.Click += (s, e) => { WindowsSystem.GetInstance.InstallingComponents(toggleNet35, progressComponents, "netfx3"); };
             labelNet35.Click += (s, e) => { toggleNet35.ClickMouse(); };
             labelNet35.MouseEnter += (s, e) => { toggleNet35.MouseEnterLeave(true); Description.GetInstance.Show(labelNet35, Lang.GetInstance.Translate("DesNet35") + Messages.GetInstance.NoSupport(labelNet35), "", ""); };
@@ -1392,14 +1392,14 @@ namespace Windows_Tool
             toggleRemoveMessage.Checked = WindowsSystem.GetInstance.GetFirewall();
             toggleNet35.Checked = RegValue.GetInstance.KeyCheckNull(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5");
             toggleDirectPlay.Checked = new FileInfo(SysFolder.GetInstance.System32 + @"\dpnet.dll").Length > 100000;
-            if ((int)Windows.GetInstance.Now < 10)
+            if (Windows.GetInstance.Now < Windows.Enum._10)
             {
                 new List<Panel> { panelSave, panelTweaks }.ForEach(panel => 
                 { 
                     List<Control> box = new List<Control>();
                     box.AddRange(panel.Controls.OfType<Toggle>());
                     box.AddRange(panel.Controls.OfType<Label>());
-                    box.Where(x => x.Tag as string == "System").ToList().ForEach(x => { if (x.GetType() == typeof(Toggle)) { x.Enabled = false; } else if (x.GetType() == typeof(Label)) x.ForeColor = Colors.GetInstance.NoSupport; });
+                    box.Where(x => x.Tag as string == NameGet.TagSystem).ToList().ForEach(x => { if (x.GetType() == typeof(Toggle)) { x.Enabled = false; } else if (x.GetType() == typeof(Label)) x.ForeColor = Colors.GetInstance.NoSupport; });
                 });
                 labelOffOn.Visible = false;
                 progressComponents.Visible = false;

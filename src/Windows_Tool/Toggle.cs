@@ -34,7 +34,7 @@ namespace Windows_Tool
         private readonly SolidBrush SolidClear = new SolidBrush(Color.Transparent);
         private readonly SolidBrush SolidDefault = new SolidBrush(Color.FromArgb(190, 190, 190));
         private readonly SolidBrush SolidEllipse = new SolidBrush(Color.FromArgb(253, 253, 253));
-        private readonly SolidBrush SolidCheck = new SolidBrush(Color.FromArgb(46, 173, 253));
+        private readonly SolidBrush SolidCheck = new SolidBrush(Colors.GetInstance.Enable);
 
         private void TogglePaint()
         {
@@ -95,7 +95,7 @@ namespace Windows_Tool
             get
             {
                 // Always 30x15. The setter stores into base, but the getter never reads it.
-                return new Size(30, 15);
+                return Variables.GetInstance.ToggleSize;
             }
             set
             {

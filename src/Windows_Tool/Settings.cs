@@ -8,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 
 using System.IO;
-using System.Globalization;
 
 
 namespace Windows_Tool
@@ -155,11 +154,11 @@ namespace Windows_Tool
             toggleChecksUpdate.Click += (s, e) => RegValue.GetInstance.CheckUpdate = toggleChecksUpdate.Checked;
             // -------------------------------------------------------------------- Проверка версии при запуске -------------------------------------------------------------------- Проверка версии при запуске --------------------------------------------------------------------
 
-            string Path = RegValue.GetInstance.PathDow;
+            string downloadPath = RegValue.GetInstance.PathDow;
 
 
             // -------------------------------------------------------------------- Путь для скачки -------------------------------------------------------------------- Путь для скачки --------------------------------------------------------------------
-            labelPathSelect.Text = string.IsNullOrEmpty(Path) ? Lang.GetInstance.SelectPathDow : Path;
+            labelPathSelect.Text = string.IsNullOrEmpty(downloadPath) ? Lang.GetInstance.SelectPathDow : downloadPath;
             labelPathSelect.MaximumSize = new Size(Width - labelPath.Location.X, labelPathSelect.Height);
 
             labelPathSelect.MouseClick += (s, e) =>
@@ -189,13 +188,13 @@ namespace Windows_Tool
 
             // -------------------------------------------------------------------- Меняю язык владельца -------------------------------------------------------------------- Меняю язык владельца --------------------------------------------------------------------
             pictureBoxUA.Location = new Point(panelLang.Width / 2 - pictureBoxUA.Width / 2, labelLang.Location.Y + labelLang.Height + labelLang.Height / 3);
-            pictureBoxUA.Click += (s, e) => Lang.GetInstance.Change(owner, this, "UA");
+            pictureBoxUA.Click += (s, e) => Lang.GetInstance.Change(owner, this, Lang.UA);
 
             pictureBoxUS.Location = new Point(panelLang.Width / 2 - pictureBoxUS.Width / 2, pictureBoxUA.Location.Y + pictureBoxUS.Height + pictureBoxUS.Height / 2);
-            pictureBoxUS.Click += (s, e) => Lang.GetInstance.Change(owner, this, "ENG");
+            pictureBoxUS.Click += (s, e) => Lang.GetInstance.Change(owner, this, Lang.ENG);
 
             pictureBoxRU.Location = new Point(panelLang.Width / 2 - pictureBoxRU.Width / 2, pictureBoxUS.Location.Y + pictureBoxRU.Height + pictureBoxRU.Height / 2);
-            pictureBoxRU.Click += (s, e) => Lang.GetInstance.Change(owner, this, "RU");
+            pictureBoxRU.Click += (s, e) => Lang.GetInstance.Change(owner, this, Lang.RU);
             // -------------------------------------------------------------------- Меняю язык владельца -------------------------------------------------------------------- Меняю язык владельца --------------------------------------------------------------------
 
 
@@ -258,15 +257,15 @@ namespace Windows_Tool
                 {
                     using (HttpClient client = new HttpClient())
                     {
-                        string Version = await Get.GetInstance.TagName("https://api.github.com/repos/Lanvetix/Site/releases/latest");
+                        string latestVersion = await Get.GetInstance.TagName("https://api.github.com/repos/Lanvetix/Site/releases/latest");
 
                         TopMost = false;
 
-                        if (Version is null)
+                        if (latestVersion is null)
                         {
                             Notification.Show(Lang.GetInstance.Error("GitHub"));
                         }
-                        else if (Convert.ToString(CurVersion, CultureInfo.InvariantCulture) == Convert.ToString(Version, CultureInfo.InvariantCulture))
+                        else if (CurVersion == latestVersion)
                         {
                             MessageBox.Show(Lang.GetInstance.Translate("NoUpdated"), "Windows Tool", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }

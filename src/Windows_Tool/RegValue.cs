@@ -41,8 +41,7 @@ namespace Windows_Tool
             get
             {
                 // ダウンロードの場所。
-                string Key = (string)BasicKey.GetValue("PathDownload");
-                return Key;
+                return (string)BasicKey.GetValue("PathDownload");
             }
             set { BasicKey.SetValue("PathDownload", value); }
         }
@@ -52,8 +51,7 @@ namespace Windows_Tool
         {
             get
             {
-                string Key = (string)BasicKey.GetValue("PathBackup");
-                return Key;
+                return (string)BasicKey.GetValue("PathBackup");
             }
             set { BasicKey.SetValue("PathBackup", value); }
         }
@@ -89,7 +87,7 @@ namespace Windows_Tool
             {
                 // Read once and cached; when the registry value is absent, the current culture
                 // name such as "ja-JP" is used and cached without being written.
-                return _Language ?? (string)(_Language = (string)BasicKey.GetValue("Language") ?? CultureInfo.CurrentCulture.Name);
+                return _Language ?? (_Language = (string)BasicKey.GetValue("Language") ?? CultureInfo.CurrentCulture.Name);
             }
             set
             {

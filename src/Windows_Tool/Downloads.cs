@@ -103,14 +103,14 @@ namespace Windows_Tool
                 if (!StartSelected)
                     Notification.Show(Lang.GetInstance.StartDow);
 
-                string link_regex = await Get.GetInstance.RegexMatch(link, pattern);
-                if (link_regex == "")
+                string downloadLink = await Get.GetInstance.RegexMatch(link, pattern);
+                if (downloadLink == "")
                     Notification.Show(Lang.GetInstance.Error(name));
                 else
                 {
                     try
                     {
-                        await Start(link_regex, path);
+                        await Start(downloadLink, path);
                         if (!StartSelected && RegValue.GetInstance.AutoStart)
                             await StartProgram(path);
                         value = true;

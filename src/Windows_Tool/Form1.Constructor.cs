@@ -742,7 +742,7 @@ namespace Windows_Tool
                 buttonClassicShell.Enabled = false;
                 DeleteClassicShell.Enabled = false;
                 if (DeleteClassicShell.Visible) await Downloads.GetInstance.StartProgram(NameGet.GetInstance.GetPathClassicShell); else
-                { if (await Downloads.GetInstance.StartRegex(Links.GetInstance.Upload + "/12996208/ClassicShellSetup_4_3_1-ru.exe.html", NameGet.GetInstance.GetPathClassicShell, NameGet.GetInstance.patternUplodee)) { buttonClassicShell.Text = Lang.GetInstance.Start; DeleteClassicShell.Visible = true; } }
+                { if (await Downloads.GetInstance.StartRegex(Links.GetInstance.Upload + "/12996208/ClassicShellSetup_4_3_1-ru.exe.html", NameGet.GetInstance.GetPathClassicShell, NameGet.GetInstance.patternUpload)) { buttonClassicShell.Text = Lang.GetInstance.Start; DeleteClassicShell.Visible = true; } }
                 buttonClassicShell.Enabled = true;
                 DeleteClassicShell.Enabled = true;
             };
@@ -755,7 +755,7 @@ namespace Windows_Tool
                 buttonQttabbar.Enabled = false;
                 DeleteQttabbar.Enabled = false;
                 if (DeleteQttabbar.Visible) await Downloads.GetInstance.StartProgram(NameGet.GetInstance.GetPathQttabbar); else
-                { if (await Downloads.GetInstance.StartRegex(Links.GetInstance.Upload + "/12995950/qttabbar-v1.5.0.0b2.msi.html", NameGet.GetInstance.GetPathQttabbar, NameGet.GetInstance.patternUplodee)) { buttonQttabbar.Text = Lang.GetInstance.Start; DeleteQttabbar.Visible = true; } }
+                { if (await Downloads.GetInstance.StartRegex(Links.GetInstance.Upload + "/12995950/qttabbar-v1.5.0.0b2.msi.html", NameGet.GetInstance.GetPathQttabbar, NameGet.GetInstance.patternUpload)) { buttonQttabbar.Text = Lang.GetInstance.Start; DeleteQttabbar.Visible = true; } }
                 buttonQttabbar.Enabled = true;
                 DeleteQttabbar.Enabled = true;
             };

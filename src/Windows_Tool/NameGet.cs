@@ -172,7 +172,7 @@ namespace Windows_Tool
         /// <summary>
         /// Capture group 1 holds the href between the quotes.
         /// </summary>
-        public string patternUplodee = @"id=""d_l"" href=""(.*?)"" onmouseover";
+        public string patternUpload = @"id=""d_l"" href=""(.*?)"" onmouseover";
         public string patternDDU = @"version ([\d\.]+) \|";
         public const string TagSystem = "System";
         public const string NameFont = "Tahoma";

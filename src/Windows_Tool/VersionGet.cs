@@ -72,10 +72,10 @@ namespace Windows_Tool
 		{
 			get
 			{
-				string filename = FileVersion(NameGet.GetInstance.GetPathDirectXOffline);
+				string version = FileVersion(NameGet.GetInstance.GetPathDirectXOffline);
 				
 				// Keeps only the first 15 characters of the file version.
-				return !string.IsNullOrEmpty(filename) && filename.Length > 15 ? filename.Remove(15) : filename;
+				return !string.IsNullOrEmpty(version) && version.Length > 15 ? version.Remove(15) : version;
 			}
 		}
 

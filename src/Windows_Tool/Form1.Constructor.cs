@@ -63,12 +63,12 @@ namespace Windows_Tool
             listAllLabels.AddRange(listLaunchers);
             listAllLabels.AddRange(listMiscellaneous);
             listAllButtons.Where(x => x.Text != "").ToList().ForEach(button => button.Text = Lang.GetInstance.Download);
-            var Delete = Bitmaps.Resize(Resources.Delete);
+            var deleteImage = Bitmaps.Resize(Resources.Delete);
             var listAllDelete = listAllButtons.Where(x => x.Tag as string == "Delete").ToList();
             listAllDelete.ForEach(button =>
             {
                 button.BackColor = Color.Transparent;
-                button.BackgroundImage = Delete;
+                button.BackgroundImage = deleteImage;
             });
             ToolStripMenuItem CloseItem = new ToolStripMenuItem() { Size = Variables.GetInstance.ToolStripMenu };
             CloseItem.Click += (s, e) => { NotifyIcon.Visible = false; Methods.GetInstance.Exit(); };
@@ -89,7 +89,7 @@ namespace Windows_Tool
             };
             Activated += async (s, e) => 
             {
-                if (Activat)
+                if (RestoreOnActivate)
                 {
                     if (FormSettings != null) FormSettings.WindowState = FormWindowState.Normal;
                     if (FormAbout != null) FormAbout.WindowState = FormWindowState.Normal;
@@ -98,7 +98,7 @@ namespace Windows_Tool
                     WindowState = FormWindowState.Normal;
                     Invalidate();
                     Sugar.OpenForm(this);
-                    Activat = false;
+                    RestoreOnActivate = false;
                 }
             };
             Deactivate += (s, e) => { Description.GetInstance.Hide(); };
@@ -138,7 +138,7 @@ namespace Windows_Tool
                 if (FormSettings != null) FormSettings.WindowState = FormWindowState.Minimized;
                 if (FormAbout != null) FormAbout.WindowState = FormWindowState.Minimized;
                 WindowState = FormWindowState.Minimized;
-                Activat = true;
+                RestoreOnActivate = true;
             };
             buttonTray.BackgroundImage = Bitmaps.Resize(Resources.Tray);
             buttonTray.Location = new Point(buttonMin.Location.X - buttonTray.Width, 0);
@@ -287,8 +287,8 @@ namespace Windows_Tool
                         if (connection)
                         {
                             Notification.Show(Lang.GetInstance.StartDow);
-                            string UrlSDIO = await Get.GetInstance.RegexMatch(Links.GetInstance.SDIO + "changelog.txt", "Version\\s(.*?)\\s"); // 1.11.1.0
-                            if (UrlSDIO == "") 
+                            string versionSDIO = await Get.GetInstance.RegexMatch(Links.GetInstance.SDIO + "changelog.txt", "Version\\s(.*?)\\s"); // 1.11.1.0
+                            if (versionSDIO == "") 
                             {
                                 Notification.Show(Lang.GetInstance.Error("SDIO"));
                             }
@@ -296,7 +296,7 @@ namespace Windows_Tool
                             {
                                 try
                                 {
-                                    await Downloads.GetInstance.Start(Links.GetInstance.SDIO + "SDIO_" + UrlSDIO + ".zip", NameGet.GetInstance.GetPathSDIOZip);
+                                    await Downloads.GetInstance.Start(Links.GetInstance.SDIO + "SDIO_" + versionSDIO + ".zip", NameGet.GetInstance.GetPathSDIOZip);
                                     await Zip.GetInstance.Extract(NameGet.GetInstance.GetPathSDIOZip, "");
                                     Updates.GetInstance.DeleteDirectoryOld(NameGet.GetInstance.GetFolderSDIO); // Удаление старой сборки
                                     if (!Updates.GetInstance.UpdateSDIO && toggleAutoStart.Checked) 
@@ -404,14 +404,14 @@ namespace Windows_Tool
                         if (connection)
                         {
                             Notification.Show(Lang.GetInstance.StartDow);
-                            string UrlDDU = await Get.GetInstance.RegexMatch(Links.GetInstance.DDU, NameGet.GetInstance.patternDDU);
-                            if (string.IsNullOrEmpty(UrlDDU))
+                            string versionDDU = await Get.GetInstance.RegexMatch(Links.GetInstance.DDU, NameGet.GetInstance.patternDDU);
+                            if (string.IsNullOrEmpty(versionDDU))
                             {
                                 Notification.Show(Lang.GetInstance.Error("DDU"));
                             }
                             else
                             {
-                                string DduExe = "DDU v" + UrlDDU + ".exe";
+                                string DduExe = "DDU v" + versionDDU + ".exe";
                                 var pathDDU = RegValue.GetInstance.PathDow + "\\" + DduExe;
                                 try
                                 {
@@ -551,8 +551,8 @@ namespace Windows_Tool
                             { 
                                 Notification.Show(Lang.GetInstance.StartDow); 
                             }
-                            string urlDow_7Zip = await Get.GetInstance.RegexMatch(Links.GetInstance._7Zip, "href=.(.*?).>Download.*\\s.*\\s.*" + (Environment.Is64BitProcess ? "x64" : "x86"));
-                            if (urlDow_7Zip == "")
+                            string link7Zip = await Get.GetInstance.RegexMatch(Links.GetInstance._7Zip, "href=.(.*?).>Download.*\\s.*\\s.*" + (Environment.Is64BitProcess ? "x64" : "x86"));
+                            if (link7Zip == "")
                             {
                                 Notification.Show(Lang.GetInstance.Error("7-Zip"));
                             }
@@ -560,7 +560,7 @@ namespace Windows_Tool
                             {
                                 try
                                 {
-                                    await Downloads.GetInstance.Start(Links.GetInstance._7Zip + "/" + urlDow_7Zip, NameGet.GetInstance.GetPath7Zip);
+                                    await Downloads.GetInstance.Start(Links.GetInstance._7Zip + "/" + link7Zip, NameGet.GetInstance.GetPath7Zip);
                                     Updates.GetInstance.DeleteFileOld(NameGet.GetInstance.GetPath7Zip); // Удаление старой сборки 7-Zip
                                     if (!Downloads.GetInstance.StartSelected && !Updates.GetInstance.Update_7Zip && toggleAutoStart.Checked) 
                                     { 
@@ -1110,13 +1110,13 @@ namespace Windows_Tool
                 {
                     listAllDelete.ForEach(button => 
                     { 
-                        bool check = button.Parent.Visible; 
-                        if (!check) 
+                        bool visible = button.Parent.Visible; 
+                        if (!visible) 
                         { 
                             button.Parent.Visible = true;
                         }
                         button.PerformClick(); 
-                        if (!check) 
+                        if (!visible) 
                         { 
                             button.Parent.Visible = false;
                         }
@@ -1135,10 +1135,10 @@ namespace Windows_Tool
                 labelExplorer.Text = Lang.GetInstance.NameExplorer;
                 labelSystem.Text = Lang.GetInstance.NameSystem;
                 labelPath.Text = Path.IsPathRooted(labelPath.Text) ? labelPath.Text : Lang.GetInstance.SelectPathSave;
-                var width = toggleDesktop.Width + labelDesktop.Height;
-                var width2 = toggleDesktop.Width * 4 + width * 3 + labelPersonalization.Width + labelNetLimiter.Width + labelUbisoftSettings.Width + labelBattleNet.Width;
+                var columnGap = toggleDesktop.Width + labelDesktop.Height;
+                var rowWidth = toggleDesktop.Width * 4 + columnGap * 3 + labelPersonalization.Width + labelNetLimiter.Width + labelUbisoftSettings.Width + labelBattleNet.Width;
                 labelAllSave.Location = new Point((panelSave.Width - labelAllSave.Width) / 2, labelAllSave.Height);
-                toggleDesktop.Location = new Point((panelSave.Width - width2) / 2, labelAllSave.Location.Y + labelAllSave.Height * 2);
+                toggleDesktop.Location = new Point((panelSave.Width - rowWidth) / 2, labelAllSave.Location.Y + labelAllSave.Height * 2);
                 labelDesktop.Location = new Point(toggleDesktop.Location.X + toggleDesktop.Width, toggleDesktop.Location.Y - 2);
                 LocationTogLab(toggleDesktop, labelDesktop, ref toggleTaskBar, ref labelTaskBar);
                 LocationTogLab(toggleTaskBar, labelTaskBar, ref togglePersonalization, ref labelPersonalization);
@@ -1146,18 +1146,18 @@ namespace Windows_Tool
                 LocationTogLab(toggleAvatar, labelAvatar, ref toggleStart, ref labelStart);
                 LocationTogLab(toggleStart, labelStart, ref toggleExplorer, ref labelExplorer);
                 LocationTogLab(toggleExplorer, labelExplorer, ref toggleSystem, ref labelSystem);
-                toggleSoundPad.Location = new Point(labelPersonalization.Location.X + labelPersonalization.Width + width, toggleDesktop.Location.Y);
+                toggleSoundPad.Location = new Point(labelPersonalization.Location.X + labelPersonalization.Width + columnGap, toggleDesktop.Location.Y);
                 labelSoundPad.Location = new Point(toggleSoundPad.Location.X + toggleSoundPad.Width, toggleSoundPad.Location.Y - 2);
                 LocationTogLab(toggleSoundPad, labelSoundPad, ref toggleNetLimiter, ref labelNetLimiter);
                 LocationTogLab(toggleNetLimiter, labelNetLimiter, ref toggleSandboxie, ref labelSandboxieSave);
                 LocationTogLab(toggleSandboxie, labelSandboxieSave, ref toggleVirtualBox, ref labelVirtualBoxSave);
                 LocationTogLab(toggleVirtualBox, labelVirtualBoxSave, ref toggleDiscord, ref labelDiscordSave);
-                toggleEpicGames.Location = new Point(labelNetLimiter.Location.X + labelNetLimiter.Width + width, toggleDesktop.Location.Y);
+                toggleEpicGames.Location = new Point(labelNetLimiter.Location.X + labelNetLimiter.Width + columnGap, toggleDesktop.Location.Y);
                 labelEpicGames.Location = new Point(toggleEpicGames.Location.X + toggleEpicGames.Width, toggleEpicGames.Location.Y - 2);
                 LocationTogLab(toggleEpicGames, labelEpicGames, ref toggleEpicSettings, ref labelEpicSettings);
                 LocationTogLab(toggleEpicSettings, labelEpicSettings, ref toggleUbisoftGames, ref labelUbisoftGames);
                 LocationTogLab(toggleUbisoftGames, labelUbisoftGames, ref toggleUbisoftSettings, ref labelUbisoftSettings);
-                toggleSteam.Location = new Point(labelUbisoftSettings.Location.X + labelUbisoftSettings.Width + width, toggleDesktop.Location.Y);
+                toggleSteam.Location = new Point(labelUbisoftSettings.Location.X + labelUbisoftSettings.Width + columnGap, toggleDesktop.Location.Y);
                 labelSteamSave.Location = new Point(toggleSteam.Location.X + toggleSteam.Width, toggleSteam.Location.Y - 2);
                 LocationTogLab(toggleSteam, labelSteamSave, ref toggleBattleNet, ref labelBattleNet);
                 LocationTogLab(toggleBattleNet, labelBattleNet, ref toggleOriginGames, ref labelOriginGames);
@@ -1237,8 +1237,8 @@ namespace Windows_Tool
             panelPath.DragLeave += (s, e) => { labelPath.Text = textPath; };
             panelPath.DragDrop += (s, e) =>
             {
-                string files = ((string[])e.Data.GetData(DataFormats.FileDrop)).Where(x=> x.EndsWith("BackupSettings")).FirstOrDefault();
-                if (Directory.Exists(files)) { RegValue.GetInstance.PathBackup = files; labelPath.Text = files; buttonDeleteSaves.Visible = true; }
+                string backupFolder = ((string[])e.Data.GetData(DataFormats.FileDrop)).Where(x=> x.EndsWith("BackupSettings")).FirstOrDefault();
+                if (Directory.Exists(backupFolder)) { RegValue.GetInstance.PathBackup = backupFolder; labelPath.Text = backupFolder; buttonDeleteSaves.Visible = true; }
             };
             panelPath.MouseClick += (s, e) => BackupPathClick(e);
             labelPath.MouseClick += (s, e) => BackupPathClick(e);
@@ -1396,10 +1396,10 @@ namespace Windows_Tool
             {
                 new List<Panel> { panelSave, panelTweaks }.ForEach(panel => 
                 { 
-                    List<Control> box = new List<Control>();
-                    box.AddRange(panel.Controls.OfType<Toggle>());
-                    box.AddRange(panel.Controls.OfType<Label>());
-                    box.Where(x => x.Tag as string == NameGet.TagSystem).ToList().ForEach(x => { if (x.GetType() == typeof(Toggle)) { x.Enabled = false; } else if (x.GetType() == typeof(Label)) x.ForeColor = Colors.GetInstance.NoSupport; });
+                    List<Control> controls = new List<Control>();
+                    controls.AddRange(panel.Controls.OfType<Toggle>());
+                    controls.AddRange(panel.Controls.OfType<Label>());
+                    controls.Where(x => x.Tag as string == NameGet.TagSystem).ToList().ForEach(x => { if (x.GetType() == typeof(Toggle)) { x.Enabled = false; } else if (x.GetType() == typeof(Label)) x.ForeColor = Colors.GetInstance.NoSupport; });
                 });
                 labelOffOn.Visible = false;
                 progressComponents.Visible = false;

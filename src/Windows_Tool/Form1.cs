@@ -15,7 +15,7 @@ namespace Windows_Tool
 
         private BackgroundWorker Bw;
 
-        private bool Activat;
+        private bool RestoreOnActivate;
 
         private bool Min;
 
@@ -382,7 +382,7 @@ namespace Windows_Tool
         }
 
         /// <summary>
-        /// Clears only the backup and restore selection flags. Activat, Min and CheckUpdate are
+        /// Clears only the backup and restore selection flags. RestoreOnActivate, Min and CheckUpdate are
         /// left as they are, so a reset does not change the tray or update behaviour.
         /// </summary>
         private void ResetBool()

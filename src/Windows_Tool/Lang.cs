@@ -66,16 +66,16 @@ namespace Windows_Tool
         /// they are read, so any drawing code that reads from Lang shows the new language after the
         /// repaint. Neither form may be null, or Invalidate throws.
         /// </summary>
-        public void Change(Form form, Form form2, string line)
+        public void Change(Form owner, Form settings, string language)
         {
             // The saved setting has to change before the repaints are requested. Otherwise the
             // repaint could still read the old language.
-            RegValue.GetInstance.Language = line;
+            RegValue.GetInstance.Language = language;
 
             // Invalidate only queues a repaint. It does not redraw at once, so the new texts
             // appear on the next paint cycle of each window.
-            form2.Invalidate();
-            form.Invalidate();
+            settings.Invalidate();
+            owner.Invalidate();
         }
 
         /// <summary>
@@ -672,29 +672,29 @@ namespace Windows_Tool
         public string NameSystem => Translate("System");
 
         /// <summary>
-        /// Looks up line in the table for the saved language, reading the setting on every call. An
+        /// Looks up key in the table for the saved language, reading the setting on every call. An
         /// unknown key throws KeyNotFoundException rather than returning an empty string. Check new
         /// keys against all three tables.
         /// </summary>
-        public string Translate(string line)
+        public string Translate(string key)
         {
             // Read fresh each call, so a change made through Change takes effect on the next
             // lookup, with no cached copy to clear.
-            string languages = RegValue.GetInstance.Language;
+            string language = RegValue.GetInstance.Language;
 
             // The check is by substring, and UA is tested first. A saved value containing both
             // "UA" and "RU" therefore resolves to Ukrainian. Reordering these checks changes that
             // result.
-            if (languages.Contains(UA))
-                return Ua[line];
+            if (language.Contains(UA))
+                return Ua[key];
 
             // This is reached only when the value does not contain "UA".
-            if (languages.Contains(RU))
-                return Ru[line];
+            if (language.Contains(RU))
+                return Ru[key];
 
             // Anything not matched above falls through to English, including "ENG", an empty value
             // and unknown codes.
-            return Eng[line];
+            return Eng[key];
         }
 
         #endregion

@@ -12,7 +12,7 @@ namespace Windows_Tool
         private Button buttonClose;
         private Panel panelHead;
         private Panel panelBody;
-        private TextBox textBox1;
+        private TextBox textBoxMessage;
         private Button buttonOK;
         private Button buttonCopy;
 
@@ -59,41 +59,41 @@ namespace Windows_Tool
                 Sugar.CloseForm(this);
             };
 
-            textBox1.ForeColor = ForeColor;
-            textBox1.BackColor = Colors.GetInstance.Back;
-            textBox1.MaximumSize = Size;
-            textBox1.Multiline = true;
-            textBox1.Text = line;
+            textBoxMessage.ForeColor = ForeColor;
+            textBoxMessage.BackColor = Colors.GetInstance.Back;
+            textBoxMessage.MaximumSize = Size;
+            textBoxMessage.Multiline = true;
+            textBoxMessage.Text = line;
 
 
 
-            var size = textBox1.GetPreferredSize(ClientSize);
+            var size = textBoxMessage.GetPreferredSize(ClientSize);
             // A preferred height over 21 px counts as multi-line; over 40 also widens the box and
             // adds 23 px less.
             if (size.Height > 21)
             {
-                textBox1.TextAlign = HorizontalAlignment.Left;
+                textBoxMessage.TextAlign = HorizontalAlignment.Left;
 
                 if (size.Height > 40)
                 {
-                    textBox1.Width = Width - 20;
+                    textBoxMessage.Width = Width - 20;
                     size.Height -= 23;
                 }
                 else
                 {
-                    textBox1.ScrollBars = ScrollBars.None;
-                    textBox1.Top -= 5;
+                    textBoxMessage.ScrollBars = ScrollBars.None;
+                    textBoxMessage.Top -= 5;
                 }
 
                 // Box, form and body panel grow by the same amount so the buttons keep their gap
                 // below the text.
-                textBox1.Height += size.Height;
+                textBoxMessage.Height += size.Height;
                 Height += size.Height;
                 panelBody.Height += size.Height;
             }
             else
             {
-                textBox1.Multiline = false;
+                textBoxMessage.Multiline = false;
             }
 
             buttonOK.Click += delegate
@@ -103,7 +103,7 @@ namespace Windows_Tool
             buttonCopy.Click += delegate
             {
                 Clipboard.Clear();
-                Clipboard.SetText(textBox1.Text);
+                Clipboard.SetText(textBoxMessage.Text);
                 Sugar.CloseForm(this);
             };
 
@@ -139,7 +139,7 @@ namespace Windows_Tool
             this.buttonClose = new Button();
             this.panelHead = new Panel();
             this.panelBody = new Panel();
-            this.textBox1 = new TextBox();
+            this.textBoxMessage = new TextBox();
             this.buttonOK = new Button();
             this.buttonCopy = new Button();
             this.panelHead.SuspendLayout();
@@ -181,7 +181,7 @@ namespace Windows_Tool
             // panelBody
             // 
             this.panelBody.BackColor = Color.Transparent;
-            this.panelBody.Controls.Add(this.textBox1);
+            this.panelBody.Controls.Add(this.textBoxMessage);
             this.panelBody.Controls.Add(this.buttonOK);
             this.panelBody.Controls.Add(this.buttonCopy);
             this.panelBody.Location = new Point(0, 30);
@@ -189,18 +189,18 @@ namespace Windows_Tool
             this.panelBody.Size = new Size(375, 85);
             this.panelBody.TabIndex = 8;
             // 
-            // textBox1
+            // textBoxMessage
             // 
-            this.textBox1.BorderStyle = BorderStyle.None;
-            this.textBox1.Cursor = Cursors.Default;
-            this.textBox1.ImeMode = ImeMode.Off;
-            this.textBox1.Location = new Point(12, 15);
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.ScrollBars = ScrollBars.Vertical;
-            this.textBox1.Size = new Size(340, 16);
-            this.textBox1.TabIndex = 0;
-            this.textBox1.TextAlign = HorizontalAlignment.Center;
+            this.textBoxMessage.BorderStyle = BorderStyle.None;
+            this.textBoxMessage.Cursor = Cursors.Default;
+            this.textBoxMessage.ImeMode = ImeMode.Off;
+            this.textBoxMessage.Location = new Point(12, 15);
+            this.textBoxMessage.Name = "textBoxMessage";
+            this.textBoxMessage.ReadOnly = true;
+            this.textBoxMessage.ScrollBars = ScrollBars.Vertical;
+            this.textBoxMessage.Size = new Size(340, 16);
+            this.textBoxMessage.TabIndex = 0;
+            this.textBoxMessage.TextAlign = HorizontalAlignment.Center;
             // 
             // buttonOK
             // 

@@ -21,7 +21,7 @@ namespace Windows_Tool
                 {
                     // Progress is counted in KiB so byte counts fit the int range of the bar, e.g.
                     // 5,242,880 bytes becomes 5120.
-                    int L = 1024;
+                    int KiB = 1024;
                     if (length == 0)
                     {
                         using (WebClient wc = new WebClient())
@@ -31,7 +31,7 @@ namespace Windows_Tool
                                 // When no length is given, the size is read from the
                                 // Content-Length header of a separate request.
                                 (await wc.OpenReadTaskAsync(link)).Dispose();
-                                progressBar.Maximum = Convert.ToInt32(Convert.ToInt64(wc.ResponseHeaders["Content-Length"]) / L);
+                                progressBar.Maximum = Convert.ToInt32(Convert.ToInt64(wc.ResponseHeaders["Content-Length"]) / KiB);
                             }
                             catch (Exception x)
                             {
@@ -42,7 +42,7 @@ namespace Windows_Tool
                     }
                     else
                     {
-                        progressBar.Maximum = Convert.ToInt32(length / L);
+                        progressBar.Maximum = Convert.ToInt32(length / KiB);
                     }
                     // Polls the growing file until reading its length or setting the value throws,
                     // then resets the bar.
@@ -50,7 +50,7 @@ namespace Windows_Tool
                     {
                         try
                         {
-                            progressBar.Value = Convert.ToInt32(fileStream.Length / L);
+                            progressBar.Value = Convert.ToInt32(fileStream.Length / KiB);
                             await Task.Delay(1);
                         }
                         catch

@@ -65,13 +65,13 @@ namespace Windows_Tool
 		
 		public static void FormPaint(this Form form, float positions)
 		{
-			form.Paint -= f;
+			form.Paint -= PaintGradient;
 			
-			form.Paint += f;
+			form.Paint += PaintGradient;
 			
 			form.Invalidate();
 			
-			void f(object s, PaintEventArgs e)
+			void PaintGradient(object s, PaintEventArgs e)
 			{
 				// A zero-sized client area, as when minimized, would make the gradient brush
 				// constructor throw.

@@ -5,7 +5,7 @@ namespace Windows_Tool
 {
     public static class PanelControl
     {
-        public const int Indexz = 3;
+        public const int ZIndex = 3;
         /// <summary>
         /// Disables toggles and greys labels tagged "system" among the direct children only; nested
         /// controls are not visited.
@@ -25,7 +25,7 @@ namespace Windows_Tool
             }
             // Moving the chosen panel to z-order index 3 among the parent's controls is what
             // brings that page into view.
-            owner.Parent.Controls.SetChildIndex(panel, Indexz);
+            owner.Parent.Controls.SetChildIndex(panel, ZIndex);
             label.ForeColor = Colors.GetInstance.Active;
         }
     }

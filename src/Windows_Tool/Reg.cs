@@ -124,7 +124,7 @@ namespace Windows_Tool
         {
             using (RegistryKey rKey = Registry.LocalMachine.OpenSubKey(path))
             {
-                return rKey != null ? true : false;
+                return rKey != null;
             }
         }
     }

@@ -47,7 +47,7 @@ namespace Windows_Tool
                 await HTTP.GetInstance.Download(res, path);
         }
 
-        public async Task<bool> StartClassic(string link, string path, bool ignore = false)
+        public async Task<bool> StartClassic(string link, string path, bool noStart = false)
         {
             if (!StartSelected && !GlobalPaths.GetInstance.DownloadPath())
                 return false;
@@ -56,13 +56,13 @@ namespace Windows_Tool
                 path = RegValue.GetInstance.PathDow + path;
 
             string name = Path.GetFileNameWithoutExtension(path);
-            bool value = false;
+            bool downloaded = false;
 
-            bool check = await Internet.GetInstance.Check();
-            if (check)
-                check = await Internet.GetInstance.CheckSite(link, name);
+            bool connected = await Internet.GetInstance.Check();
+            if (connected)
+                connected = await Internet.GetInstance.CheckSite(link, name);
 
-            if (check)
+            if (connected)
             {
                 if (!StartSelected)
                     Notification.Show(Lang.GetInstance.StartDow);
@@ -70,9 +70,9 @@ namespace Windows_Tool
                 try
                 {
                     await Start(link, path);
-                    if (!ignore && !StartSelected && RegValue.GetInstance.AutoStart)
+                    if (!noStart && !StartSelected && RegValue.GetInstance.AutoStart)
                         await StartProgram(path);
-                    value = true;
+                    downloaded = true;
                 }
                 catch (System.Exception e)
                 {
@@ -80,7 +80,7 @@ namespace Windows_Tool
                 }
             }
 
-            return value;
+            return downloaded;
         }
 
         public async Task<bool> StartRegex(string link, string path, string pattern)
@@ -92,13 +92,13 @@ namespace Windows_Tool
                 path = RegValue.GetInstance.PathDow + path;
 
             string name = Path.GetFileNameWithoutExtension(path);
-            bool value = false;
+            bool downloaded = false;
 
-            bool check = await Internet.GetInstance.Check();
-            if (check)
-                check = await Internet.GetInstance.CheckSite(link, name);
+            bool connected = await Internet.GetInstance.Check();
+            if (connected)
+                connected = await Internet.GetInstance.CheckSite(link, name);
 
-            if (check)
+            if (connected)
             {
                 if (!StartSelected)
                     Notification.Show(Lang.GetInstance.StartDow);
@@ -113,7 +113,7 @@ namespace Windows_Tool
                         await Start(downloadLink, path);
                         if (!StartSelected && RegValue.GetInstance.AutoStart)
                             await StartProgram(path);
-                        value = true;
+                        downloaded = true;
                     }
                     catch (System.Exception e)
                     {
@@ -122,7 +122,7 @@ namespace Windows_Tool
                 }
             }
 
-            return value;
+            return downloaded;
         }
 
         public async Task StartProgram(string path)
@@ -173,7 +173,7 @@ namespace Windows_Tool
             }
         }
 
-        public async void Selected(bool check, List<Button> listDow, List<Button> listStart)
+        public async void Selected(bool autoStart, List<Button> listDow, List<Button> listStart)
         {
             if (!GlobalPaths.GetInstance.DownloadPath())
                 return;
@@ -188,7 +188,7 @@ namespace Windows_Tool
             {
                 Notification.Show(Lang.GetInstance.StartDow);
                 await ClickButton(listDow);
-                if (check)
+                if (autoStart)
                     listStart.AddRange(listDow);
             }
 

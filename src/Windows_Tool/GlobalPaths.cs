@@ -32,11 +32,11 @@ namespace Windows_Tool
         /// returns null; after 10 consecutive unusable picks the counter resets and null is
         /// returned.
         /// </summary>
-        public string Dialog(string line)
+        public string Dialog(string description)
         {
             using (FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog()
             {
-                Description = line
+                Description = description
             })
             {
                 if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
@@ -64,7 +64,7 @@ namespace Windows_Tool
                         // attempt count is shown.
                         ErrorWindow.Show(Count > 2 ? string.Format("{0}: {1}", Lang.GetInstance.Translate("FolderTry"), Count) : Lang.GetInstance.Translate("FolderError"));
                         // Recursion is bounded by the 10-attempt limit on Count.
-                        return Dialog(line);
+                        return Dialog(description);
                     }
                 }
             }
@@ -114,12 +114,12 @@ namespace Windows_Tool
         {
             if (string.IsNullOrEmpty(RegValue.GetInstance.PathDow) || !DiskReady(RegValue.GetInstance.PathDow))
             {
-                string text = Dialog(Lang.GetInstance.Translate("DialogDow"));
+                string path = Dialog(Lang.GetInstance.Translate("DialogDow"));
 
-                if (string.IsNullOrEmpty(text))
+                if (string.IsNullOrEmpty(path))
                     return false;
 
-                RegValue.GetInstance.PathDow = text;
+                RegValue.GetInstance.PathDow = path;
             }
             return true;
         }

@@ -80,15 +80,15 @@ namespace Windows_Tool
 
 		// The feature name may hold only word characters, '-' and '.', so it cannot add extra dism
 		// arguments.
-		internal static bool FeatureName(string line) => !string.IsNullOrEmpty(line) && Regex.IsMatch(line, @"^[\w\-\.]+$");
+		internal static bool FeatureName(string feature) => !string.IsNullOrEmpty(feature) && Regex.IsMatch(feature, @"^[\w\-\.]+$");
 
-		public async void InstallingComponents(Toggle toggle, ProgressBar progressBar, string line)
+		public async void InstallingComponents(Toggle toggle, ProgressBar progressBar, string feature)
 		{
 			// Set before the first await, so a second click on the UI thread is ignored while a
 			// run is in progress.
 			if (Installing) return;
 
-			if (!FeatureName(line)) return;
+			if (!FeatureName(feature)) return;
 
 			Installing = true;
 
@@ -130,9 +130,9 @@ namespace Windows_Tool
 
 						Directory.CreateDirectory(Path.GetTempPath());
 
-						command = "/enable-feature /featurename:" + line + " /all";
+						command = "/enable-feature /featurename:" + feature + " /all";
 					}
-					else command = "/disable-feature /featurename:" + line;
+					else command = "/disable-feature /featurename:" + feature;
 
 					Process dism = Process.Start(new ProcessStartInfo
 					{

@@ -737,11 +737,11 @@ namespace Windows_Tool
         /// </summary>
         private List<Button> WhereListButton(IEnumerable<Button> buttons, IEnumerable<Label> labels, string line)
         {
-            var li = new List<Button>();
+            var result = new List<Button>();
             // The Tag is cast to string, so a button whose Tag is not a string throws
             // InvalidCastException. A null Tag matches only a label whose Text is null.
-            buttons.Where(x => x.Text == line).ToList().ForEach(but => { if (labels.Any(lab => (string)but.Tag == lab.Text)) li.Add(but); });
-            return li;
+            buttons.Where(x => x.Text == line).ToList().ForEach(but => { if (labels.Any(lab => (string)but.Tag == lab.Text)) result.Add(but); });
+            return result;
         }
 
         /// <summary>

@@ -93,10 +93,10 @@ namespace Windows_Tool
                         new KeyValuePair<string, string>("id", token)
                     };
 
-                    using (FormUrlEncodedContent FormUrl = new FormUrlEncodedContent(array))
+                    using (FormUrlEncodedContent form = new FormUrlEncodedContent(array))
                     {
                         HttpRequestMessage httpRequestMessage = new HttpRequestMessage(HttpMethod.Post, link);
-                        httpRequestMessage.Content = FormUrl;
+                        httpRequestMessage.Content = form;
 
                         using (HttpRequestMessage request = httpRequestMessage)
                         {

@@ -60,8 +60,8 @@ namespace Windows_Tool
                         // reset to false here.
                         if (currentBuild >= 19045)
                         {
-                            int uBR = (int)key.GetValue("UBR");
-                            if (uBR >= 5131)
+                            int ubr = (int)key.GetValue("UBR");
+                            if (ubr >= 5131)
                                 New10 = true;
                         }
                     }

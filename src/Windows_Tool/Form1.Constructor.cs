@@ -159,7 +159,7 @@ namespace Windows_Tool
                 labelDownload.Text = Lang.GetInstance.Translate("DownloadAll");
                 labelSave.Text = Lang.GetInstance.Translate("Saves");
                 labelTweaks.Text = Lang.GetInstance.Translate("Tweaks");
-                labelDownload.Location = new Point(Convert.ToInt32(panelMain.Width / 100 * 8), panelMain.Height / 2 - labelDownload.Height / 2);
+                labelDownload.Location = new Point(panelMain.Width / 100 * 8, panelMain.Height / 2 - labelDownload.Height / 2);
                 labelSave.Location = new Point((labelDownload.Location.X + labelDownload.Width) + labelSave.Margin.Left, labelDownload.Location.Y);
                 labelTweaks.Location = new Point((labelSave.Location.X + labelSave.Width) + labelSave.Margin.Right, labelDownload.Location.Y);
             };
@@ -195,7 +195,7 @@ namespace Windows_Tool
             };
             panelDownload.Layout += (s, e) =>
             {
-                buttonSDIO.Location = new Point((Width / 2) + buttonSDIO.Width + (labelSDIO.Width / 2), Convert.ToInt32(panelDownload.Height / 100 * 17));
+                buttonSDIO.Location = new Point((Width / 2) + buttonSDIO.Width + (labelSDIO.Width / 2), panelDownload.Height / 100 * 17);
                 labelSDIO.Location = new Point(buttonSDIO.Location.X + buttonSDIO.Width / 2 - labelSDIO.Width / 2, buttonSDIO.Location.Y - buttonSDIO.Height + 2);
                 DeleteSDIO.Location = new Point(labelSDIO.Location.X + labelSDIO.Width, labelSDIO.Location.Y - labelSDIO.Height / 2);
                 buttonNVCleanstall.Location = new Point(buttonSDIO.Location.X + buttonSDIO.Width + ButtonLength, buttonSDIO.Location.Y);
@@ -205,8 +205,8 @@ namespace Windows_Tool
                 labelDDU.Location = new Point(buttonDDU.Location.X + buttonDDU.Width / 2 - labelDDU.Width / 2, labelSDIO.Location.Y);
                 DeleteDDU.Location = new Point(labelDDU.Location.X + labelDDU.Width, DeleteSDIO.Location.Y); ;
 
-                labelUtilities.Location = new Point(Convert.ToInt32(panelDownload.Width / 100 * 5), Convert.ToInt32(panelDownload.Height / 100 * 6));
-                buttonDirectX.Location = new Point(Convert.ToInt32(panelDownload.Width / 100), buttonDirectX.Height + labelDirectX.Height / 2);
+                labelUtilities.Location = new Point(panelDownload.Width / 100 * 5, panelDownload.Height / 100 * 6);
+                buttonDirectX.Location = new Point(panelDownload.Width / 100, buttonDirectX.Height + labelDirectX.Height / 2);
                 labelDirectX.Location = new Point(buttonDirectX.Location.X + buttonDirectX.Width / 2 - labelDirectX.Width / 2, buttonDirectX.Location.Y - buttonDirectX.Height + 2);
                 DeleteDirectX.Location = new Point(labelDirectX.Location.X + labelDirectX.Width, labelDirectX.Location.Y - labelDirectX.Height / 2);
                 buttonVCRedist.Location = new Point(buttonDirectX.Location.X + buttonDirectX.Size.Width + ButtonLength, buttonDirectX.Location.Y);
@@ -218,7 +218,7 @@ namespace Windows_Tool
                 buttonKLiteCodec.Location = new Point(button7Zip.Location.X + button7Zip.Width + ButtonLength, buttonDirectX.Location.Y);
                 labelKLiteCodec.Location = new Point(buttonKLiteCodec.Location.X + buttonKLiteCodec.Width / 2 - labelKLiteCodec.Width / 2, labelDirectX.Location.Y);
                 DeleteKLiteCodec.Location = new Point(labelKLiteCodec.Location.X + labelKLiteCodec.Width, DeleteDirectX.Location.Y);
-                SwitchLeft.Location = new Point(Convert.ToInt32(panelDownload.Width / 100 * 2), labelUtilities.Location.Y + labelUtilities.Height + (panelUtilities2.Height - SwitchRight.Height) / 2);
+                SwitchLeft.Location = new Point(panelDownload.Width / 100 * 2, labelUtilities.Location.Y + labelUtilities.Height + (panelUtilities2.Height - SwitchRight.Height) / 2);
                 panelUtilities.Location = new Point(SwitchLeft.Location.X + SwitchLeft.Width, labelUtilities.Location.Y + labelUtilities.Height);
                 panelUtilities2.Location = new Point(panelUtilities.Location.X, panelUtilities.Location.Y);
                 SwitchRight.Location = new Point(panelUtilities.Location.X + panelUtilities.Width, SwitchLeft.Location.Y);
@@ -266,7 +266,7 @@ namespace Windows_Tool
                 DeleteSandboxie.Location = new Point(labelSandboxie.Location.X + labelSandboxie.Width, DeleteDiscord.Location.Y);
 
                 panelTools.Location = new Point(0, panelDownload.Height - panelTools.Height - 1);
-                toggleAutoStart.Location = new Point(Convert.ToInt32(panelTools.Width / 100 * 5), Convert.ToInt32((panelTools.Height / 100.0) * 13));
+                toggleAutoStart.Location = new Point(panelTools.Width / 100 * 5, Convert.ToInt32((panelTools.Height / 100.0) * 13));
                 labelAutoStart.Location = new Point(toggleAutoStart.Location.X + toggleAutoStart.Width, toggleAutoStart.Location.Y - 2);
             };
 

@@ -96,13 +96,13 @@ namespace Windows_Tool
                 {
                     return new byte[0];
                 }
-                string[] array = obj.ToString().Split(',');
-                byte[] array2 = new byte[array.Length];
-                for (int i = 0; i < array2.Length; i++)
+                string[] pairs = obj.ToString().Split(',');
+                byte[] bytes = new byte[pairs.Length];
+                for (int i = 0; i < bytes.Length; i++)
                 {
-                    array2[i] = Convert.ToByte(array[i], 16);
+                    bytes[i] = Convert.ToByte(pairs[i], 16);
                 }
-                return array2;
+                return bytes;
             }
             catch
             {

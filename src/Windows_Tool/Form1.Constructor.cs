@@ -1189,7 +1189,7 @@ namespace Windows_Tool
             labelExplorer.MouseEnter += (s, e) => { toggleExplorer.MouseEnterLeave(true); Description.GetInstance.Show(labelExplorer, Lang.GetInstance.Translate("DesExplorer") + Environment.NewLine + Environment.NewLine + Lang.GetInstance.Translate("DesQTTab") + Messages.GetInstance.NoSupport(labelExplorer), "", ""); };
             labelExplorer.MouseLeave += (s, e) => { toggleExplorer.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSystem.Click += (s, e) => { toggleSystem.ClickMouse(); };
-            labelSystem.MouseEnter += (s, e) => { toggleSystem.MouseEnterLeave(true); Description.GetInstance.Show(labelSystem, Lang.GetInstance.Translate("DesSystem") + " Windows:" + Environment.NewLine + Environment.NewLine + (Windows.GetInstance.Now == Windows.Enum._11 ? Lang.GetInstance.Translate("DesSystemWin11") : Lang.GetInstance.Translate("DesSystemWin10")) + Messages.GetInstance.NoSupport(labelSystem), "", ""); };
+            labelSystem.MouseEnter += (s, e) => { toggleSystem.MouseEnterLeave(true); Description.GetInstance.Show(labelSystem, Lang.GetInstance.Translate("DesSystem") + " Windows:" + Environment.NewLine + Environment.NewLine + (Windows.GetInstance.Now == Windows.Release._11 ? Lang.GetInstance.Translate("DesSystemWin11") : Lang.GetInstance.Translate("DesSystemWin10")) + Messages.GetInstance.NoSupport(labelSystem), "", ""); };
             labelSystem.MouseLeave += (s, e) => { toggleSystem.MouseEnterLeave(false); Description.GetInstance.Hide(); };
             labelSoundPad.Click += (s, e) => { toggleSoundPad.ClickMouse(); };
             labelSoundPad.MouseEnter += (s, e) => { toggleSoundPad.MouseEnterLeave(true); Description.GetInstance.Show(labelSoundPad, Lang.GetInstance.Translate("DesSoundPad"), "", ""); };
@@ -1369,8 +1369,8 @@ namespace Windows_Tool
             };
             toggleRemoveMessage.Click += (s, e) => { WindowsSystem.GetInstance.Firewall(toggleRemoveMessage.Checked); Notification.Show(Lang.GetInstance.Translate("RestartRequired")); };
             labelRemoveMessage.Click += (s, e) => { toggleRemoveMessage.ClickMouse(); };
-            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if (Windows.GetInstance.Now >= Windows.Enum._10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translate("DesFirewall"), "", ""); } };
-            labelRemoveMessage.MouseLeave += (s, e) => { toggleRemoveMessage.MouseEnterLeave(false); if (Windows.GetInstance.Now >= Windows.Enum._10) { Description.GetInstance.Hide(); } };
+            labelRemoveMessage.MouseEnter += (s, e) => { toggleRemoveMessage.MouseEnterLeave(true); if (Windows.GetInstance.Now >= Windows.Release._10) { Description.GetInstance.Show(labelRemoveMessage, Lang.GetInstance.Translate("DesFirewall"), "", ""); } };
+            labelRemoveMessage.MouseLeave += (s, e) => { toggleRemoveMessage.MouseEnterLeave(false); if (Windows.GetInstance.Now >= Windows.Release._10) { Description.GetInstance.Hide(); } };
             toggleNet35.Click += (s, e) => { WindowsSystem.GetInstance.InstallingComponents(toggleNet35, progressComponents, "netfx3"); };
             labelNet35.Click += (s, e) => { toggleNet35.ClickMouse(); };
             labelNet35.MouseEnter += (s, e) => { toggleNet35.MouseEnterLeave(true); Description.GetInstance.Show(labelNet35, Lang.GetInstance.Translate("DesNet35") + Messages.GetInstance.NoSupport(labelNet35), "", ""); };
@@ -1392,7 +1392,7 @@ namespace Windows_Tool
             toggleRemoveMessage.Checked = WindowsSystem.GetInstance.GetFirewall();
             toggleNet35.Checked = RegValue.GetInstance.KeyCheckNull(@"SOFTWARE\Microsoft\NET Framework Setup\NDP\v3.5");
             toggleDirectPlay.Checked = new FileInfo(SysFolder.GetInstance.System32 + @"\dpnet.dll").Length > 100000;
-            if (Windows.GetInstance.Now < Windows.Enum._10)
+            if (Windows.GetInstance.Now < Windows.Release._10)
             {
                 new List<Panel> { panelSave, panelTweaks }.ForEach(panel => 
                 { 

@@ -23,14 +23,14 @@ namespace Windows_Tool
             }
         }
 
-        public enum Enum : int
+        public enum Release : int
         {
             _7 = 7,
             _8 = 8,
             _10 = 10,
             _11 = 11,
         }
-        public Enum Now;
+        public Release Now;
         public bool New10;
 
         /// <summary>
@@ -43,19 +43,19 @@ namespace Windows_Tool
             {
                 string productName = (string)key.GetValue("ProductName");
                 if (productName.Contains("Windows 7"))
-                    Now = Enum._7;
+                    Now = Release._7;
                 else if (productName.Contains("Windows 8"))
-                    Now = Enum._8;
+                    Now = Release._8;
                 else if (productName.Contains("Windows 10"))
                 {
                     // ProductName still reads "Windows 10" on Windows 11, so builds of 22000 and
                     // above are told apart by number.
                     int currentBuild = Convert.ToInt32(key.GetValue("CurrentBuild"));
                     if (currentBuild >= 22000)
-                        Now = Enum._11;
+                        Now = Release._11;
                     else
                     {
-                        Now = Enum._10;
+                        Now = Release._10;
                         // New10 is set only on build 19045 with UBR 5131 or later. It is never
                         // reset to false here.
                         if (currentBuild >= 19045)

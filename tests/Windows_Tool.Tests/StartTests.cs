@@ -52,7 +52,7 @@ namespace Windows_Tool.Tests
             Assert.True(thread.Join(TimeSpan.FromSeconds(60)));
             Assert.Null(error);
             Assert.Equal(@"HKEY_CURRENT_USER\Software\Windows Tool", RegValue.GetInstance.BasicKey.Name, ignoreCase: true);
-            Assert.Equal(Windows.Enum._10, Windows.GetInstance.Now);
+            Assert.Equal(Windows.Release._10, Windows.GetInstance.Now);
             Assert.True(Windows.GetInstance.New10);
             Assert.Equal(new[] { "panelDownload", "panelHead", "panelMain", "panelSave", "panelTweaks" }, panels.OrderBy(x => x));
         }

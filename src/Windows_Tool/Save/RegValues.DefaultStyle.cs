@@ -12,6 +12,6 @@ namespace Windows_Tool.Save
         /// Computed once at type initialisation, so a later change in the detected OS is not
         /// reflected.
         /// </summary>
-        private static readonly string defaultStyle = Windows.GetInstance.Now == Windows.Enum._11 ? "" : Saves.GetInstance.PathStartIsBack() + "Styles\\Plain8.msstyles";
+        private static readonly string defaultStyle = Windows.GetInstance.Now == Windows.Release._11 ? "" : Saves.GetInstance.PathStartIsBack() + "Styles\\Plain8.msstyles";
     }
 }

@@ -2,7 +2,7 @@
  * Fills one RegValues instance with fixed default registry data, one array per settings group,
  * where every element is a NameValueKind that pairs a value name with its default data and the
  * RegistryValueKind to store it as. The code here makes no registry calls of its own; it only
- * builds data. A few entries are picked from GetInstance.Now compared with Enum._11,
+ * builds data. A few entries are picked from GetInstance.Now compared with Release._11,
  * GetInstance.New10, Saves.NewQTTabBar, RegionInfo.CurrentRegion and defaultStyle, so those must
  * already hold their final values when a RegValues is built. An instance never notices later
  * changes to them. Binary defaults come in three forms: hyphenated hex text, empty byte arrays and
@@ -21,7 +21,7 @@ namespace Windows_Tool.Save
         /// fresh arrays and records. Two RegValues instances therefore never share an array, and
         /// editing an element through one leaves the other untouched. Every ternary is evaluated
         /// here and only its result is kept, as plain data rather than a rule: an instance built
-        /// while GetInstance.Now differs from Enum._11 keeps those choices even if Now changes
+        /// while GetInstance.Now differs from Release._11 keeps those choices even if Now changes
         /// afterwards.
         /// </summary>
         public RegValues()
@@ -91,7 +91,7 @@ namespace Windows_Tool.Save
             };
             // The data is the text "-109", kept as a string even though it looks like a number, so
             // no parsing or sign handling takes place. The kind is picked once: String when
-            // GetInstance.Now differs from Enum._11, ExpandString when it equals it. The text
+            // GetInstance.Now differs from Release._11, ExpandString when it equals it. The text
             // holds no %-delimited variable name, so expansion on read leaves it unchanged, and
             // the two choices differ only in the stored value type.
             CLSID_PC = new NameValueKind[1]
@@ -100,7 +100,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-109",
-                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Release._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Same shape as CLSID_PC, with the text "-123". Both elements read the same
@@ -112,7 +112,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-123",
-                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Release._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Two named elements, "empty" and "full". Both are always ExpandString with no
@@ -142,7 +142,7 @@ namespace Windows_Tool.Save
                 {
                     Name = "",
                     Value = "-25",
-                    Kind = ((Windows.GetInstance.Now != Enum._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
+                    Kind = ((Windows.GetInstance.Now != Release._11) ? RegistryValueKind.String : RegistryValueKind.ExpandString)
                 }
             };
             // Both values are int literals with DWord kind. A DWord is 32 bits, so any replacement
@@ -351,14 +351,14 @@ namespace Windows_Tool.Save
                 }
             };
             // SearchboxTaskbarMode is the only element and is chosen once from GetInstance.Now: 1
-            // when Now differs from Enum._11 and 2 when it equals it. For example, an instance
-            // built with Now equal to Enum._11 always stores 2 here, even if Now changes later.
+            // when Now differs from Release._11 and 2 when it equals it. For example, an instance
+            // built with Now equal to Release._11 always stores 2 here, even if Now changes later.
             Search = new NameValueKind[1]
             {
                 new NameValueKind
                 {
                     Name = "SearchboxTaskbarMode",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -373,7 +373,7 @@ namespace Windows_Tool.Save
                     Kind = RegistryValueKind.DWord
                 }
             };
-            // TipbandDesiredVisibility is 0 when GetInstance.Now differs from Enum._11 and 2 when
+            // TipbandDesiredVisibility is 0 when GetInstance.Now differs from Release._11 and 2 when
             // it equals it. The neighbouring PenWorkspace and Touchpad groups stay 0 in both
             // cases, so only this one of the three changes with Now.
             TabletTip = new NameValueKind[1]
@@ -381,7 +381,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "TipbandDesiredVisibility",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 2),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 0 : 2),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -657,9 +657,9 @@ namespace Windows_Tool.Save
                     Kind = RegistryValueKind.DWord
                 }
             };
-            // SystemUsesLightTheme is 0 when GetInstance.Now differs from Enum._11 and 1 when it
+            // SystemUsesLightTheme is 0 when GetInstance.Now differs from Release._11 and 1 when it
             // equals it, while AppsUseLightTheme is 1 in both cases. The two light-theme flags
-            // therefore match only when Now equals Enum._11; otherwise the pair is 0 and 1.
+            // therefore match only when Now equals Release._11; otherwise the pair is 0 and 1.
             // EnableTransparency is always 1 and ColorPrevalence always 0.
             Personalize = new NameValueKind[4]
             {
@@ -672,7 +672,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "SystemUsesLightTheme",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -689,8 +689,8 @@ namespace Windows_Tool.Save
                 }
             };
             // All three elements switch on the same GetInstance.Now test, so one instance always
-            // gets a consistent set. When Now differs from Enum._11 it gets -2656256, the first
-            // palette and -6399488; when Now equals Enum._11 it gets -2852864, the second palette
+            // gets a consistent set. When Now differs from Release._11 it gets -2656256, the first
+            // palette and -6399488; when Now equals Release._11 it gets -2852864, the second palette
             // and -4167936. The colour DWords are negative int literals, which keeps them in the
             // Int32 range that a DWord write takes.
             Accent = new NameValueKind[3]
@@ -703,19 +703,19 @@ namespace Windows_Tool.Save
                     // written. Both alternatives are 32 two-digit pairs, and an edit must keep
                     // every pair two hex digits wide with hyphens between them.
                     Name = "AccentColorMenu",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? (-2656256) : (-2852864)),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? (-2656256) : (-2852864)),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "AccentPalette",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? "A6-D8-FF-00-76-B9-ED-00-42-9C-E3-00-00-78-D7-00-00-5A-9E-00-00-42-75-00-00-26-42-00-F7-63-0C-00" : "99-EB-FF-00-4C-C2-FF-00-00-91-F8-00-00-78-D4-00-00-67-C0-00-00-3E-92-00-00-1A-68-00-F7-63-0C-00"),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? "A6-D8-FF-00-76-B9-ED-00-42-9C-E3-00-00-78-D7-00-00-5A-9E-00-00-42-75-00-00-26-42-00-F7-63-0C-00" : "99-EB-FF-00-4C-C2-FF-00-00-91-F8-00-00-78-D4-00-00-67-C0-00-00-3E-92-00-00-1A-68-00-F7-63-0C-00"),
                     Kind = RegistryValueKind.Binary
                 },
                 new NameValueKind
                 {
                     Name = "StartColorMenu",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? (-6399488) : (-4167936)),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? (-6399488) : (-4167936)),
                     Kind = RegistryValueKind.DWord
                 }
             };
@@ -1123,9 +1123,9 @@ namespace Windows_Tool.Save
                 }
             };
             // Eighty-eight elements, the second largest array. Six of them switch on
-            // GetInstance.Now against Enum._11: OrbBitmap, ModernIconsColorized,
+            // GetInstance.Now against Release._11: OrbBitmap, ModernIconsColorized,
             // Start_ShowRecentDocs, WelcomeShown, Start_ShowNetConn and TaskbarLargerIcons. With
-            // Now equal to Enum._11 they become "", 2, 2, 3, 0 and 1; otherwise they are "Windows
+            // Now equal to Release._11 they become "", 2, 2, 3, 0 and 1; otherwise they are "Windows
             // 10", 1, 0, 2, 1 and 0. Every other element is constant apart from AlterStyle and
             // TaskbarStyle.
             StartIsBack = new NameValueKind[88]
@@ -1138,7 +1138,7 @@ namespace Windows_Tool.Save
                     // and Start_SortOverride are 10. StartMenuColor and TaskbarAlpha are 2, while
                     // StartMenuAlpha and TaskbarColor are 3.
                     Name = "OrbBitmap",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? "Windows 10" : ""),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? "Windows 10" : ""),
                     Kind = RegistryValueKind.String
                 },
                 new NameValueKind
@@ -1216,25 +1216,25 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "ModernIconsColorized",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "Start_ShowRecentDocs",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 2),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 0 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "WelcomeShown",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 2 : 3),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 2 : 3),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
                 {
                     Name = "Start_ShowNetConn",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 0),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 1 : 0),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -1438,7 +1438,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "TaskbarLargerIcons",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -1854,14 +1854,14 @@ namespace Windows_Tool.Save
                 }
             };
             // Eleven DWords. MultiTaskingAltTabFilter is 1 when GetInstance.Now differs from
-            // Enum._11 and 2 when it equals it. The other ten, including DisallowShaking, are the
+            // Release._11 and 2 when it equals it. The other ten, including DisallowShaking, are the
             // constant 1, so every element here is nonzero whichever way the test falls.
             MultiTasking = new NameValueKind[11]
             {
                 new NameValueKind
                 {
                     Name = "MultiTaskingAltTabFilter",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 1 : 2),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 1 : 2),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -2330,14 +2330,14 @@ namespace Windows_Tool.Save
                     Kind = RegistryValueKind.String
                 }
             };
-            // EnableInkingWithTouch is 0 when GetInstance.Now differs from Enum._11 and 1 when it
+            // EnableInkingWithTouch is 0 when GetInstance.Now differs from Release._11 and 1 when it
             // equals it; LatinFontName is fixed text for every instance.
             EmbeddedInkControl = new NameValueKind[2]
             {
                 new NameValueKind
                 {
                     Name = "EnableInkingWithTouch",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 0 : 1),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 0 : 1),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind
@@ -2655,7 +2655,7 @@ namespace Windows_Tool.Save
                 }
             };
             // Nineteen DWords. ContextVerbosityLevelV2 is 2 when GetInstance.Now differs from
-            // Enum._11 and 3 when it equals it. The rest are constant: NarratorCursorMode is 2,
+            // Release._11 and 3 when it equals it. The rest are constant: NarratorCursorMode is 2,
             // NarratorModifiers and UserVerbosityLevel are 3, and SpeechVolume is 100.
             NarratorNoRoam = new NameValueKind[19]
             {
@@ -2670,7 +2670,7 @@ namespace Windows_Tool.Save
                 new NameValueKind
                 {
                     Name = "ContextVerbosityLevelV2",
-                    Value = ((Windows.GetInstance.Now != Enum._11) ? 2 : 3),
+                    Value = ((Windows.GetInstance.Now != Release._11) ? 2 : 3),
                     Kind = RegistryValueKind.DWord
                 },
                 new NameValueKind

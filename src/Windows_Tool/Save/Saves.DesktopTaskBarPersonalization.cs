@@ -63,12 +63,12 @@ namespace Windows_Tool.Save
                 }
                 // On Windows 11 the wallpaper is always reapplied. Elsewhere it is reapplied only
                 // when the backup asks for a refresh.
-                if (Save.Desktop.Refresh || Windows.GetInstance.Now == Windows.Enum._11)
+                if (Save.Desktop.Refresh || Windows.GetInstance.Now == Windows.Release._11)
                 {
                     // On Windows 10 the cached transcoded wallpaper is deleted first, so the
                     // reapply below rebuilds it from the restored setting rather than reusing the
                     // old copy.
-                    if (Windows.GetInstance.Now == Windows.Enum._10)
+                    if (Windows.GetInstance.Now == Windows.Release._10)
                     {
                         File.Delete(SysFolder.GetInstance.Roaming + "\\" + Themes + "\\TranscodedWallpaper");
                     }
@@ -224,12 +224,12 @@ namespace Windows_Tool.Save
                 RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.PenWorkspace, RegValues.GetInstance.PenWorkspace, ref listRegs);
                 RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.Search, RegValues.GetInstance.Search, ref listRegs);
                 RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.TaskBarAdvanced, ref listRegs);
-                if (Windows.GetInstance.Now == Windows.Enum._11)
+                if (Windows.GetInstance.Now == Windows.Release._11)
                 {
                     RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.TrayNotify, RegValues.GetInstance.TrayNotify, ref listRegs);
                     RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Advanced", RegValues.GetInstance.DataWin11, ref listRegs);
                 }
-                if (Windows.GetInstance.Now == Windows.Enum._10)
+                if (Windows.GetInstance.Now == Windows.Release._10)
                 {
                     RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.GetInstance.ContentDeliveryManager, RegValues.GetInstance.TaskBarContentDeliveryManager, ref listRegs);
                     RegEdit.GetInstance.ExportKey(Registry.CurrentUser, "Software\\Microsoft\\Windows\\CurrentVersion\\Feeds", RegValues.GetInstance.Feeds, ref listRegs);
@@ -361,7 +361,7 @@ namespace Windows_Tool.Save
                 List<Reg> listRegs = new List<Reg>();
                 List<RegUser> listRegUser = new List<RegUser>();
                 List<RegId> listRegId = new List<RegId>();
-                if (Windows.GetInstance.Now == Windows.Enum._11)
+                if (Windows.GetInstance.Now == Windows.Release._11)
                 {
                     using (RegistryKey lighting = Registry.CurrentUser.OpenSubKey(RegPath.GetInstance.Lighting))
                     {
@@ -539,7 +539,7 @@ namespace Windows_Tool.Save
                     // The result is true if any of them imported something.
                     result = (RegEdit.GetInstance.Import(Save.Personalization.ListRegs) | RegEdit.GetInstance.Import(Save.Personalization.ListRegUser) | RegEdit.GetInstance.Import(Save.Personalization.ListRegId));
                     // On older Windows 10 builds, TileMigrated is set to 3 after import.
-                    if (Windows.GetInstance.Now == Windows.Enum._10 && !Windows.GetInstance.New10)
+                    if (Windows.GetInstance.Now == Windows.Release._10 && !Windows.GetInstance.New10)
                     {
                         RegEdit.GetInstance.SetValue(RegPath.GetInstance.LockScreen, "TileMigrated", 3);
                     }

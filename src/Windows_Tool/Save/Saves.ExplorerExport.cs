@@ -1318,7 +1318,7 @@ namespace Windows_Tool.Save
                         // 7 and 15 mean the top tab bar, and values 8 to 11 and 3 mean the bottom
                         // one. For example, a value of 15 sets only the top flag, while a value of
                         // 3 sets only the bottom flag.
-                        if (Windows.GetInstance.Now == Windows.Enum._10 && !Saves.NewQTTabBar)
+                        if (Windows.GetInstance.Now == Windows.Release._10 && !Saves.NewQTTabBar)
                         {
                             tabBar = (byte18 >= 4 && byte18 <= 7) || byte18 == 15;
                             tabBarBottom = (byte18 >= 8 && byte18 <= 11) || byte18 == 3;

@@ -38,7 +38,7 @@ namespace Windows_Tool.Save
                 bool files = false;
                 foreach ((string path, string save) in StartFolders)
                     files |= await SystemFile.GetInstance.CopyAllFiles(path, PathSave + "\\" + Start + "\\" + save, overwrite: true, new List<string> { Desktop_ini });
-                if (Windows.GetInstance.Now == Windows.Enum._11)
+                if (Windows.GetInstance.Now == Windows.Release._11)
                 {
                     files |= await SystemFile.GetInstance.CopyFile(SysFolder.GetInstance.Local + "\\" + LocalState + "\\" + StartBin, PathSave + "\\" + Start);
                     RegEdit.GetInstance.ExportKey(Registry.CurrentUser, RegPath.Advanced, RegValues.GetInstance.StartAdvancedWin11, ref listRegs);
@@ -82,7 +82,7 @@ namespace Windows_Tool.Save
                 bool files = false;
                 foreach ((string path, string save) in StartFolders)
                     files |= await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + Start + "\\" + save, path, overwrite: true);
-                if (Windows.GetInstance.Now == Windows.Enum._11)
+                if (Windows.GetInstance.Now == Windows.Release._11)
                     files |= await SystemFile.GetInstance.CopyFile(PathSave + "\\" + Start + "\\" + StartBin, SysFolder.GetInstance.Local + "\\" + LocalState);
                 files |= await SystemFile.GetInstance.CopyFiles(PathSave + "\\" + Start + "\\" + UserPinned, PathQuickLaunch + "\\" + UserPinned + "\\StartMenu", overwrite: true);
                 return files | RegEdit.GetInstance.Import(Save.Start.ListRegs) | RegEdit.GetInstance.Import(Save.Start.ListRegId);
@@ -184,7 +184,7 @@ namespace Windows_Tool.Save
                     (Registry.CurrentUser, path.Desktop, values.System),
                     (Registry.CurrentUser, path.NTCV_Accessibility, values.System2)
                 };
-                if (Windows.GetInstance.Now == Windows.Enum._11)
+                if (Windows.GetInstance.Now == Windows.Release._11)
                 {
                     keys.Add((Registry.CurrentUser, RegPath.Advanced + "\\TaskbarDeveloperSettings", values.TaskbarDeveloperSettings));
                     keys.Add((Registry.LocalMachine, RegPath.CurrentVersion + "\\Sudo", values.Sudo));

@@ -31,7 +31,7 @@ namespace Windows_Tool
         /// While one download runs, later calls get no progress reporter, so only the first drives
         /// the bar.
         /// </summary>
-        private bool Expectation;
+        private bool Downloading;
 
         public async Task Download(HttpResponseMessage response, string path)
         {
@@ -41,8 +41,8 @@ namespace Windows_Tool
             // Progress<T> posts to the context captured here, so reports reach the form even after
             // ConfigureAwait(false). Example: 40960 of 81920 bytes gives 50. Without
             // Content-Length it always reports 0.
-            IProgress<long> progress = Expectation == true ? null : new Progress<long>(x => Form1.SetProgressBar(contentLength.HasValue ? Convert.ToInt32(100F * x / contentLength.Value) : 0));
-            Expectation = true;
+            IProgress<long> progress = Downloading == true ? null : new Progress<long>(x => Form1.SetProgressBar(contentLength.HasValue ? Convert.ToInt32(100F * x / contentLength.Value) : 0));
+            Downloading = true;
             try
             {
                 using (FileStream fs = new FileStream(path, FileMode.Create))
@@ -63,7 +63,7 @@ namespace Windows_Tool
                 // Resets the bar to 0 once the file is complete or has failed, and frees it for the
                 // next download.
                 progress?.Report(0);
-                Expectation = false;
+                Downloading = false;
             }
         }
     }

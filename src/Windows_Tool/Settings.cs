@@ -19,7 +19,7 @@ namespace Windows_Tool
         private readonly string ExePath = Assembly.GetEntryAssembly().Location;
 
         private readonly ToolTip ToolTip = new ToolTip { UseFading = false };
-        private bool Expectation;
+        private bool Sliding;
 
         public Settings(Form1 owner)
         {
@@ -206,18 +206,18 @@ namespace Windows_Tool
 
             panelLang.MouseEnter += async (s, e) =>
             {
-                if (Expectation)
+                if (Sliding)
                 {
                     return;
                 }
 
                 while (panelBody.Height - panelLang.Height < panelLang.Location.Y)
                 {
-                    Expectation = true;
+                    Sliding = true;
                     await Task.Delay(3);
                     panelLang.Location = new Point(panelLang.Location.X, panelLang.Location.Y - panelLang.Location.Y / 42);
 
-                    Expectation = false;
+                    Sliding = false;
                 }
 
                 panelLang.Location = new Point(panelLang.Location.X, panelBody.Height - panelLang.Height);
@@ -226,18 +226,18 @@ namespace Windows_Tool
 
             panelBody.MouseEnter += async (s, e) =>
             {
-                if (Expectation)
+                if (Sliding)
                 {
                     return;
                 }
 
                 while (panelBody.Height - (labelLang.Height + labelLang.Height / 2) > panelLang.Location.Y)
                 {
-                    Expectation = true;
+                    Sliding = true;
                     await Task.Delay(2);
                     panelLang.Location = new Point(panelLang.Location.X, panelLang.Location.Y + panelLang.Location.Y / 32);
 
-                    Expectation = false;
+                    Sliding = false;
                 }
 
                 panelLang.Location = new Point(panelLang.Location.X, panelBody.Height - (labelLang.Height + labelLang.Height / 2));

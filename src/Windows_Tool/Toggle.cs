@@ -21,7 +21,7 @@ namespace Windows_Tool
         /// True while an animation step awaits its delay. It blocks re-entry of OnCheckedChanged
         /// and hover changes.
         /// </summary>
-        private bool Expectation { get; set; }
+        private bool Animating { get; set; }
 
         private Rectangle Rectangle { get; set; }
         private Rectangle RectangleToggle { get; set; }
@@ -74,7 +74,7 @@ namespace Windows_Tool
 
         public void MouseEnterLeave(bool value)
         {
-            if (Expectation == true)
+            if (Animating == true)
                 return;
             EnterMouse = value;
             Invalidate();
@@ -136,7 +136,7 @@ namespace Windows_Tool
         protected override async void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
-            if (Expectation == true)
+            if (Animating == true)
                 return;
             if (Manually == true)
             {
@@ -152,14 +152,14 @@ namespace Windows_Tool
                 {
                     while (RectangleToggle.X < Rectangle.Width / 2)
                     {
-                        Expectation = true;
+                        Animating = true;
                         await Task.Delay(2);
                         // Each step moves right by a sixth of X plus the progress. Past half the
                         // track width it snaps to Width - RoundSize - 1, which is 20 in the 40x20
                         // example.
                         AnimationProgress = RectangleToggle.X + (RectangleToggle.X + AnimationProgress) / 6;
                         Invalidate();
-                        Expectation = false;
+                        Animating = false;
                     }
                     AnimationProgress = Rectangle.Width - RoundSize - 1;
                     Invalidate();
@@ -167,13 +167,13 @@ namespace Windows_Tool
                 else
                     while (RectangleToggle.X > Rectangle.X)
                     {
-                        Expectation = true;
+                        Animating = true;
                         await Task.Delay(5);
                         // Moves left by a quarter each step until the knob reaches the track's
                         // left edge.
                         AnimationProgress = RectangleToggle.X - (RectangleToggle.X + AnimationProgress) / 4;
                         Invalidate();
-                        Expectation = false;
+                        Animating = false;
                     }
             }
         }

@@ -270,7 +270,7 @@ namespace Windows_Tool.Tests
             {
                 F.Click(B("buttonSteam"));
                 Assert.True(F.WaitFor(() => F.Ui(() => Application.OpenForms.OfType<ErrorWindow>().Any()) && B("buttonSteam").Enabled));
-                Assert.False((bool)typeof(HTTP).GetField("Expectation", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(HTTP.GetInstance));
+                Assert.False((bool)typeof(HTTP).GetField("Downloading", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(HTTP.GetInstance));
             }
             finally
             {

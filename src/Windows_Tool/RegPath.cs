@@ -120,7 +120,7 @@ namespace Windows_Tool
         /// </summary>
         public string StartTilegrid = DefaultAccount + "\\$de$" + AccountId + "$start.tilegrid$windows.data.curatedtilecollection.tilecollection\\Current";
         public string WindowsData = DefaultAccount + "\\$de$" + AccountId + "$$windows.data.unifiedtile.startglobalproperties\\Current";
-        public string lockscreenpinnedtiles = DefaultAccount + "\\$de$" + AccountId + "$lockscreenpinnedtiles$windows.data.curatedtilecollection.tilecollection\\Current";
+        public string LockScreenPinnedTiles = DefaultAccount + "\\$de$" + AccountId + "$lockscreenpinnedtiles$windows.data.curatedtilecollection.tilecollection\\Current";
         public string StartPage2 = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\StartPage2";
         public string Sizer = "Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Modules\\GlobalSettings\\Sizer";
         //Themes

@@ -74,11 +74,11 @@ namespace Windows
                             return;
                         }
                         System.IO.Directory.CreateDirectory(System.IO.Path.GetTempPath()); //временная папка для компонентов dism
-                        text = Lang.Translete("text51");
+                        text = Lang.Translate("text51");
                         // /all also enables the parent features this one depends on.
                         arg = "/enable-feature /featurename:" + feature + " /all";
                     }
-                    else { text = Lang.Translete("text52"); arg = "/disable-feature /featurename:" + feature; }
+                    else { text = Lang.Translate("text52"); arg = "/disable-feature /featurename:" + feature; }
 
                     Form form = new Form()
                     {

@@ -387,26 +387,7 @@ namespace Windows_Tool.Save
                         {
                             $@"{RegPath.GetInstance.CurrentUser}\Software\Classes\Local Settings\Software\Microsoft\Windows\Shell",
                             $@"{RegPath.GetInstance.CurrentUser}_Classes\Local Settings\Software\Microsoft\Windows\Shell"
-                        }.ForEach(path =>
-                        {
-                            // NodeSlot points at the bag that PathBags names, so the two must
-                            // refer to the same slot.
-                            using (RegistryKey bagMRU = Registry.Users.CreateSubKey($@"{path}\BagMRU"))
-                                bagMRU.SetValue("NodeSlot", Bags);
-
-                            using (RegistryKey key = Registry.Users.CreateSubKey($@"{path}\{PathBags}"))
-                            {
-                                // A Mode of 6 skips this whole step. Mode 1 also sets 96-pixel
-                                // icons with logical view mode 3.
-                                key.SetValue("Mode", Save.Explorer.Mode, RegistryValueKind.DWord);
-
-                                if (Save.Explorer.Mode == 1)
-                                {
-                                    key.SetValue("IconSize", 96);
-                                    key.SetValue("LogicalViewMode", 3);
-                                }
-                            }
-                        });
+                        }.ForEach(ApplyFolderView);
                     }
 
                     // The import runs last on this path, so imported values override anything

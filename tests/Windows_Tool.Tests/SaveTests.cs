@@ -142,7 +142,11 @@ namespace Windows_Tool.Tests
             Directory.CreateDirectory(locked);
             System.Diagnostics.Process.Start("chmod", "000 \"" + locked + "\"").WaitForExit();
             // Delete is clicked in a process without root's right to read any folder, as a user's.
+            // Form1's screen list brings up the display first there, as it does in the program:
+            // without it Mono's first Graphics.FromHwnd (MyScale) opens a display of its own, and
+            // that fails now and then.
             string script = Write(Path.Combine(Root, "..", "delete.cs"),
+                "var screens = System.Windows.Forms.Screen.AllScreens;\n" +
                 "var values = typeof(Windows_Tool.SelectFiles).Assembly.GetType(\"Windows_Tool.RegValue\");\n" +
                 "values.GetField(\"BasicKey\").SetValue(values.GetProperty(\"GetInstance\").GetValue(null), Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@\"Software\\Windows Tool\"));\n" +
                 $"var button = new Windows_Tool.SelectFiles(new System.Collections.Generic.List<string> {{ @\"{file}\" }}).Controls.Find(\"buttonDelete\", true)[0];\n" +
